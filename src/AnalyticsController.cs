@@ -95,7 +95,7 @@ public static class AnalyticsController
     /// Both branches send the same "store_name" parameter; isPremium only chooses between
     /// StoreType.Premium and StoreType.Soft.
     /// </summary>
-    public static void StoreOpened(string StoreName, bool isPremium)
+    public static void StoreOpened(string StoreName, bool isPremium = true)
     {
         if (isPremium)
         {

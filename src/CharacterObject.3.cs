@@ -19,7 +19,19 @@ using UnityEngine.EventSystems;
 public enum Target
 {
     WAIT,
-    PAYMENT
+    PAYMENT,
+    START,
+    SWEEPFORWARD,
+    TAKEACHAIR,
+    GOTOBAR,
+    PAYMENTTABLE,
+    PAYMENTDONE,
+    DONTSERVE,
+    // A customer put in line is given WAIT; the readers that look for one in line name it so.
+    NONE = WAIT,
+    NOTHING = WAIT,
+    GOTOCHAIR = WAIT,
+    GOTOBED = WAIT
 }
 
 public partial class CharacterObject : MonoBehaviour

@@ -1,3 +1,4 @@
+using GameSupport;
 using UnityEngine;
 using UnityEngine.UI;
 

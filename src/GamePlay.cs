@@ -25,7 +25,7 @@ public class GamePlay : Singleton<GamePlay>
     public int CurrentIndexTouch;
     int Cus_Index;
     public ClickCoin _clickCoins;
-    public CoinEffects _coinsEffect;
+    public CoinsEffect _coinsEffect;
     public CharacterObject ObjCharacter;
     public bool IsHaveCustomer;
     public bool _endGame;

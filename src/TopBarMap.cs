@@ -495,7 +495,7 @@ public class TopBarMap : MonoBehaviour
             _timeLog = DateTime.Parse(PlayerPrefs.GetString("TimeHeartBar"));
             var newDate = DateTime.Now;
             var timeRemain = newDate - _timeLog;
-            int newHeart = ((timeRemain.Days * 86400) + timeRemain.Hours * 3600 + timeRemain.Minutes * 60 + timeRemain.Seconds) - PlayerPrefsX.GetInt("heartTem", 0) * (30 * 60);
+            int newHeart = ((timeRemain.Days * 86400) + timeRemain.Hours * 3600 + timeRemain.Minutes * 60 + timeRemain.Seconds) - PlayerPrefs.GetInt("heartTem", 0) * (30 * 60);
             if (newHeart > (GameConstan.maxHeart - GameConstan.GetHeart()) * (30 * 60))
             {
                 var heartRemain = _timeLog.AddSeconds((30 * 60) * (GameConstan.maxHeart - GameConstan.GetHeart()));

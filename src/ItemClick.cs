@@ -1,0 +1,86 @@
+/*
+ * A seafood or steakhouse station, bar seat or chair (GameManage.LstItemClick). Tapping a seat
+ * with a fitting customer selected locks it and sends the customer there; tapping a station
+ * queues the chef's walk to it, as ProductObject does in the burger restaurant.
+ */
+using UnityEngine;
+using UnityEngine.UI;
+
+public class ItemClick : MonoBehaviour
+{
+    public TypeMovePos TypePos;
+    public bool IsLock;
+    public bool isTableClick;
+    public CustomerObject ObjCustomerCurrent;
+    public GameObject CheckClick;
+    public GameObject CoinsMinus;
+    public ClockManage _clock;
+    public ControlPan _controPan;
+    public bool isFull;
+    public int idFood;
+    public TypeFood BarWaitType;
+    public Image Img1;
+
+    void OnEnable()
+    {
+        IsLock = false;
+    }
+
+    public void StartMoveCustomer(int index)
+    {
+        GameManage gameManage = Singleton<GameManage>.Instance;
+        bool isBar = TypePos == TypeMovePos.BAR1 || TypePos == TypeMovePos.BAR2;
+        OrderType seat = isBar ? OrderType.ORDERONBAR : OrderType.ORDERONTABLE;
+        if (!IsLock && gameManage.IsSelectedCustomer && !gameManage.ObjCustomerCurrentSelect.IsMoving
+            && gameManage.ObjCustomerCurrentSelect.TypeOrder == seat)
+        {
+            IsLock = true;
+            ObjCustomerCurrent = gameManage.ObjCustomerCurrentSelect;
+            gameManage.MoveCustomer(index, isBar ? Target.GOTOBAR : Target.TAKEACHAIR, transform);
+        }
+        else
+        {
+            gameManage.IsSelectedCustomer = false;
+        }
+        isTableClick = false;
+    }
+
+    public void StartMoveCharacter(int index)
+    {
+        GameManage gameManage = Singleton<GameManage>.Instance;
+        AudioManage.instance.PlayButtonClick();
+        if (gameManage.IsSelectedCustomer)
+        {
+            gameManage.IsSelectedCustomer = false;
+            return;
+        }
+        CheckClick.SetActive(true);
+        gameManage.ListId.Add(index);
+        gameManage.ListTypePos.Add(TypePos);
+        if (gameManage.ListId.Count == 1)
+        {
+            gameManage.MoveCharacter(index, Target.PAYMENT);
+        }
+        gameManage.TypePos = TypePos;
+    }
+
+    public void InitFoodBar(int id)
+    {
+        Img1.gameObject.SetActive(true);
+    }
+
+    public void RemoveFoodBar()
+    {
+        isFull = false;
+        Img1.gameObject.SetActive(false);
+    }
+
+    public void EffectMinusCoin()
+    {
+        GameObject clickFX = Instantiate(CoinsMinus);
+        clickFX.transform.SetParent(GameObject.Find("Canvas").transform);
+        clickFX.transform.localPosition = new Vector3(-11, -176f, 0);
+        clickFX.transform.localScale = Vector3.one;
+        clickFX.GetComponent<BonusController>().textCoin.text = "-3";
+    }
+}

@@ -1,0 +1,6 @@
+/*
+ * The seafood restaurant's ManageFood.
+ */
+public class LoadItemSeafood : ManageFood
+{
+}

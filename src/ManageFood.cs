@@ -1,0 +1,24 @@
+/*
+ * The restaurant's food stations as a whole. The no-fire boost keeps every pan in the scene
+ * from burning its food. LoadItemSeafood and ManageItem are the seafood and steakhouse names of
+ * the same part.
+ */
+using UnityEngine;
+
+public class ManageFood : MonoBehaviour
+{
+    public static ManageFood Instance;
+
+    void Awake()
+    {
+        Instance = this;
+    }
+
+    public void UsingNofireBoost()
+    {
+        foreach (ClockManage clock in FindObjectsOfType<ClockManage>())
+        {
+            clock.isNoFire = true;
+        }
+    }
+}

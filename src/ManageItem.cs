@@ -1,0 +1,6 @@
+/*
+ * The steakhouse's ManageFood.
+ */
+public class ManageItem : ManageFood
+{
+}

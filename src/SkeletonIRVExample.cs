@@ -1,0 +1,12 @@
+/*
+ * Whether the device is online.
+ */
+using UnityEngine;
+
+public static class SkeletonIRVExample
+{
+    public static bool HasInternet()
+    {
+        return Application.internetReachability != NetworkReachability.NotReachable;
+    }
+}

@@ -1,0 +1,167 @@
+/*
+ * The in-level top bar: the customers or seconds left, the goal's progress (coins, gems or
+ * hearts against STAR1-3), the tip combo clock, and the rule icon that shakes when a level rule
+ * is broken.
+ */
+using DG.Tweening;
+using GameSupport;
+using UnityEngine;
+using UnityEngine.UI;
+
+public class TopBar : MonoBehaviour
+{
+    public static TopBar instance;
+
+    public Text txtCUS_NUM;
+    public Text txtGoal;
+    public Image progressGoal;
+    public Image[] LstStar;
+    public Image iconCoins;
+    public Image clockCombo;
+    public Transform iconRule;
+    public bool isPauseGame;
+    public Tween tween;
+    public LEVEL_TYPE levelType;
+
+    float timeCombo;
+    const float ComboTime = 5f;
+
+    void Awake()
+    {
+        instance = this;
+    }
+
+    void Start()
+    {
+        switch (GameSetting.Type_Level)
+        {
+            case 6:
+            case 11:
+            case 17:
+                levelType = LEVEL_TYPE.NO_BURN;
+                break;
+            case 7:
+            case 9:
+            case 15:
+            case 16:
+                levelType = LEVEL_TYPE.NO_RECYLE;
+                break;
+            case 5:
+            case 8:
+            case 12:
+            case 13:
+            case 14:
+                levelType = LEVEL_TYPE.NO_CUSTOMER_LEAVE;
+                break;
+            default:
+                levelType = LEVEL_TYPE.LIKE;
+                break;
+        }
+        if (IsTimerLevel())
+        {
+            ConvertIntToTime(GameSetting.CUS_NUM);
+        }
+        else
+        {
+            txtCUS_NUM.text = "" + GameSetting.CUS_NUM;
+        }
+        UpdateGoal();
+    }
+
+    void Update()
+    {
+        if (timeCombo > 0)
+        {
+            timeCombo -= Time.deltaTime;
+            clockCombo.fillAmount = Mathf.Clamp01(timeCombo / ComboTime);
+        }
+    }
+
+    public static bool IsTimerLevel()
+    {
+        switch (GameSetting.Type_Level)
+        {
+            case 2:
+            case 6:
+            case 7:
+            case 8:
+            case 10:
+            case 12:
+            case 18:
+                return true;
+        }
+        return false;
+    }
+
+    /// <summary>
+    /// What the level counts toward its stars: coins, gems or hearts.
+    /// </summary>
+    public static int GoalValue()
+    {
+        switch (GameSetting.Type_Level)
+        {
+            case 3:
+            case 10:
+            case 12:
+            case 13:
+            case 15:
+                return GameSetting.Current_Heart;
+            case 4:
+            case 14:
+            case 16:
+            case 17:
+            case 18:
+                return GameSetting.Current_Gems;
+        }
+        return GameSetting.Current_Coins;
+    }
+
+    public void updateProgressCoin()
+    {
+        UpdateGoal();
+    }
+
+    public void updateProgressGem()
+    {
+        UpdateGoal();
+    }
+
+    public void updateProgressHeart()
+    {
+        UpdateGoal();
+    }
+
+    void UpdateGoal()
+    {
+        int value = GoalValue();
+        txtGoal.text = value + "/" + GameSetting.STAR3;
+        progressGoal.fillAmount = GameSetting.STAR3 > 0 ? Mathf.Clamp01((float)value / GameSetting.STAR3) : 0;
+        int[] stars = { GameSetting.STAR1, GameSetting.STAR2, GameSetting.STAR3 };
+        for (int i = 0; i < LstStar.Length && i < stars.Length; i++)
+        {
+            LstStar[i].gameObject.SetActive(value >= stars[i]);
+        }
+    }
+
+    /// <summary>
+    /// Restarts the tip combo clock after a serve.
+    /// </summary>
+    public void UpdateClockCombo()
+    {
+        timeCombo = ComboTime;
+        clockCombo.fillAmount = 1;
+    }
+
+    /// <summary>
+    /// Shakes the rule icon while the game waits to offer a second chance.
+    /// </summary>
+    public void RotateIfinish()
+    {
+        tween = iconRule.DOScale(1.3f, 0.75f).SetUpdate(true);
+    }
+
+    public void ConvertIntToTime(int seconds)
+    {
+        txtCUS_NUM.text = (seconds / 60).ToString("00") + ":" + (seconds % 60).ToString("00");
+    }
+}

@@ -1,0 +1,8 @@
+/*
+ * The map's video-ad popup.
+ */
+using UnityEngine;
+
+public class WatchAd : MonoBehaviour
+{
+}
