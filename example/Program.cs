@@ -3,6 +3,8 @@
 //   tap PATH      press the mouse on the object at that path for one frame (pointer handlers, button)
 //   wait SECONDS  run frames
 //   show PATH     print what the screen shows of that object and its children
+//   online on|off the device's network (Application.internetReachability, the ads service)
+//   push TEXT     the push service delivers a notification with that body
 //   quit
 // Blank lines and lines starting with '#' are skipped. Each command is echoed with "> ".
 using System;
@@ -44,6 +46,8 @@ namespace Example
                 case "wait": EngineLoop.Run(float.Parse(arg, CultureInfo.InvariantCulture)); break;
                 case "tap": Tap(arg); break;
                 case "show": Show(arg); break;
+                case "online": SetOnline(arg == "on"); break;
+                case "push": if (!OneSignal.DeliverNotification(arg)) Console.WriteLine("push: no handler registered"); break;
                 default: Console.WriteLine("unknown command: " + parts[0]); break;
             }
             return true;
@@ -64,6 +68,12 @@ namespace Example
             Button button = go.GetComponent<Button>();
             if (button != null && button.isActiveAndEnabled && button.interactable) button.onClick.Invoke();
             EngineLoop.Step();
+        }
+
+        public static void SetOnline(bool online)
+        {
+            Application.internetReachability = online ? NetworkReachability.ReachableViaLocalAreaNetwork : NetworkReachability.NotReachable;
+            RewardedAdService.IsOnline = online;
         }
 
         static bool Enabled(object handler) { return !(handler is Behaviour b) || b.isActiveAndEnabled; }
@@ -88,6 +98,8 @@ namespace Example
             {
                 if (c is Text text) sb.Append(", text \"" + text.text + "\"");
                 if (c is Image image) sb.Append(", image " + (image.sprite == null ? "(no sprite)" : image.sprite.name) + " fill " + Num(image.fillAmount));
+                if (c is Button button && !button.enabled) sb.Append(", button disabled");
+                if (c is AudioSource audio && audio.isPlaying) sb.Append(", sound playing");
                 if (c is ParticleSystem ps) sb.Append(", particles " + (ps.isStopped ? "stopped" : "playing " + Num(ps.time) + " of " + Num(ps.duration) + " s"));
             }
             sb.AppendLine();

@@ -1,5 +1,6 @@
 /*
- * The shop popup, opened on the coin, gem or boost tab.
+ * The shop popup, opened on the coin, gem or boost tab. A buy button reports the item click and
+ * shows the store wait spinner.
  */
 using GameSupport;
 using UnityEngine;
@@ -7,6 +8,7 @@ using UnityEngine;
 public class ShopController : MonoBehaviour
 {
     public GameObject[] LstTab;
+    public LoadingIAP loadingIAP;
 
     public TAB_IAP tab;
 
@@ -17,6 +19,12 @@ public class ShopController : MonoBehaviour
         {
             LstTab[i].SetActive(i == (int)showTab);
         }
+    }
+
+    public void OnClickBuyItem(string itemId)
+    {
+        AnalyticsController.ClickBuyItem(itemId, itemId, true);
+        loadingIAP.gameObject.SetActive(true);
     }
 
     public void OnClickClose()

@@ -1,9 +1,11 @@
 /*
- * The world map's UI: it opens the shop on a tab (with no network it shows the no-internet
- * popup instead) and the burger station upgrade panel.
+ * The world map's UI: it reports the map's first interaction and screen visit, opens the shop on
+ * a tab (with no network it shows the no-internet popup instead) and the burger station upgrade
+ * panel.
  */
 using GameSupport;
 using UnityEngine;
+using UnityEngine.SceneManagement;
 
 public class UIMapHandle : MonoBehaviour
 {
@@ -15,6 +17,12 @@ public class UIMapHandle : MonoBehaviour
     void Awake()
     {
         Instance = this;
+    }
+
+    void Start()
+    {
+        AnalyticsController.FirstInteraction();
+        AnalyticsController.ScreenVisit(SceneManager.GetActiveScene().buildIndex);
     }
 
     public void OnShowShop(TAB_IAP tab)

@@ -10,6 +10,7 @@ namespace Example
     {
         static readonly (string name, Action build)[] all =
         {
+            ("Map", MapScene.Build),
             ("Effects", EffectsScene.Build),
         };
 

@@ -24,8 +24,12 @@ namespace UnityEngine.SceneManagement
         public static Scene GetActiveScene() { return new Scene { name = activeName }; }
 
         /// <summary>At the end of the frame: the scene's objects but DontDestroyOnLoad ones are
-        /// destroyed, then the builder builds the new one.</summary>
-        public static void LoadScene(string sceneName) { pending = sceneName; }
+        /// destroyed, then the builder builds the new one. A scene not in the build logs an error.</summary>
+        public static void LoadScene(string sceneName)
+        {
+            if (BuildScenes.Contains(sceneName)) pending = sceneName;
+            else Debug.LogError("Scene '" + sceneName + "' couldn't be loaded because it has not been added to the build settings");
+        }
         public static void LoadScene(int sceneBuildIndex) { LoadScene(BuildScenes[sceneBuildIndex]); }
 
         internal static void FinishLoad()
