@@ -299,7 +299,7 @@ public class TopBarMap : MonoBehaviour
                     GameSetting.WatchAds = 0;
                     PlayerPrefs.SetInt("CountWatchAds", GameSetting.WatchAds);
 
-                    CancelInvoke();
+                    CancelInvoke("CountDownTimeLast2");
                     return;
                 }
                 else
@@ -322,7 +322,7 @@ public class TopBarMap : MonoBehaviour
                     GameSetting.WatchAds = 0;
                     PlayerPrefs.SetInt("CountWatchAds", GameSetting.WatchAds);
 
-                    CancelInvoke();
+                    CancelInvoke("CountDownTimeLast2");
                     return;
                 }
 
@@ -338,7 +338,7 @@ public class TopBarMap : MonoBehaviour
                     GameSetting.WatchAds = 0;
                     PlayerPrefs.SetInt("CountWatchAds", GameSetting.WatchAds);
 
-                    CancelInvoke();
+                    CancelInvoke("CountDownTimeLast2");
                 }
                 else
                 {
@@ -386,7 +386,7 @@ public class TopBarMap : MonoBehaviour
                 btnVideo.enabled = true;
                 btnVideoDeActive.SetActive(false);
                 txtTimeVideo.text = string.Empty;
-                CancelInvoke();
+                CancelInvoke("CountDownTimeLast2");
             }
         }
         else
@@ -425,7 +425,7 @@ public class TopBarMap : MonoBehaviour
                 btnVideo.enabled = true;
                 btnVideoDeActive.SetActive(false);
                 txtTimeVideo.text = string.Empty;
-                CancelInvoke();
+                CancelInvoke("CountDownTimeLast2");
             }
         }
     }
@@ -517,7 +517,7 @@ public class TopBarMap : MonoBehaviour
                 {
                     {
                         heartTem = newHeart / (int)addHeart;
-                        PlayerPrefs.SetInt("heartTem", heartTem);
+                        PlayerPrefs.SetInt("heartTem", PlayerPrefs.GetInt("heartTem", 0) + heartTem);
                         GameConstan.AddHeart(heartTem);
                         updateHeart();
                         return;
@@ -537,7 +537,7 @@ public class TopBarMap : MonoBehaviour
             else
             {
                 float addHeart = 30 * 60;
-                var heartRemain = _timeLog.AddSeconds((30 * 60));
+                var heartRemain = _timeLog = _timeLog.AddSeconds((30 * 60));
                 PlayerPrefs.SetString("TimeHeartBar", heartRemain.ToString());
                 GameConstan.AddHeart(1);
                 txtHeart.text = GameConstan.GetHeart().ToString();
@@ -564,7 +564,7 @@ public class TopBarMap : MonoBehaviour
             heartTem = 0;
             countTime = 0;
             isCountTime = false;
-            CancelInvoke();
+            CancelInvoke("CountDownTime");
         }
     }
 
