@@ -120,6 +120,17 @@ public class MapTests : MapTest
     }
 
     [Fact]
+    public void Play_WithNoLivesOpensTheLivesPopupInstead()
+    {
+        Lives(0, 100);
+        Open();
+        Program.Tap("Canvas/Map/Level41");
+        Program.Tap("Canvas/LevelScreen/BtnPlay");
+        Assert.True(Shown("Canvas/PopupHeart/Panel"));
+        Assert.Equal(0, GameConstan.GetHeart());
+    }
+
+    [Fact]
     public void Job10_ShopButtonsOpenTheirTab_OfflineTheNoInternetPopup_SettingsHideTheBar()
     {
         Open();
