@@ -218,7 +218,100 @@ public partial class CharacterObject : MonoBehaviour
         Destroy(effect, 0.3f);
     }
 
+    /// <summary>
+    /// ServeCus of the seafood and steakhouse: the customer of a bar seat or chair gets the dishes
+    /// in the chef's hands that it ordered, left hand first; at a table the other chair's customer
+    /// (_itemClick2) then gets what is left.
+    /// </summary>
     void ServeCusSeafood(bool isChair, ItemClick _itemClick1, ItemClick _itemClick2 = null)
     {
+        CustomerObject cus = _itemClick1.ObjCustomerCurrent;
+        for (int i = 0; i < cus.ProductID.Count; i++)
+        {
+            bool isLeft = cus.ProductID[i] == idfoodL;
+            if (!isLeft && cus.ProductID[i] != idfoodR)
+            {
+                if (!isServe)
+                {
+                    cus.PlaySound(false, cus._audioClip[6]);
+                }
+                continue;
+            }
+            int id = isLeft ? idfoodL : idfoodR;
+            TopBar.instance.UpdateClockCombo();
+            isServe = true;
+            GameSetting.Current_Gems++;
+            TopBar.instance.updateProgressGem();
+            cus.ServeProductDone(id);
+            cus.StatusObj.TimeLest.AddTimes(15);
+            cus.PriceFood += SetPrice(id);
+            cus.ProductID.RemoveAt(i);
+            cus.PlaySound(false, cus._audioClip[2]);
+            if (isLeft && isHandRight)
+            {
+                // the right dish moves to the left hand
+                idfoodL = idfoodR;
+                checkFood1L = checkFood1R;
+                checkFood2L = checkFood2R;
+                checkFood3L = checkFood3R;
+                checkFood4L = checkFood4R;
+                _handFood.TypeLeft = (TypeFoodLeft)_handFood.TypeRight;
+                if (GameSetting.IDRestaurant == 2)
+                {
+                    _handFood.InitFoodLeft(idfoodL, true);
+                }
+                else if (idfoodL > 0)
+                {
+                    _handFood.InitFoodLeftSH(idfoodL, true);
+                }
+                else
+                {
+                    _handFood.ChangeHand();
+                }
+            }
+            else if (isLeft)
+            {
+                idfoodL = -1;
+                isHandLeft = false;
+                _handFood.TypeLeft = TypeFoodLeft.NONE;
+                _handFood.RemoveFoodLeft();
+                ResetHandLeft();
+            }
+            idfoodR = -1;
+            isHandRight = false;
+            _handFood.TypeRight = TypeFoodRight.NONE;
+            _handFood.RemoveFoodRight();
+            ResetHandRight();
+            StateIdleAnimation();
+            if (cus.ProductID.Count > 0)
+            {
+                cus.CusHappy();
+                ServeCusSeafood(isChair, _itemClick1, _itemClick2);
+                return;
+            }
+            if (!cus.isSad && !cus.isAngry)
+            {
+                if (!cus.isPlusHeart)
+                {
+                    GameSetting.Current_Heart++;
+                    onAddAchievement();
+                    TopBar.instance.updateProgressHeart();
+                    cus.ShowLikeEffect();
+                }
+                if (!isChair || cus._coinsTIP == 0)
+                {
+                    cus._coinsTIP += 3;
+                }
+            }
+            else if (cus.isSad && (!isChair || cus._coinsTIP == 0))
+            {
+                cus._coinsTIP += 1;
+            }
+            cus.CusHappyDone();
+        }
+        if (_itemClick2 != null && (idfoodL != -1 || idfoodR != -1))
+        {
+            ServeCusSeafood(true, _itemClick2);
+        }
     }
 }

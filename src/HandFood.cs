@@ -11,6 +11,7 @@ public class HandFood : MonoBehaviour
     public Image FoodLeft, FoodRight;
     public TypeFoodLeft TypeLeft;
     public TypeFoodRight TypeRight;
+    GameObject DishLeft, DishRight;
 
     public void ChangeHandLeft(Sprite sprite, Vector3 scale, Vector3 pos, bool nativeSize)
     {
@@ -36,12 +37,70 @@ public class HandFood : MonoBehaviour
         HandRight.SetActive(false);
     }
 
-    public void InitFoodLeft(int id, bool isShow)
+    /// <summary>
+    /// Puts seafood dish id (1-10) in the left hand, replacing what it showed.
+    /// </summary>
+    public void InitFoodLeft(int id, bool nativeSize)
     {
+        Destroy(DishLeft);
+        DishLeft = ShowSeafood(id, FoodLeft, nativeSize);
+        HandLeft.SetActive(true);
+        HandLeft.GetComponent<HandEffect>().OnPlayEffect();
     }
 
-    public void InitFoodRight(int id, bool isShow)
+    public void InitFoodRight(int id, bool nativeSize)
     {
+        Destroy(DishRight);
+        DishRight = ShowSeafood(id, FoodRight, nativeSize);
+        HandRight.SetActive(true);
+        HandRight.GetComponent<HandEffect>().OnPlayEffect();
+    }
+
+    /// <summary>
+    /// Shows seafood dish id on img: a drink, soup or extra as its sprite; a fish or lobster
+    /// plate (2-7) as a copy of its model beside img, which is returned while img hides.
+    /// </summary>
+    public static GameObject ShowSeafood(int id, Image img, bool nativeSize)
+    {
+        bool isPlate = id >= 2 && id <= 7;
+        img.gameObject.SetActive(!isPlate);
+        if (isPlate)
+        {
+            return Instantiate(Resources.Load<GameObject>(SeafoodPath(id)), img.transform.parent);
+        }
+        img.sprite = Resources.Load<Sprite>(SeafoodPath(id));
+        if (nativeSize)
+        {
+            img.SetNativeSize();
+        }
+        return null;
+    }
+
+    /// <summary>
+    /// The resource of a seafood dish at the current upgrade levels, named as StatusObject names
+    /// the order's dishes: a plate's stage (plain, one side, both sides) with its parts' levels.
+    /// </summary>
+    static string SeafoodPath(int id)
+    {
+        if (id == 1)
+        {
+            return "Seafood/Up" + GameSetting.Coca_Up + "/Cup1";
+        }
+        if (id >= 8)
+        {
+            return new[] { "Seafood/Soup", "Seafood/Cheese", "Seafood/Snack" }[id - 8];
+        }
+        bool isFish = id <= 4;
+        int up = isFish ? GameSetting.Fish_Up : GameSetting.Lobster_Up;
+        int side1 = isFish ? GameSetting.Fish_Vegie_Up : GameSetting.Lobster_Lemon_Up;
+        int side2 = isFish ? GameSetting.Fish_Sauce_Up : GameSetting.Lobster_Salad_Up;
+        string name = "SeafoodFood/" + (isFish ? "Fish" : "Lobster") + "_Food";
+        switch ((id - 2) % 3)
+        {
+            case 0: return name + "1_" + up;
+            case 1: return name + "2_" + ((up - 1) * 3 + side1);
+            default: return name + "3" + up + "_" + side1 + side2;
+        }
     }
 
     public void InitFoodLeftSH(int id, bool isShow)

@@ -20,6 +20,7 @@ public class ItemClick : MonoBehaviour
     public int idFood;
     public TypeFood BarWaitType;
     public Image Img1;
+    GameObject dish;
 
     void OnEnable()
     {
@@ -51,7 +52,8 @@ public class ItemClick : MonoBehaviour
         AudioManage.instance.PlayButtonClick();
         if (gameManage.IsSelectedCustomer)
         {
-            gameManage.IsSelectedCustomer = false;
+            // a seat keeps the choice for its StartMoveCustomer; any other station drops it
+            gameManage.IsSelectedCustomer = TypePos == TypeMovePos.BAR1 || TypePos == TypeMovePos.BAR2 || TypePos >= TypeMovePos.CHAIR1;
             return;
         }
         CheckClick.SetActive(true);
@@ -64,15 +66,20 @@ public class ItemClick : MonoBehaviour
         gameManage.TypePos = TypePos;
     }
 
+    /// <summary>
+    /// Shows the dish parked on this holding bar.
+    /// </summary>
     public void InitFoodBar(int id)
     {
-        Img1.gameObject.SetActive(true);
+        Destroy(dish);
+        dish = HandFood.ShowSeafood(id, Img1, true);
     }
 
     public void RemoveFoodBar()
     {
         isFull = false;
         Img1.gameObject.SetActive(false);
+        Destroy(dish);
     }
 
     public void EffectMinusCoin()
