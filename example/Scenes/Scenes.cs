@@ -12,6 +12,7 @@ namespace Example
         {
             ("Map", MapScene.Build),
             ("Effects", EffectsScene.Build),
+            (Common.GamePlay, GamePlayScene.Build),
         };
 
         /// <summary>Gives the engine the build's scene list and the builder that makes them.</summary>

@@ -1,0 +1,323 @@
+// Restaurant 2 (seafood) of scene "GamePlay": the GameManage manager with its stations, seats and
+// holding bars in LstItemClick in the order CharacterObject.4.cs reads them, the station images
+// LoadItem dresses (LstItem), two tables, the chef, the customer prefabs, the door, the walk grid,
+// the cash desk's coins and the no-fire boost's LoadItemSeafood. A station's button queues the chef
+// with the row of Common's seafood route tables that ends at its spot (0 node 41: soup, drinks,
+// extras, bin; 1 node 38, tablet 39: bar seats and fish; 2 node 13: holding bars; 3 node 45,
+// tablet 44: cash desk and lobster; 4 and 5 nodes 125 and 131, tablet 130: the tables).
+using System.Collections.Generic;
+using Spine.Unity;
+using UnityEngine;
+using UnityEngine.UI;
+using static Example.GamePlayScene;
+
+namespace Example
+{
+    public static class SeafoodScene
+    {
+        public const int Customers = 6;
+
+        /// <summary>LstItemClick in CharacterObject.4.cs's order: name, station, route row.</summary>
+        static readonly (string name, TypeMovePos type, int row)[] items =
+        {
+            ("Cashier", TypeMovePos.PAYMENT, 3), ("Fish", TypeMovePos.POINT1, 1), ("FishPan", TypeMovePos.POINT2, 1),
+            ("Vegie", TypeMovePos.POINT3, 1), ("Sauce", TypeMovePos.POINT4, 1), ("Lobster", TypeMovePos.POINT5, 3),
+            ("LobsterPan", TypeMovePos.POINT6, 3), ("Lemon", TypeMovePos.POINT7, 3), ("Salad", TypeMovePos.POINT8, 3),
+            ("SoupPot", TypeMovePos.SOUP, 0), ("SoupTray", TypeMovePos.TRAYSOUP, 0), ("Soda", TypeMovePos.COFFEE, 0),
+            ("Cup1", TypeMovePos.COFFEE1, 0), ("Cheese", TypeMovePos.BANHKEM1, 0), ("Snack", TypeMovePos.SNACK, 0),
+            ("Bin", TypeMovePos.RECYCLE, 0), ("Bar1", TypeMovePos.BAR1, 1), ("Bar2", TypeMovePos.BAR2, 1),
+            ("BarWait1", TypeMovePos.BARWAIT1, 2), ("BarWait2", TypeMovePos.BARWAIT2, 2), ("Chair1", TypeMovePos.CHAIR1, 4),
+            ("Chair2", TypeMovePos.CHAIR2, 4), ("Chair3", TypeMovePos.CHAIR3, 5), ("Chair4", TypeMovePos.CHAIR4, 5),
+            ("Cup3", TypeMovePos.COFFEE3, 0), ("Cup2", TypeMovePos.COFFEE2, 0)
+        };
+
+        public static void Build(GameObject canvas)
+        {
+            bool ipad = GameSetting.isSceneIPAD;
+            Kit.Add<Map>(canvas, "Map");
+            GameManage manage = Kit.Add<GameManage>(canvas, "GameManage");
+            manage.ListId = new List<int>();
+            manage.ListTypePos = new List<TypeMovePos>();
+            manage.LstYummy = new List<PlayYummy>();
+            GameObject room = manage.gameObject;
+            GameObject minusCoins = BonusLabel("MinusCoins");
+
+            int[] spots = ipad ? new[] { 41, 39, 13, 44, 125, 130 } : new[] { 41, 38, 13, 45, 125, 131 };
+            int[] seats = ipad ? new[] { 92, 94, 151, 154, 156, 159 } : new[] { 91, 93, 151, 155, 157, 161 };
+            var lst = new ItemClick[items.Length];
+            var perRow = new int[6];
+            for (int i = 0; i < items.Length; i++)
+            {
+                ItemClick item = lst[i] = Kit.Add<ItemClick>(room, items[i].name);
+                item.TypePos = items[i].type;
+                item.CoinsMinus = minusCoins;
+                item.CheckClick = Img(item.gameObject, "CheckClick").gameObject;
+                item.CheckClick.SetActive(false);
+                int row = items[i].row;
+                item.transform.localPosition = Node(spots[row]) + new Vector3(perRow[row]++ * 40 - 100, 60, 0);
+                Tap(item.gameObject, () => item.StartMoveCharacter(row));
+            }
+            manage.LstItemClick = lst;
+
+            // Bar seats and chairs also seat the chosen customer (the rows of the customers' bar and
+            // chair routes); bar customers sit at nodes 91/93 (tablet 92/94), table ones on the chairs.
+            for (int i = 0; i < 6; i++)
+            {
+                ItemClick seat = lst[i < 2 ? 16 + i : 18 + i];
+                int index = i < 2 ? i : i - 2;
+                seat.GetComponent<Button>().onClick.AddListener(() => seat.StartMoveCustomer(index));
+                seat.transform.localPosition = Node(seats[i]);
+            }
+            for (int i = 0; i < 2; i++)
+            {
+                ItemClick bar = lst[18 + i];
+                bar.Img1 = Img(bar.gameObject, "Food");
+                bar.Img1.gameObject.SetActive(false);
+                TableClick table = Kit.Add<TableClick>(room, "Table" + (i + 1));
+                table.TypePosMove = i == 0 ? TypeMovePos.TABLE1 : TypeMovePos.TABLE2;
+                table.IndexLeft = 2 * i;
+                table.IndexRight = 2 * i + 1;
+                table.Set("Chair_Left", lst[20 + 2 * i]).Set("Chair_Right", lst[21 + 2 * i]);
+                table.transform.localPosition = (Node(seats[2 + 2 * i]) + Node(seats[3 + 2 * i])) / 2;
+                int row = 4 + i;
+                Tap(table.gameObject, () => table.StartMoveCharacterBurger(row));
+            }
+
+            // The pans (two slots each), the soup pot that fills the tray's bowls, and the soda
+            // machine that fills its three cups (the cups share its clock).
+            Pan(lst[2]);
+            Pan(lst[6]);
+            ClockManage soup = Clock(lst[9].gameObject, "Clock");
+            soup.LstCoffee = new int[3];
+            soup.FriedFood = new Image[3];
+            for (int i = 0; i < 3; i++)
+            {
+                soup.FriedFood[i] = Img(lst[10].gameObject, "Bowl" + (i + 1));
+                soup.FriedFood[i].gameObject.SetActive(false);
+            }
+            lst[9]._clock = lst[10]._clock = soup;
+            ClockManage soda = Clock(lst[11].gameObject, "Clock");
+            soda.LstCoffee = new int[3];
+            soda.FriedFood = new Image[3];
+            int[] cups = { 12, 25, 24 };
+            for (int i = 0; i < 3; i++)
+            {
+                soda.FriedFood[i] = Img(lst[cups[i]].gameObject, "Drink");
+                soda.FriedFood[i].gameObject.SetActive(false);
+                lst[cups[i]]._clock = soda;
+            }
+            lst[11]._clock = soda;
+            soda.gameObject.SetActive(true);
+
+            // The station images LoadItem dresses by upgrade level, glowing and bursting once after an
+            // upgrade: fish, fish pan, vegetables, sauce, lobster, lobster pan, lemon, salad, soup pot,
+            // soda machine.
+            int[] dressed = { 1, 2, 3, 4, 5, 6, 7, 8, 9, 11 };
+            manage.LstItem = new Image[dressed.Length];
+            var glow = new UIEffectItem[dressed.Length];
+            var burst = new SelfDestroy[dressed.Length];
+            for (int i = 0; i < dressed.Length; i++)
+            {
+                ItemClick item = lst[dressed[i]];
+                manage.LstItem[i] = item.GetComponent<Image>();
+                glow[i] = item.gameObject.AddComponent<UIEffectItem>();
+                burst[i] = Kit.Add<SelfDestroy>(item.gameObject, "UpgradeEffect");
+                burst[i].gameObject.SetActive(false);
+            }
+            manage.Set("LstEffectItem", glow).Set("LstUpgradeEffect", burst);
+
+            manage.LstCustomer = Kit.Create(room, "LstCustomer");
+            manage.ObjCustomerPrefab = new GameObject[Customers];
+            for (int i = 0; i < Customers; i++) manage.ObjCustomerPrefab[i] = Customer("Customer" + (i + 1));
+            manage.ObjCharacter = Chef(room, spots[1]);
+            GameObject door = Kit.Create(room, "Door");
+            door.transform.localPosition = Node(176) + new Vector3(0, 80, 0);
+            manage.DoorL = Img(door, "DoorL").gameObject;
+            manage.DoorL.transform.localPosition = new Vector3(-42.5f, ipad ? 179 : -80, 0);
+            manage.DoorR = Img(door, "DoorR").gameObject;
+            manage.DoorR.transform.localPosition = new Vector3(42.5f, ipad ? 179 : -80, 0);
+            GameObject yummy = Kit.Create(room, "Yummy");
+            for (int i = 0; i < 6; i++)
+            {
+                PlayYummy word = Kit.Add<PlayYummy>(yummy, "Yummy" + (i + 1));
+                word.gameObject.SetActive(false);
+                manage.LstYummy.Add(word);
+            }
+            manage.LstPath = Kit.Find("Canvas/Paths");
+
+            // The cash desk's coins: the third pay point, shown by no one (PaymentDone collects).
+            ClickCoin desk = Kit.Add<ClickCoin>(room, "DeskCoins");
+            desk.id = 3;
+            desk.CoinsNum = BonusLabel("PlusCoins");
+            desk.gameObject.SetActive(false);
+            manage._clickCoins = desk;
+
+            UIGamePlayHandle ui = Kit.Find("Canvas/UI").GetComponent<UIGamePlayHandle>();
+            manage._GameWin = ui.GetComponentInChildren<GameWin>(true);
+            manage._GameLose = ui.GetComponentInChildren<GameLost>(true);
+            manage._needCus = ui.needBuyCus;
+            manage._needTimes = ui.needBuyTimes;
+            manage.canvas = canvas.transform;
+            manage._panel = Kit.Create(room, "Panel");
+            manage.starWin = Kit.Create(room, "StarWin");
+            manage.Tutorial = Kit.Create(room, "Tutorial");
+            manage.you = Kit.Create(room, "You");
+            manage.win = Kit.Create(room, "Win");
+            foreach (GameObject hidden in new[] { manage.starWin, manage.Tutorial, manage.you, manage.win })
+                hidden.SetActive(false);
+            Kit.Add<LoadItemSeafood>(room, "LoadItemSeafood");
+        }
+
+        /// <summary>Position (local to the canvas) of a node of the walk grid, as Map lays them out.</summary>
+        public static Vector3 Node(int n)
+        {
+            return new Vector3(Common.posX + n % Common.sizeMapX * Common.sizeWidth, Common.posY + n / Common.sizeMapX * Common.sizeHeight, 0);
+        }
+
+        static ClockManage Clock(GameObject station, string name, Image food = null)
+        {
+            ClockManage clock = Kit.Add<ClockManage>(station, name);
+            clock.gameObject.AddComponent<Image>();
+            clock.ImgProduct = food;
+            clock.Fill();
+            clock.ImgProduct.gameObject.SetActive(false);
+            clock.gameObject.SetActive(false);
+            return clock;
+        }
+
+        /// <summary>A pan of two slots (the second used from upgrade level 2), each a clock and the food it cooks.</summary>
+        static void Pan(ItemClick pan)
+        {
+            pan._controPan = pan.gameObject.AddComponent<ControlPan>();
+            pan._controPan.LstClock = new ClockManage[2];
+            pan._controPan.LstProduct = new RectTransform[2];
+            for (int i = 0; i < 2; i++)
+            {
+                Image food = Img(pan.gameObject, "Food" + (i + 1));
+                food.transform.localPosition = new Vector3(i * 40 - 20, 10, 0);
+                pan._controPan.LstClock[i] = Clock(pan.gameObject, "Clock" + (i + 1), food);
+                pan._controPan.LstProduct[i] = food.rectTransform;
+            }
+            pan._clock = pan._controPan.LstClock[0];
+        }
+
+        static GameObject BonusLabel(string name)
+        {
+            GameObject label = Kit.Prefab(name, typeof(BonusController));
+            label.GetComponent<BonusController>().textCoin = label.AddComponent<Text>();
+            return label;
+        }
+
+        static SkeletonDataAsset[] Skins(string front, string back, string side)
+        {
+            return new[] { new SkeletonDataAsset { name = front }, new SkeletonDataAsset { name = back }, new SkeletonDataAsset { name = side } };
+        }
+
+        static CharacterObject Chef(GameObject room, int node)
+        {
+            CharacterObject chef = Kit.Add<CharacterObject>(room, "Chef");
+            chef.RtfCharacter = (RectTransform)chef.transform;
+            chef.transform.localPosition = Node(node);
+            chef.ObjBG = Kit.Create(chef.gameObject, "BG").transform;
+            chef.ObjSkeleton = Kit.Add<SkeletonAnimation>(chef.ObjBG.gameObject, "Skeleton");
+            chef.ObjMeshRenderer = chef.ObjSkeleton.gameObject.AddComponent<MeshRenderer>();
+            chef.LstSkeletonAsset = Skins("FrontAnimation", "BackAnimation", "SideAnimation");
+            HandFood hands = Kit.Add<HandFood>(chef.gameObject, "Hands");
+            chef._ObjCanvas = hands.gameObject.AddComponent<Canvas>();
+            hands.HandLeft = Kit.Add<HandEffect>(hands.gameObject, "HandLeft").gameObject;
+            hands.FoodLeft = Img(hands.HandLeft, "Food");
+            hands.HandRight = Kit.Add<HandEffect>(hands.gameObject, "HandRight").gameObject;
+            hands.FoodRight = Img(hands.HandRight, "Food");
+            hands.HandLeft.SetActive(false);
+            hands.HandRight.SetActive(false);
+            chef._handFood = hands;
+            chef.Fill();
+            chef.SpeedEffect.SetActive(false);
+            chef.FullHand.SetActive(false);
+            chef.LogClick.SetActive(false);
+            return chef;
+        }
+
+        /// <summary>A customer prefab: skeleton, order bubble (tap it to choose or serve the customer)
+        /// with its dishes and patience bar, the tip coin and the payment bubble, both hidden.</summary>
+        static GameObject Customer(string name)
+        {
+            GameObject root = Kit.Prefab(name, typeof(CustomerObject), typeof(AudioSource));
+            CustomerObject cus = root.GetComponent<CustomerObject>();
+            cus.RtfCustomer = (RectTransform)root.transform;
+            cus._audio = root.GetComponent<AudioSource>();
+            cus._audioClip = Clips("Voice", 9);
+            cus.LstSkeletonAsset = Skins("Front", "Back", "Side");
+            cus.ObjBG = (RectTransform)Kit.Create(root, "BG").transform;
+            cus.ObjSkeleton = Kit.Add<SkeletonAnimation>(cus.ObjBG.gameObject, "Skeleton");
+            cus.ObjMeshRenderer = cus.ObjSkeleton.gameObject.AddComponent<MeshRenderer>();
+            cus._ObjCanvas = root.AddComponent<Canvas>();
+
+            StatusObject status = Kit.Add<StatusObject>(root, "Status");
+            status.ObjCanvas = status.gameObject.AddComponent<Canvas>();
+            status.ObjCustomer = cus;
+            GameObject popup = Kit.Create(status.gameObject, "Popup");
+            popup.AddComponent<Image>();
+            popup.AddComponent<Button>();
+            popup.AddComponent<BubbleTap>().status = status;
+            status.ImgProduct = Img(popup, "OrderType");
+            status.BubbleOrder = Img(popup, "Order").gameObject;
+            status._disk1 = Dish(status.BubbleOrder, "Dish1");
+            status._disk2 = Dish(status.BubbleOrder, "Dish2");
+            status.LstFood1 = Kit.Create(status._disk1.gameObject, "Plate").transform;
+            status.LstFood2 = Kit.Create(status._disk2.gameObject, "Plate").transform;
+            status.btnDish1 = Kit.Create(status._disk1.gameObject, "Button");
+            status.btnDish2 = Kit.Create(status._disk2.gameObject, "Button");
+            status.clickEffectPrefab = Kit.Prefab("ClickEffect");
+            status.LstImgProduct2 = new[] { Img(status._disk1.gameObject, "Food"), Img(status._disk2.gameObject, "Food") };
+            status.anim = new Animator[2];
+            for (int i = 0; i < 2; i++) status.anim[i] = status.LstImgProduct2[i].gameObject.AddComponent<Animator>();
+            status.OrderNum = Img(status.BubbleOrder, "Extra").gameObject;
+            status.txtOrderNum = Kit.Add<Text>(status.OrderNum, "Count");
+            status.OrderNum.SetActive(false);
+            status.BubbleEffect = status.gameObject.AddComponent<StatePopupAnimation>();
+            status.transform.localScale = Common.Frame5ScaleStatePopup;
+            HeartTimeLest patience = Kit.Add<HeartTimeLest>(popup, "Patience");
+            patience._CusScript = cus;
+            patience.TimeBar = Img(patience.gameObject, "TimeBar");
+            patience.Fill();
+            status.TimeLest = patience;
+            status.Fill();
+            status.btnDish1.SetActive(false);
+            status.btnDish2.SetActive(false);
+            cus.StatusObj = status;
+            cus.StatusPopup = popup;
+            cus.RtfStatus = (RectTransform)status.transform;
+            popup.SetActive(false);
+
+            ClickCoin tip = Kit.Add<ClickCoin>(root, "TipCoins");
+            tip.gameObject.AddComponent<Image>();
+            tip._typeCoins = ClickCoin.TypeCoins.TIPS;
+            tip._ObjCus = cus;
+            tip.CoinsNum = BonusLabel("PlusCoins");
+            tip.gameObject.SetActive(false);
+            cus.ObjCoinsTIP = (RectTransform)tip.transform;
+            cus.BubblePayment = Img(root, "PayBubble").gameObject;
+            cus.BubblePayment.SetActive(false);
+            return root;
+        }
+
+        static Transform Dish(GameObject parent, string name)
+        {
+            Image dish = Img(parent, name);
+            dish.gameObject.AddComponent<HandEffect>();
+            return dish.transform;
+        }
+    }
+
+    /// <summary>The order bubble's persistent click: each customer copy selects itself.</summary>
+    public class BubbleTap : MonoBehaviour
+    {
+        public StatusObject status;
+
+        void Awake()
+        {
+            GetComponent<Button>().onClick.AddListener(status.SelectStatus);
+        }
+    }
+}

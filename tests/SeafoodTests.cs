@@ -1,0 +1,87 @@
+using System.Linq;
+using Example;
+using UnityEngine;
+using Xunit;
+
+/// <summary>Restaurant 2 (seafood) levels, opened as the map's play button does.</summary>
+public class SeafoodTests : EngineTest
+{
+    static GameManage Play(int level, bool tablet = false)
+    {
+        Screen.width = tablet ? 2048 : 1920;
+        Screen.height = tablet ? 1536 : 1080;
+        LevelScreen.LoadLevel(level);
+        Scenes.Load(Common.GamePlay);
+        return Singleton<GameManage>.Instance;
+    }
+
+    static void Tap(string item) { Program.Tap("Canvas/GameManage/" + item); }
+
+    static void Tap(GameObject go)
+    {
+        string path = go.name;
+        for (Transform t = go.transform.parent; t != null; t = t.parent) path = t.name + "/" + path;
+        Program.Tap(path);
+    }
+
+    static CustomerObject Customer(int n) { return GameSetting.LstCustomerCreate[n].GetComponent<CustomerObject>(); }
+
+    static Vector2 Node(int n) { return Singleton<Map>.Instance.LstNodePostion[n]; }
+
+    [Theory]
+    [InlineData(false)]
+    [InlineData(true)]
+    public void Job1_2_CustomersQueueWithOrderBubbleAndAreSeatedAtBarAndTable(bool tablet)
+    {
+        GameManage manage = Play(42, tablet);
+        EngineLoop.Run(10);
+        CustomerObject bar = Customer(0), table = Customer(1);
+        Assert.True(bar.isWait && bar.StatusPopup.activeSelf);
+        Assert.Equal(Node(tablet ? 150 : 146), bar.RtfCustomer.anchoredPosition);
+        Tap(bar.StatusPopup);
+        Tap("Bar1");
+        EngineLoop.Run(3);
+        Assert.Equal(Node(tablet ? 92 : 91).x, bar.RtfCustomer.anchoredPosition.x);
+        Assert.True(manage.LstItemClick[16].IsLock);
+        Assert.Equal(new[] { 4 }, bar.ProductID);
+        Assert.Equal(Node(tablet ? 150 : 146), table.RtfCustomer.anchoredPosition);
+        Tap(table.StatusPopup);
+        Tap("Table1");
+        EngineLoop.Run(3);
+        Assert.Same(manage.LstItemClick[20].transform, table.transform.parent);
+        Assert.Equal(new[] { 5, 1 }, table.ProductID);
+        Assert.True(table.StatusObj.BubbleOrder.activeSelf);
+    }
+
+    [Fact]
+    public void Job3_BinThrowsTheLeftDishAwayForThreeCoinsAndShiftsTheRightOne()
+    {
+        GameManage manage = Play(41);
+        Tap("Cheese");
+        Tap("Snack");
+        Tap("Bin");
+        EngineLoop.Run(4);
+        HandFood hands = manage.ObjCharacter._handFood;
+        Assert.Equal(-3, GameSetting.Current_Coins);
+        Assert.True(GameSetting.isItemRecebin);
+        Assert.True(hands.HandLeft.activeSelf && !hands.HandRight.activeSelf);
+        Assert.Equal("Seafood/Snack", hands.FoodLeft.sprite.name);
+    }
+
+    [Fact]
+    public void Job6_PatienceRunsOutTheCustomerLeavesHungryAndTheLineMovesUp()
+    {
+        Play(41);
+        EngineLoop.Run(6);
+        CustomerObject first = Customer(0), second = Customer(1);
+        EngineLoop.Run(20);
+        Assert.Equal("Yellow", first.StatusObj.TimeLest.TimeBar.sprite.name);
+        EngineLoop.Run(21);
+        Assert.Equal(Target.DONTSERVE, first.MoveTarget);
+        Assert.Equal(Node(146), second.RtfCustomer.anchoredPosition);
+        Assert.False(GameSetting.isHungry);
+        EngineLoop.Run(6);
+        Assert.False(first);
+        Assert.True(GameSetting.isHungry);
+    }
+}
