@@ -132,25 +132,25 @@ public class GameManage : Singleton<GameManage>
                 LstItem[0].sprite = Resources.Load<Sprite>("Seafood/Up" + GameSetting.Fish_Up + "/Fish");
                 LstItem[0].SetNativeSize();
                 LstItem[1].sprite = Resources.Load<Sprite>("Seafood/Up" + GameSetting.Pan_Fish_Up + "/Pan_Fish");
-                LstItem[0].SetNativeSize();
+                LstItem[1].SetNativeSize();
                 LstItem[2].sprite = Resources.Load<Sprite>("Seafood/Up" + GameSetting.Fish_Vegie_Up + "/Vegie");
-                LstItem[0].SetNativeSize();
+                LstItem[2].SetNativeSize();
                 LstItem[3].sprite = Resources.Load<Sprite>("Seafood/Up" + GameSetting.Fish_Sauce_Up + "/Sauce");
-                LstItem[0].SetNativeSize();
+                LstItem[3].SetNativeSize();
 
                 LstItem[4].sprite = Resources.Load<Sprite>("Seafood/Up" + GameSetting.Lobster_Up + "/Lobster");
-                LstItem[0].SetNativeSize();
+                LstItem[4].SetNativeSize();
                 LstItem[5].sprite = Resources.Load<Sprite>("Seafood/Up" + GameSetting.Pan_Lobster_Up + "/Pan_Lobster");
-                LstItem[0].SetNativeSize();
+                LstItem[5].SetNativeSize();
                 LstItem[6].sprite = Resources.Load<Sprite>("Seafood/Up" + GameSetting.Lobster_Lemon_Up + "/Lemon");
-                LstItem[0].SetNativeSize();
+                LstItem[6].SetNativeSize();
                 LstItem[7].sprite = Resources.Load<Sprite>("Seafood/Up" + GameSetting.Lobster_Salad_Up + "/Salad");
-                LstItem[0].SetNativeSize();
+                LstItem[7].SetNativeSize();
 
                 LstItem[8].sprite = Resources.Load<Sprite>("Seafood/Up" + GameSetting.Pan_Soup_Up + "/Pan_Soup");
-                LstItem[0].SetNativeSize();
+                LstItem[8].SetNativeSize();
                 LstItem[9].sprite = Resources.Load<Sprite>("Seafood/Up" + GameSetting.Machine_Soda_Up + "/Machine_Juice");
-                LstItem[0].SetNativeSize();
+                LstItem[9].SetNativeSize();
                 break;
 
             case 3:

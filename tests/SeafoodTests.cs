@@ -84,4 +84,14 @@ public class SeafoodTests : EngineTest
         Assert.False(first);
         Assert.True(GameSetting.isHungry);
     }
+
+    [Fact]
+    public void LoadItem_EachStationTakesTheSizeOfItsUpgradedPicture()
+    {
+        PlayerPrefs.SetInt("Pan_Lobster_Up", 2);
+        Resources.Register("Seafood/Up2/Pan_Lobster", new Sprite { name = "Pan_Lobster2", size = new Vector2(180, 90) });
+        GameManage manage = Play(41);
+        Assert.Equal("Pan_Lobster2", manage.LstItem[5].sprite.name);
+        Assert.Equal(new Vector2(180, 90), manage.LstItem[5].rectTransform.sizeDelta);
+    }
 }
