@@ -72,6 +72,11 @@ public partial class CharacterObject : MonoBehaviour
     {
         IsMoving = true;
         indexPos = -1;
+        // a new errand: no idle mood mid-walk, the full-hand sign goes, nothing served yet
+        StopAllCoroutines();
+        CancelInvoke("CharWaitSad");
+        FullHand.SetActive(false);
+        isServe = false;
         switch (GameSetting.IDRestaurant)
         {
             case 1:
