@@ -1,5 +1,8 @@
 // The start: loads the first scene of the build, then reads commands from standard input, one a line:
 //   scene NAME    load a scene (as SceneManager.LoadScene)
+//   level N       open level N as the map's play button does (LevelScreen.LoadLevel, then the
+//                 restaurant scene Common.GamePlay)
+//   screen W H    the screen's size in pixels (2048 1536 for the tablet layout); before `level`
 //   tap PATH      press the mouse on the object at that path for one frame (pointer handlers, button)
 //   wait SECONDS  run frames
 //   show PATH     print what the screen shows of that object and its children
@@ -41,6 +44,15 @@ namespace Example
             {
                 case "quit": return false;
                 case "scene": Scenes.Load(arg); break;
+                case "level":
+                    LevelScreen.LoadLevel(int.Parse(arg));
+                    Scenes.Load(Common.GamePlay);
+                    break;
+                case "screen":
+                    string[] size = arg.Split(' ');
+                    Screen.width = int.Parse(size[0]);
+                    Screen.height = int.Parse(size[1]);
+                    break;
                 case "wait": EngineLoop.Run(float.Parse(arg, CultureInfo.InvariantCulture)); break;
                 case "tap": Tap(arg); break;
                 case "show": Show(arg); break;
@@ -88,6 +100,7 @@ namespace Example
             {
                 if (c is Text text) sb.Append(", text \"" + text.text + "\"");
                 if (c is Image image) sb.Append(", image " + (image.sprite == null ? "(no sprite)" : image.sprite.name) + " fill " + Num(image.fillAmount));
+                if (c is Spine.Unity.SkeletonAnimation sa && sa.AnimationName != null) sb.Append(", animation " + sa.AnimationName);
                 if (c is ParticleSystem ps) sb.Append(", particles " + (ps.isStopped ? "stopped" : "playing " + Num(ps.time) + " of " + Num(ps.duration) + " s"));
             }
             sb.AppendLine();

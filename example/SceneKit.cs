@@ -79,6 +79,16 @@ namespace Example
             return target;
         }
 
+        /// <summary>Wires a prefab's button to a method of a script in the same prefab, as the
+        /// inspector does; the copies call their own copy of the script.</summary>
+        public static void OnClick(GameObject button, MonoBehaviour target, string method)
+        {
+            if (button.GetComponent<UnityEngine.UI.Button>() == null) button.AddComponent<UnityEngine.UI.Button>();
+            PrefabClick click = button.AddComponent<PrefabClick>();
+            click.target = target;
+            click.method = method;
+        }
+
         static UnityEngine.Object Placeholder(GameObject owner, string name, Type type, int depth)
         {
             if (type == typeof(GameObject)) return Create(owner, name);
@@ -92,6 +102,18 @@ namespace Example
             Component c = Create(owner, name).AddComponent(type);
             if (c is MonoBehaviour && type.Assembly != typeof(Component).Assembly && depth > 1) c.Fill(depth - 1);
             return c;
+        }
+    }
+
+    /// <summary>A prefab button's persistent click: serialized, so each copy calls its own target.</summary>
+    public class PrefabClick : MonoBehaviour
+    {
+        public MonoBehaviour target;
+        public string method;
+
+        void Awake()
+        {
+            GetComponent<UnityEngine.UI.Button>().onClick.AddListener(() => target.GetType().GetMethod(method).Invoke(target, null));
         }
     }
 }

@@ -11,6 +11,7 @@ namespace Example
         static readonly (string name, Action build)[] all =
         {
             ("Effects", EffectsScene.Build),
+            (Common.GamePlay, GamePlayScene.Build),
         };
 
         /// <summary>Gives the engine the build's scene list and the builder that makes them.</summary>
