@@ -94,6 +94,8 @@ public class ClockManage : MonoBehaviour
     {
         if (!isOpenClock)
         {
+            // the food was thrown off the pan (double tap)
+            isComplete = false;
             gameObject.SetActive(false);
             return;
         }
