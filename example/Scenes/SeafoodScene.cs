@@ -6,9 +6,9 @@
 // extras, bin; 1 node 38, tablet 39: bar seats and fish; 2 node 13: holding bars; 3 node 45,
 // tablet 44: cash desk and lobster; 4 and 5 nodes 125 and 131, tablet 130: the tables).
 using System.Collections.Generic;
-using Spine.Unity;
 using UnityEngine;
 using UnityEngine.UI;
+using static Example.BurgerScene;
 using static Example.GamePlayScene;
 
 namespace Example
@@ -85,9 +85,9 @@ namespace Example
 
             // The pans (two slots each), the soup pot that fills the tray's bowls, and the soda
             // machine that fills its three cups (the cups share its clock).
-            Pan(lst[2]);
-            Pan(lst[6]);
-            ClockManage soup = Clock(lst[9].gameObject, "Clock");
+            Pan(lst[2], ClockManage.Station.FISH);
+            Pan(lst[6], ClockManage.Station.LOBSTER);
+            ClockManage soup = Clock(lst[9].gameObject, "Clock", ClockManage.Station.SOUP);
             soup.LstCoffee = new int[3];
             soup.FriedFood = new Image[3];
             for (int i = 0; i < 3; i++)
@@ -96,7 +96,7 @@ namespace Example
                 soup.FriedFood[i].gameObject.SetActive(false);
             }
             lst[9]._clock = lst[10]._clock = soup;
-            ClockManage soda = Clock(lst[11].gameObject, "Clock");
+            ClockManage soda = Clock(lst[11].gameObject, "Clock", ClockManage.Station.SODA);
             soda.LstCoffee = new int[3];
             soda.FriedFood = new Image[3];
             int[] cups = { 12, 25, 24 };
@@ -129,7 +129,8 @@ namespace Example
             manage.LstCustomer = Kit.Create(room, "LstCustomer");
             manage.ObjCustomerPrefab = new GameObject[Customers];
             for (int i = 0; i < Customers; i++) manage.ObjCustomerPrefab[i] = Customer("Customer" + (i + 1));
-            manage.ObjCharacter = Chef(room, spots[1]);
+            manage.ObjCharacter = Chef(room);
+            manage.ObjCharacter.transform.localPosition = Node(spots[1]);
             GameObject door = Kit.Create(room, "Door");
             door.transform.localPosition = Node(176) + new Vector3(0, 80, 0);
             manage.DoorL = Img(door, "DoorL").gameObject;
@@ -168,25 +169,8 @@ namespace Example
             Kit.Add<LoadItemSeafood>(room, "LoadItemSeafood");
         }
 
-        /// <summary>Position (local to the canvas) of a node of the walk grid, as Map lays them out.</summary>
-        public static Vector3 Node(int n)
-        {
-            return new Vector3(Common.posX + n % Common.sizeMapX * Common.sizeWidth, Common.posY + n / Common.sizeMapX * Common.sizeHeight, 0);
-        }
-
-        static ClockManage Clock(GameObject station, string name, Image food = null)
-        {
-            ClockManage clock = Kit.Add<ClockManage>(station, name);
-            clock.gameObject.AddComponent<Image>();
-            clock.ImgProduct = food;
-            clock.Fill();
-            clock.ImgProduct.gameObject.SetActive(false);
-            clock.gameObject.SetActive(false);
-            return clock;
-        }
-
         /// <summary>A pan of two slots (the second used from upgrade level 2), each a clock and the food it cooks.</summary>
-        static void Pan(ItemClick pan)
+        static void Pan(ItemClick pan, ClockManage.Station kind)
         {
             pan._controPan = pan.gameObject.AddComponent<ControlPan>();
             pan._controPan.LstClock = new ClockManage[2];
@@ -195,129 +179,10 @@ namespace Example
             {
                 Image food = Img(pan.gameObject, "Food" + (i + 1));
                 food.transform.localPosition = new Vector3(i * 40 - 20, 10, 0);
-                pan._controPan.LstClock[i] = Clock(pan.gameObject, "Clock" + (i + 1), food);
+                pan._controPan.LstClock[i] = Clock(pan.gameObject, "Clock" + (i + 1), kind, food);
                 pan._controPan.LstProduct[i] = food.rectTransform;
             }
             pan._clock = pan._controPan.LstClock[0];
-        }
-
-        static GameObject BonusLabel(string name)
-        {
-            GameObject label = Kit.Prefab(name, typeof(BonusController));
-            label.GetComponent<BonusController>().textCoin = label.AddComponent<Text>();
-            return label;
-        }
-
-        static SkeletonDataAsset[] Skins(string front, string back, string side)
-        {
-            return new[] { new SkeletonDataAsset { name = front }, new SkeletonDataAsset { name = back }, new SkeletonDataAsset { name = side } };
-        }
-
-        static CharacterObject Chef(GameObject room, int node)
-        {
-            CharacterObject chef = Kit.Add<CharacterObject>(room, "Chef");
-            chef.RtfCharacter = (RectTransform)chef.transform;
-            chef.transform.localPosition = Node(node);
-            chef.ObjBG = Kit.Create(chef.gameObject, "BG").transform;
-            chef.ObjSkeleton = Kit.Add<SkeletonAnimation>(chef.ObjBG.gameObject, "Skeleton");
-            chef.ObjMeshRenderer = chef.ObjSkeleton.gameObject.AddComponent<MeshRenderer>();
-            chef.LstSkeletonAsset = Skins("FrontAnimation", "BackAnimation", "SideAnimation");
-            HandFood hands = Kit.Add<HandFood>(chef.gameObject, "Hands");
-            chef._ObjCanvas = hands.gameObject.AddComponent<Canvas>();
-            hands.HandLeft = Kit.Add<HandEffect>(hands.gameObject, "HandLeft").gameObject;
-            hands.FoodLeft = Img(hands.HandLeft, "Food");
-            hands.HandRight = Kit.Add<HandEffect>(hands.gameObject, "HandRight").gameObject;
-            hands.FoodRight = Img(hands.HandRight, "Food");
-            hands.HandLeft.SetActive(false);
-            hands.HandRight.SetActive(false);
-            chef._handFood = hands;
-            chef.Fill();
-            chef.SpeedEffect.SetActive(false);
-            chef.FullHand.SetActive(false);
-            chef.LogClick.SetActive(false);
-            return chef;
-        }
-
-        /// <summary>A customer prefab: skeleton, order bubble (tap it to choose or serve the customer)
-        /// with its dishes and patience bar, the tip coin and the payment bubble, both hidden.</summary>
-        static GameObject Customer(string name)
-        {
-            GameObject root = Kit.Prefab(name, typeof(CustomerObject), typeof(AudioSource));
-            CustomerObject cus = root.GetComponent<CustomerObject>();
-            cus.RtfCustomer = (RectTransform)root.transform;
-            cus._audio = root.GetComponent<AudioSource>();
-            cus._audioClip = Clips("Voice", 9);
-            cus.LstSkeletonAsset = Skins("Front", "Back", "Side");
-            cus.ObjBG = (RectTransform)Kit.Create(root, "BG").transform;
-            cus.ObjSkeleton = Kit.Add<SkeletonAnimation>(cus.ObjBG.gameObject, "Skeleton");
-            cus.ObjMeshRenderer = cus.ObjSkeleton.gameObject.AddComponent<MeshRenderer>();
-            cus._ObjCanvas = root.AddComponent<Canvas>();
-
-            StatusObject status = Kit.Add<StatusObject>(root, "Status");
-            status.ObjCanvas = status.gameObject.AddComponent<Canvas>();
-            status.ObjCustomer = cus;
-            GameObject popup = Kit.Create(status.gameObject, "Popup");
-            popup.AddComponent<Image>();
-            popup.AddComponent<Button>();
-            popup.AddComponent<BubbleTap>().status = status;
-            status.ImgProduct = Img(popup, "OrderType");
-            status.BubbleOrder = Img(popup, "Order").gameObject;
-            status._disk1 = Dish(status.BubbleOrder, "Dish1");
-            status._disk2 = Dish(status.BubbleOrder, "Dish2");
-            status.LstFood1 = Kit.Create(status._disk1.gameObject, "Plate").transform;
-            status.LstFood2 = Kit.Create(status._disk2.gameObject, "Plate").transform;
-            status.btnDish1 = Kit.Create(status._disk1.gameObject, "Button");
-            status.btnDish2 = Kit.Create(status._disk2.gameObject, "Button");
-            status.clickEffectPrefab = Kit.Prefab("ClickEffect");
-            status.LstImgProduct2 = new[] { Img(status._disk1.gameObject, "Food"), Img(status._disk2.gameObject, "Food") };
-            status.anim = new Animator[2];
-            for (int i = 0; i < 2; i++) status.anim[i] = status.LstImgProduct2[i].gameObject.AddComponent<Animator>();
-            status.OrderNum = Img(status.BubbleOrder, "Extra").gameObject;
-            status.txtOrderNum = Kit.Add<Text>(status.OrderNum, "Count");
-            status.OrderNum.SetActive(false);
-            status.BubbleEffect = status.gameObject.AddComponent<StatePopupAnimation>();
-            status.transform.localScale = Common.Frame5ScaleStatePopup;
-            HeartTimeLest patience = Kit.Add<HeartTimeLest>(popup, "Patience");
-            patience._CusScript = cus;
-            patience.TimeBar = Img(patience.gameObject, "TimeBar");
-            patience.Fill();
-            status.TimeLest = patience;
-            status.Fill();
-            status.btnDish1.SetActive(false);
-            status.btnDish2.SetActive(false);
-            cus.StatusObj = status;
-            cus.StatusPopup = popup;
-            cus.RtfStatus = (RectTransform)status.transform;
-            popup.SetActive(false);
-
-            ClickCoin tip = Kit.Add<ClickCoin>(root, "TipCoins");
-            tip.gameObject.AddComponent<Image>();
-            tip._typeCoins = ClickCoin.TypeCoins.TIPS;
-            tip._ObjCus = cus;
-            tip.CoinsNum = BonusLabel("PlusCoins");
-            tip.gameObject.SetActive(false);
-            cus.ObjCoinsTIP = (RectTransform)tip.transform;
-            cus.BubblePayment = Img(root, "PayBubble").gameObject;
-            cus.BubblePayment.SetActive(false);
-            return root;
-        }
-
-        static Transform Dish(GameObject parent, string name)
-        {
-            Image dish = Img(parent, name);
-            dish.gameObject.AddComponent<HandEffect>();
-            return dish.transform;
-        }
-    }
-
-    /// <summary>The order bubble's persistent click: each customer copy selects itself.</summary>
-    public class BubbleTap : MonoBehaviour
-    {
-        public StatusObject status;
-
-        void Awake()
-        {
-            GetComponent<Button>().onClick.AddListener(status.SelectStatus);
         }
     }
 }
