@@ -396,8 +396,8 @@ public partial class CharacterObject : MonoBehaviour
 					}
 					else if (typeMovePos == TypeMovePos.COFFEE2)
 					{
-						// COFFEE2 repeats the machine pickup on LstItemClick[19].
-						_itemClick = LstItemClick[19];
+						// COFFEE2 repeats the machine pickup on LstItemClick[25].
+						_itemClick = LstItemClick[25];
 						_itemClick.CheckClick.SetActive(false);
 						for (int l = 0; l < GameSetting.Machine_Soda_Up; l++)
 						{
@@ -1301,8 +1301,8 @@ public partial class CharacterObject : MonoBehaviour
 					}
 					else if (typeMovePos == TypeMovePos.COFFEE2)
 					{
-						// COFFEE2 repeats the pickup on LstItemClick[19].
-						_itemClick = LstItemClick[19];
+						// COFFEE2 repeats the pickup on LstItemClick[25].
+						_itemClick = LstItemClick[25];
 						_itemClick.CheckClick.SetActive(false);
 						for (int m = 0; m < GameSetting.Machine_Soda_Up; m++)
 						{

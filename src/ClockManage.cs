@@ -73,6 +73,7 @@ public class ClockManage : MonoBehaviour
                 case Station.SODA: return GameSetting.Machine_Soda_Up;
                 case Station.VOTKA: return GameSetting.Machine_Votka_Up;
                 case Station.FRIES: return GameSetting.Machine_Fried_Up;
+                case Station.SOUP: return GameSetting.Pan_Soup_Up;
             }
             return FriedFood.Length;
         }

@@ -94,4 +94,82 @@ public class SeafoodTests : EngineTest
         Assert.Equal("Pan_Lobster2", manage.LstItem[5].sprite.name);
         Assert.Equal(new Vector2(180, 90), manage.LstItem[5].rectTransform.sizeDelta);
     }
+
+    static HandFood Hands() { return Singleton<GameManage>.Instance.ObjCharacter._handFood; }
+
+    /// <summary>What a hand shows: its plate model, else its sprite; "" when empty.</summary>
+    static string Held(GameObject hand)
+    {
+        if (!hand.activeSelf) return "";
+        Transform food = hand.transform.GetChild(0);
+        return food.gameObject.activeSelf ? food.GetComponent<UnityEngine.UI.Image>().sprite.name : hand.transform.GetChild(1).name.Replace("(Clone)", "");
+    }
+
+    /// <summary>Taps the stations in turn, letting the chef walk to each.</summary>
+    static void Visit(params string[] stations)
+    {
+        foreach (string station in stations)
+        {
+            Tap(station);
+            EngineLoop.Run(2);
+        }
+    }
+
+    [Fact]
+    public void Job3_FishCooksOnThePanAndVegetablesThenSauceFinishIt()
+    {
+        PlayerPrefs.SetInt("Fish_Up", 2);
+        PlayerPrefs.SetInt("Fish_Vegie_Up", 3);
+        Play(41);
+        Visit("Fish");
+        ClockManage pan = Kit.Find("Canvas/GameManage/FishPan/Clock1").GetComponent<ClockManage>();
+        Assert.True(pan.gameObject.activeSelf && !pan.isComplete);
+        EngineLoop.Run(Common.TimeCookFish);
+        Assert.True(pan.isComplete);
+        Visit("FishPan");
+        Assert.Equal("Fish_Food1_2", Held(Hands().HandLeft));
+        Assert.False(pan.isComplete || pan.isNull);
+        Visit("Vegie");
+        Assert.Equal("Fish_Food2_6", Held(Hands().HandLeft));
+        Visit("Sauce");
+        Assert.Equal("Fish_Food32_31", Held(Hands().HandLeft));
+    }
+
+    [Fact]
+    public void Job3_LobsterCooksAndLemonThenSaladFinishItOnTheTablet()
+    {
+        Play(41, true);
+        Visit("Lobster");
+        EngineLoop.Run(Common.TimeCookLobster);
+        Visit("LobsterPan", "Lemon");
+        Assert.Equal("Lobster_Food2_1", Held(Hands().HandLeft));
+        Visit("Salad");
+        Assert.Equal("Lobster_Food31_11", Held(Hands().HandLeft));
+        Visit("Sauce");
+        Assert.Equal("Lobster_Food31_11", Held(Hands().HandLeft));
+    }
+
+    [Fact]
+    public void Job3_SoupFromThePotsTrayAndADrinkFromTheMachine()
+    {
+        Play(41);
+        Visit("SoupPot");
+        EngineLoop.Run(Common.TimeCookSoup);
+        Assert.Equal(new[] { true, false, false }, new[] { 1, 2, 3 }.Select(i => Kit.Find("Canvas/GameManage/SoupTray/Bowl" + i).activeSelf));
+        Visit("SoupTray", "Cup1");
+        Assert.Equal("Seafood/Soup", Held(Hands().HandLeft));
+        Assert.Equal("Seafood/Up1/Cup1", Held(Hands().HandRight));
+        Assert.False(Kit.Find("Canvas/GameManage/SoupTray/Bowl1").activeSelf);
+    }
+
+    [Fact]
+    public void Drinks_TheSecondCupOfAThreeCupMachineGivesADrink()
+    {
+        PlayerPrefs.SetInt("Machine_Soda_Up", 3);
+        Play(41);
+        EngineLoop.Run(Common.TimeCookCoca);
+        Visit("Cup2", "Cheese");
+        Assert.Equal("Seafood/Up1/Cup1", Held(Hands().HandLeft));
+        Assert.Equal("Seafood/Cheese", Held(Hands().HandRight));
+    }
 }

@@ -149,6 +149,7 @@ namespace Example
             // The cash desk's coins: the third pay point, shown by no one (PaymentDone collects).
             ClickCoin desk = Kit.Add<ClickCoin>(room, "DeskCoins");
             desk.id = 3;
+            desk._topbar = Kit.Find("Canvas/TopBar").GetComponent<TopBar>().iconCoins.gameObject;
             desk.CoinsNum = BonusLabel("PlusCoins");
             desk.gameObject.SetActive(false);
             manage._clickCoins = desk;
