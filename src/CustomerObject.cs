@@ -1920,6 +1920,7 @@ public class CustomerObject : MonoBehaviour {
                         StateMove = false;
                     } else {
 
+                        ObjCoinsTIP.GetComponent<ClickCoin>().id = 2;
                         idClick = 1;
                         IndexLine = 1;
                         IndexTimeLest = 5;
@@ -2184,6 +2185,7 @@ public class CustomerObject : MonoBehaviour {
                         StateMove = false;
                     } else {
 
+                        ObjCoinsTIP.GetComponent<ClickCoin>().id = 2;
                         idClick = 1;
                         IndexLine = 1;
                         IndexTimeLest = 5;

@@ -172,4 +172,48 @@ public class SeafoodTests : EngineTest
         Assert.Equal("Seafood/Up1/Cup1", Held(Hands().HandLeft));
         Assert.Equal("Seafood/Cheese", Held(Hands().HandRight));
     }
+
+    /// <summary>Runs frames until the condition holds; fails after the given seconds.</summary>
+    static void Until(System.Func<bool> done, float seconds)
+    {
+        for (float t = 0; !done(); t += (float)EngineLoop.FrameTime)
+        {
+            Assert.True(t < seconds, "not within " + seconds + " s");
+            EngineLoop.Step();
+        }
+    }
+
+    [Theory]
+    [InlineData(false)]
+    [InlineData(true)]
+    public void Job4_5_ServedBarCustomerPaysAtItsSeatTableCustomerAtTheDesk(bool tablet)
+    {
+        Play(43, tablet);
+        Until(() => GameSetting.LstCustomerCreate.Count == 2 && Customer(1).isWait, 15);
+        CustomerObject bar = Customer(0), table = Customer(1);
+        Tap(bar.StatusPopup);
+        Tap("Bar2");
+        Tap(table.StatusPopup);
+        Tap("Table1");
+        Visit("Fish");
+        EngineLoop.Run(Common.TimeCookFish);
+        Visit("FishPan");
+        Tap(bar.StatusPopup);
+        Until(() => GameSetting.Current_Coins == 9, 4);
+        Assert.Equal(tablet ? new Vector3(-309, -38, 0) : new Vector3(-346, 25, 0), Kit.Find("Canvas/PlusCoins(Clone)").transform.localPosition);
+        Until(() => bar.MoveTarget == Target.DONTSERVE, 1);
+        Visit("Lobster");
+        EngineLoop.Run(Common.TimeCookLobster);
+        Visit("LobsterPan", "Lemon", "Salad", "Cheese");
+        Tap(table.StatusPopup);
+        EngineLoop.Run(2);
+        Assert.Empty(table.ProductID);
+        Assert.Equal("", Held(Hands().HandLeft) + Held(Hands().HandRight));
+        Until(() => table.BubblePayment.activeSelf, 15);
+        Assert.Equal(9, GameSetting.Current_Coins);
+        Tap("Cashier");
+        Until(() => !table.BubblePayment.activeSelf, 5);
+        Assert.Equal(15, table.PriceFood);
+        Assert.Equal(9 + 15 + table._coinsTIP, GameSetting.Current_Coins);
+    }
 }
