@@ -520,6 +520,8 @@ public partial class CharacterObject : MonoBehaviour
 								GameSetting.Current_Coins -= 3;
 								TopBar.instance.updateProgressCoin();
 								idfoodL = idfoodR;
+								_handFood.TypeLeft = (TypeFoodLeft)_handFood.TypeRight;
+								checkFood1L = checkFood1R;
 								idfoodR = -1;
 								isHandRight = false;
 								_handFood.RemoveFoodRight();
@@ -1422,6 +1424,8 @@ public partial class CharacterObject : MonoBehaviour
 								GameSetting.Current_Coins -= 3;
 								TopBar.instance.updateProgressCoin();
 								idfoodL = idfoodR;
+								_handFood.TypeLeft = (TypeFoodLeft)_handFood.TypeRight;
+								checkFood1L = checkFood1R;
 								idfoodR = -1;
 								isHandRight = false;
 								_handFood.RemoveFoodRight();

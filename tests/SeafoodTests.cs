@@ -54,18 +54,31 @@ public class SeafoodTests : EngineTest
     }
 
     [Fact]
-    public void Job3_BinThrowsTheLeftDishAwayForThreeCoinsAndShiftsTheRightOne()
+    public void Job3_BinThrowsTheLeftDishAwayForThreeCoinsAndTheRightOneMovesLeft()
     {
-        GameManage manage = Play(41);
-        Tap("Cheese");
-        Tap("Snack");
-        Tap("Bin");
-        EngineLoop.Run(4);
-        HandFood hands = manage.ObjCharacter._handFood;
+        Play(41);
+        EngineLoop.Run(Common.TimeCookCoca);
+        Visit("Cheese", "Cup1", "Bin");
         Assert.Equal(-3, GameSetting.Current_Coins);
         Assert.True(GameSetting.isItemRecebin);
-        Assert.True(hands.HandLeft.activeSelf && !hands.HandRight.activeSelf);
-        Assert.Equal("Seafood/Snack", hands.FoodLeft.sprite.name);
+        Assert.Equal("Seafood/Up1/Cup1", Held(Hands().HandLeft));
+        Assert.Equal("", Held(Hands().HandRight));
+        Assert.Equal(TypeFoodLeft.SODA, Hands().TypeLeft);
+    }
+
+    [Fact]
+    public void Job3_AHoldingBarKeepsAPlateWhileTheChefFetchesASnack()
+    {
+        Play(41);
+        Visit("Fish");
+        EngineLoop.Run(Common.TimeCookFish);
+        Visit("FishPan", "Vegie", "BarWait1");
+        Assert.Equal("", Held(Hands().HandLeft));
+        Assert.NotNull(Kit.Find("Canvas/GameManage/BarWait1/Fish_Food2_1(Clone)"));
+        Visit("Snack", "BarWait1", "Sauce");
+        Assert.Equal("Seafood/Snack", Held(Hands().HandLeft));
+        Assert.Equal("Fish_Food31_11", Held(Hands().HandRight));
+        Assert.Null(Kit.Find("Canvas/GameManage/BarWait1/Fish_Food2_1(Clone)"));
     }
 
     [Fact]
