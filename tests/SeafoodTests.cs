@@ -12,6 +12,7 @@ public class SeafoodTests : EngineTest
         Screen.height = tablet ? 1536 : 1080;
         LevelScreen.LoadLevel(level);
         Scenes.Load(Common.GamePlay);
+        Frames(1);
         return Singleton<GameManage>.Instance;
     }
 
@@ -228,5 +229,27 @@ public class SeafoodTests : EngineTest
         Until(() => !table.BubblePayment.activeSelf, 5);
         Assert.Equal(15, table.PriceFood);
         Assert.Equal(9 + 15 + table._coinsTIP, GameSetting.Current_Coins);
+    }
+
+    [Fact]
+    public void Job7_ThreeHappyBarCustomersReachTheThirdStarAndWinTheLevel()
+    {
+        GameManage manage = Play(41);
+        foreach (string seat in new[] { "Bar1", "Bar2", "Bar1" })
+        {
+            Until(() => manage.LstCustomerWait.Count > 0 && manage.LstCustomerWait[0].GetComponent<CustomerObject>().isWait, 15);
+            CustomerObject customer = manage.LstCustomerWait[0].GetComponent<CustomerObject>();
+            Until(() => !manage.LstItemClick[seat == "Bar1" ? 16 : 17].IsLock, 5);
+            Tap(customer.StatusPopup);
+            Tap(seat);
+            Visit("Fish");
+            EngineLoop.Run(Common.TimeCookFish);
+            Visit("FishPan");
+            Tap(customer.StatusPopup);
+            int coins = GameSetting.Current_Coins + 9;
+            Until(() => GameSetting.Current_Coins == coins, 5);
+        }
+        Until(() => manage._GameWin.gameObject.activeSelf, 30);
+        Assert.Equal(27, GameSetting.Current_Coins);
     }
 }
