@@ -16,6 +16,7 @@ public class BurgerTests : EngineTest
             Screen.width = 2048;
             Screen.height = 1536;
         }
+        PlayerPrefs.SetString("TutorialHC", "ok"); // level 1's tutorial was played
         LevelScreen.LoadLevel(level);
         Scenes.Load(Common.GamePlay);
     }
@@ -46,7 +47,7 @@ public class BurgerTests : EngineTest
 
     static string LeftHand() { return Get<HandFood>("Chef/Hands").FoodLeft.sprite.name; }
 
-    /// <summary>Level 2's first customer (bar, burger with tomato) at bar seat 1, and the second
+    /// <summary>Level 19's first customer (bar, burger with tomato) at bar seat 1, and the second
     /// (table, burger with lettuce and a snack) at table 1.</summary>
     static CustomerObject SeatFirstTwo()
     {
@@ -75,7 +76,7 @@ public class BurgerTests : EngineTest
     [Fact]
     public void Job5_CustomersWalkInThroughTheDoorAndQueueWithBubbleAndPatience()
     {
-        Open(2);
+        Open(19);
         EngineLoop.Run(4.7f);
         Assert.Equal(-491, Get<Transform>("DoorL").localPosition.x, 0);
         Until(() => Waiting(1), 3);
@@ -92,7 +93,7 @@ public class BurgerTests : EngineTest
     [InlineData(true)]
     public void Job5_SeatedCustomersShowTheirOrderFromTheDatabase(bool tablet)
     {
-        Open(2, tablet);
+        Open(19, tablet);
         CustomerObject second = SeatFirstTwo();
         Assert.Equal(GameSetting.isSceneIPAD ? BurgerScene.Node(64) : BurgerScene.Node(92), Customer(1).transform.localPosition);
         Assert.True(Get<ProductObject>("Bar1").isNull);
@@ -108,7 +109,7 @@ public class BurgerTests : EngineTest
     [Fact]
     public void Job5_ASeatTappedWithoutSelectionOrTakenMovesNoOne()
     {
-        Open(2);
+        Open(19);
         SeatFirstTwo();
         Until(() => Waiting(3), 20);
         Vector3 chef = Get<Transform>("Chef").localPosition;
@@ -163,7 +164,7 @@ public class BurgerTests : EngineTest
     [Fact]
     public void Job6_ABarCustomerServedPaysDishAndTipAtOnce()
     {
-        Open(2);
+        Open(19);
         SeatFirstTwo();
         Burger("Tomato");
         Select(1);
@@ -182,7 +183,7 @@ public class BurgerTests : EngineTest
     [InlineData(true)]
     public void Job6_ATableCustomerEatsThenPaysAtTheDesk(bool tablet)
     {
-        Open(2, tablet);
+        Open(19, tablet);
         CustomerObject second = SeatFirstTwo();
         Burger("Lettuce", "Snack");
         Tap("Table1");
@@ -250,7 +251,7 @@ public class BurgerTests : EngineTest
     [Fact]
     public void WrongFoodIsRefusedWithItsSoundAlsoAfterAGoodServe()
     {
-        Open(2);
+        Open(19);
         CustomerObject second = SeatFirstTwo();
         Burger("Tomato");
         Select(1);
