@@ -200,12 +200,29 @@ namespace Example
             play._panel = Kit.Create(room, "Panel");
             play.starWin = Kit.Create(room, "StarWin");
             play.cupcake = Kit.Create(room, "CupcakeBoost");
-            play.Tutorial = Kit.Create(room, "Tutorial");
+            play.Tutorial = Tutorial(play);
             play.you = Kit.Create(room, "You");
             play.win = Kit.Create(room, "Win");
-            foreach (GameObject hidden in new[] { play.starWin, play.cupcake, play.Tutorial, play._coinsEffect.gameObject, play.you, play.win })
+            foreach (GameObject hidden in new[] { play.starWin, play.cupcake, play._coinsEffect.gameObject, play.you, play.win })
                 hidden.SetActive(false);
             Kit.Add<ManageFood>(room, "ManageFood");
+        }
+
+        /// <summary>The in-level tutorial (LevelTutorial keeps it open or closes it): its steps Step0..Step60 (a hint each).</summary>
+        static GameObject Tutorial(GamePlay play)
+        {
+            TutorialHC tutorial = Kit.Add<TutorialHC>(play.gameObject, "Tutorial");
+            tutorial.Tutorial = new GameObject[61];
+            for (int i = 0; i < tutorial.Tutorial.Length; i++)
+            {
+                tutorial.Tutorial[i] = Img(tutorial.gameObject, "Step" + i).gameObject;
+                tutorial.Tutorial[i].SetActive(false);
+            }
+            tutorial.Fill();
+            tutorial._panel.SetActive(false);
+            tutorial.CicleObj.SetActive(false);
+            Kit.Add<LevelTutorial>(play.gameObject, "LevelTutorial").tutorial = tutorial;
+            return tutorial.gameObject;
         }
 
         /// <summary>Position (local to the canvas) of a node of the walk grid, as Map lays them out.</summary>

@@ -1,0 +1,61 @@
+/*
+ * Opens a burger level's in-level tutorial (TutorialHC, shown in the scene) while the player has
+ * not finished it (its PlayerPrefs key): the first customer walks in, or the first step shows.
+ * Else it closes the tutorial at once.
+ */
+using UnityEngine;
+
+public class LevelTutorial : MonoBehaviour
+{
+    public TutorialHC tutorial;
+
+    void Start()
+    {
+        string key = null;
+        int step = -1;
+        switch (GameSetting.Num_Levels)
+        {
+            case 1:
+                key = "TutorialHC";
+                break;
+            case 2:
+                key = "Tutorial2";
+                break;
+            case 3:
+                key = "Tutorial3";
+                break;
+            case 4:
+                key = "Tutorial4";
+                step = 12;
+                break;
+            case 5:
+                key = "INSTRUCTION_DISH_TUTORIAL";
+                break;
+            case 10:
+                key = "UNLOCK_CUPCAKE_GAMEPLAY";
+                step = 10;
+                break;
+            case 12:
+                key = "TutorialKetchup";
+                break;
+            case 18:
+                key = "TutorialLectuce";
+                break;
+            case 25:
+                key = "TutorialTomato";
+                break;
+        }
+        if (key == null || PlayerPrefs.HasKey(key))
+        {
+            tutorial.CloseStep();
+        }
+        else if (step < 0)
+        {
+            Singleton<GamePlay>.Instance.Invoke("CreateCustomer", 0);
+        }
+        else
+        {
+            tutorial.SetStep(step);
+        }
+    }
+}
