@@ -441,6 +441,7 @@ public partial class CharacterObject : MonoBehaviour {
 								_handFood.TypeLeft = TypeFoodLeft.BURGER;
 								isHandLeft = true;
 								StateIdleAnimation ();
+								StateCharDone ();
 								return;
 							}
 
@@ -1315,6 +1316,7 @@ public partial class CharacterObject : MonoBehaviour {
 								_handFood.TypeLeft = TypeFoodLeft.BURGER;
 								isHandLeft = true;
 								StateIdleAnimation ();
+								StateCharDone ();
 								return;
 							}
 
