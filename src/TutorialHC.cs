@@ -18,7 +18,7 @@ public class TutorialHC : MonoBehaviour
     void OnEnable()
     {
         Instance = this;
-
+        CurrentStep = -1;
         isTutorial = true;
     }
     void OnDisable()
@@ -437,7 +437,7 @@ public class TutorialHC : MonoBehaviour
     }
     public void OnCompleteTutorialBurn()
     {
-        PlayerPrefs.SetInt("TutorialTrash", 1);
+        PlayerPrefs.SetInt("TutorialBurnt", 1);
         Time.timeScale = 1;
         isTutorial = false;
 
@@ -448,7 +448,7 @@ public class TutorialHC : MonoBehaviour
     public void OnCompleteTutorialTrash()
     {
 
-        PlayerPrefs.SetInt("TutorialBurnt", 1);
+        PlayerPrefs.SetInt("TutorialTrash", 1);
         Time.timeScale = 1;
         isTutorial = false;
 
