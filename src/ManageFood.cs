@@ -1,7 +1,7 @@
 /*
- * The restaurant's food stations as a whole. The no-fire boost keeps every pan in the scene
- * from burning its food. LoadItemSeafood and ManageItem are the seafood and steakhouse names of
- * the same part.
+ * The restaurant's food stations as a whole. The no-fire boost keeps every pan in the scene,
+ * cooking or not, from burning its food. LoadItemSeafood and ManageItem are the seafood and
+ * steakhouse names of the same part.
  */
 using UnityEngine;
 
@@ -16,7 +16,7 @@ public class ManageFood : MonoBehaviour
 
     public void UsingNofireBoost()
     {
-        foreach (ClockManage clock in FindObjectsOfType<ClockManage>())
+        foreach (ClockManage clock in FindObjectsOfType<ClockManage>(true))
         {
             clock.isNoFire = true;
         }

@@ -83,12 +83,12 @@ namespace UnityEngine
             return FindObjectsOfType<T>().FirstOrDefault();
         }
 
-        public static T[] FindObjectsOfType<T>() where T : Object
+        public static T[] FindObjectsOfType<T>(bool includeInactive = false) where T : Object
         {
             var found = new List<T>();
             foreach (GameObject go in EngineLoop.LiveObjects())
             {
-                if (!go.inScene || !go.activeInHierarchy) continue;
+                if (!go.inScene || !(includeInactive || go.activeInHierarchy)) continue;
                 if (go is T g) found.Add(g);
                 found.AddRange(go.components.OfType<T>());
             }
