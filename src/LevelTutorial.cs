@@ -1,7 +1,7 @@
 /*
  * Opens a burger level's in-level tutorial (TutorialHC, shown in the scene) while the player has
  * not finished it (its PlayerPrefs key): the first customer walks in, or the first step shows.
- * Else it closes the tutorial at once.
+ * Else it closes the tutorial at once. A tutorial that closes saves its key if it did not.
  */
 using UnityEngine;
 
@@ -9,9 +9,10 @@ public class LevelTutorial : MonoBehaviour
 {
     public TutorialHC tutorial;
 
+    string key;
+
     void Start()
     {
-        string key = null;
         int step = -1;
         switch (GameSetting.Num_Levels)
         {
@@ -31,6 +32,14 @@ public class LevelTutorial : MonoBehaviour
             case 5:
                 key = "INSTRUCTION_DISH_TUTORIAL";
                 break;
+            case 6:
+                key = "TutorialBurnt";
+                step = 11;
+                break;
+            case 7:
+                key = "TutorialTrash";
+                step = 18;
+                break;
             case 10:
                 key = "UNLOCK_CUPCAKE_GAMEPLAY";
                 step = 10;
@@ -47,6 +56,7 @@ public class LevelTutorial : MonoBehaviour
         }
         if (key == null || PlayerPrefs.HasKey(key))
         {
+            key = null;
             tutorial.CloseStep();
         }
         else if (step < 0)
@@ -56,6 +66,14 @@ public class LevelTutorial : MonoBehaviour
         else
         {
             tutorial.SetStep(step);
+        }
+    }
+
+    void Update()
+    {
+        if (key != null && TutorialHC.Instance == null && !PlayerPrefs.HasKey(key))
+        {
+            PlayerPrefs.SetString(key, "Ok");
         }
     }
 }

@@ -221,6 +221,17 @@ namespace Example
             tutorial.Fill();
             tutorial._panel.SetActive(false);
             tutorial.CicleObj.SetActive(false);
+            // Level 2's last step points at the cash desk: the tap pays there and ends the tutorial.
+            Tap(tutorial.Tutorial[23], tutorial.DestroyTutorial3).onClick.AddListener(() => play.ListProductObj[0].StartMoveCharacter(0));
+            // Popups closed by their OK button: 10 the cupcake, 11 the burn rule, 18 the bin rule,
+            // 24/25 the dish instruction; 44 the reward, then the panel's.
+            Tap(Kit.Create(tutorial.Tutorial[10], "BtnOk"), tutorial.onCompleteTutorialCupcake);
+            Tap(Kit.Create(tutorial.Tutorial[11], "BtnOk"), tutorial.OnCompleteTutorialBurn);
+            Tap(Kit.Create(tutorial.Tutorial[18], "BtnOk"), tutorial.OnCompleteTutorialTrash);
+            Tap(Kit.Create(tutorial.Tutorial[24], "BtnOk"), tutorial.CloseStep);
+            Tap(Kit.Create(tutorial.Tutorial[25], "BtnOk"), tutorial.CloseStep);
+            Tap(Kit.Create(tutorial.Tutorial[44], "BtnOk"), tutorial.ClickReward);
+            Tap(Kit.Create(tutorial._panel, "BtnClose"), tutorial.CloseTutReward);
             Kit.Add<LevelTutorial>(play.gameObject, "LevelTutorial").tutorial = tutorial;
             return tutorial.gameObject;
         }
