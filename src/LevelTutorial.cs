@@ -50,9 +50,6 @@ public class LevelTutorial : MonoBehaviour
             case 18:
                 key = "TutorialLectuce";
                 break;
-            case 25:
-                key = "TutorialTomato";
-                break;
         }
         if (key == null || PlayerPrefs.HasKey(key))
         {
