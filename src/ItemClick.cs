@@ -1,7 +1,8 @@
 /*
  * A seafood or steakhouse station, bar seat or chair (GameManage.LstItemClick). Tapping a seat
  * with a fitting customer selected locks it and sends the customer there; tapping a station
- * queues the chef's walk to it, as ProductObject does in the burger restaurant.
+ * queues the chef's walk to it, as ProductObject does in the burger restaurant (a pan's double tap
+ * throws its food away).
  */
 using UnityEngine;
 using UnityEngine.UI;
@@ -21,6 +22,7 @@ public class ItemClick : MonoBehaviour
     public TypeFood BarWaitType;
     public Image Img1;
     GameObject dish;
+    float timeClick = -1f;
 
     void OnEnable()
     {
@@ -49,6 +51,19 @@ public class ItemClick : MonoBehaviour
     public void StartMoveCharacter(int index)
     {
         GameManage gameManage = Singleton<GameManage>.Instance;
+        if (_controPan != null)
+        {
+            // a pan's double tap throws its done (or burnt) food away, for 3 coins
+            if (Time.time - timeClick <= 0.5f)
+            {
+                ThrowFood();
+                timeClick = -1f;
+            }
+            else
+            {
+                timeClick = Time.time;
+            }
+        }
         AudioManage.instance.PlayButtonClick();
         if (gameManage.IsSelectedCustomer)
         {
@@ -64,6 +79,23 @@ public class ItemClick : MonoBehaviour
             gameManage.MoveCharacter(index, Target.PAYMENT);
         }
         gameManage.TypePos = TypePos;
+    }
+
+    void ThrowFood()
+    {
+        foreach (ClockManage clock in _controPan.LstClock)
+        {
+            if (clock.isDone)
+            {
+                clock.ImgProduct.gameObject.SetActive(false);
+                clock.isDone = clock.isNull = clock.isOpenClock = false;
+                EffectMinusCoin();
+                GameSetting.Current_Coins -= 3;
+                TopBar.instance.updateProgressCoin();
+                GameSetting.isItemRecebin = true;
+                return;
+            }
+        }
     }
 
     /// <summary>

@@ -83,6 +83,25 @@ public class SeafoodTests : EngineTest
     }
 
     [Fact]
+    public void Job3_BurntFishIsThrownOffThePanByADoubleTapForThreeCoinsAndThePanCooksAgain()
+    {
+        GameManage manage = Play(41);
+        Visit("Fish");
+        ClockManage pan = manage.LstItemClick[2]._controPan.LstClock[0];
+        EngineLoop.Run(Common.TimeCookFish + Common.TimeBurntFish);
+        Assert.True(GameSetting.isItemFire);
+        Assert.Equal("SprBurnt", pan.ImgProduct.sprite.name);
+        Tap("FishPan");
+        Tap("FishPan");
+        EngineLoop.Run(2);
+        Assert.Equal(-3, GameSetting.Current_Coins);
+        Assert.False(pan.ImgProduct.gameObject.activeSelf);
+        Visit("Fish");
+        Assert.Equal("SprRaw", pan.ImgProduct.sprite.name);
+        Assert.True(pan.gameObject.activeSelf);
+    }
+
+    [Fact]
     public void Job6_PatienceRunsOutTheCustomerLeavesHungryAndTheLineMovesUp()
     {
         Play(41);
