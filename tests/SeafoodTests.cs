@@ -251,6 +251,26 @@ public class SeafoodTests : EngineTest
     }
 
     [Fact]
+    public void Job4_ATableTapServesTheLeastPatientChairFirstAndTheOtherChairWhatIsLeft()
+    {
+        GameManage manage = Play(42);
+        Until(() => GameSetting.LstCustomerCreate.Count == 2 && Customer(1).isWait, 15);
+        CustomerObject first = Customer(1);
+        Tap(first.StatusPopup);
+        Tap("Table1");
+        Until(() => GameSetting.LstCustomerCreate.Count == 4 && Customer(3).isWait, 25);
+        CustomerObject second = Customer(3);
+        Tap(second.StatusPopup);
+        Tap("Table1");
+        Visit("Lobster");
+        EngineLoop.Run(Common.TimeCookLobster);
+        Visit("LobsterPan", "Snack", "Table1");
+        Assert.Equal(new[] { 1 }, first.ProductID);
+        Assert.Equal(new[] { 5 }, second.ProductID);
+        Assert.Equal("", Held(Hands().HandLeft) + Held(Hands().HandRight));
+    }
+
+    [Fact]
     public void Job7_ThreeHappyBarCustomersReachTheThirdStarAndWinTheLevel()
     {
         GameManage manage = Play(41);
