@@ -145,6 +145,14 @@ namespace Example
                 manage.LstYummy.Add(word);
             }
             manage.LstPath = Kit.Find("Canvas/Paths");
+            // The pay points coins fly from (bar seat 1, bar seat 2, cash desk), where ClickCoin puts "+N".
+            Vector3[] payPoints = ipad ? new[] { new Vector3(-418, -38, 0), new Vector3(-309, -38, 0), new Vector3(340, -61, 0) }
+                : new[] { new Vector3(-510, 25, 0), new Vector3(-346, 25, 0), new Vector3(437, -61, 0) };
+            for (int i = 0; i < 3; i++)
+            {
+                Kit.Find("Canvas/CoinsEffect" + (i + 1)).transform.localPosition = payPoints[i];
+                Kit.Find("Canvas/Paths/pathcoins" + (i + 1)).GetComponent<iTweenPath>().nodes[0] = Centre + payPoints[i];
+            }
 
             // The cash desk's coins: the third pay point, shown by no one (PaymentDone collects).
             ClickCoin desk = Kit.Add<ClickCoin>(room, "DeskCoins");
