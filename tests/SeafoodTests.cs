@@ -29,6 +29,36 @@ public class SeafoodTests : EngineTest
 
     static Vector2 Node(int n) { return Singleton<Map>.Instance.LstNodePostion[n]; }
 
+    static HandFood Hands() { return Singleton<GameManage>.Instance.ObjCharacter._handFood; }
+
+    /// <summary>What a hand shows: its plate model, else its sprite; "" when empty.</summary>
+    static string Held(GameObject hand)
+    {
+        if (!hand.activeSelf) return "";
+        Transform food = hand.transform.GetChild(0);
+        return food.gameObject.activeSelf ? food.GetComponent<UnityEngine.UI.Image>().sprite.name : hand.transform.GetChild(1).name.Replace("(Clone)", "");
+    }
+
+    /// <summary>Taps the stations in turn, letting the chef walk to each.</summary>
+    static void Visit(params string[] stations)
+    {
+        foreach (string station in stations)
+        {
+            Tap(station);
+            EngineLoop.Run(2);
+        }
+    }
+
+    /// <summary>Runs frames until the condition holds; fails after the given seconds.</summary>
+    static void Until(System.Func<bool> done, float seconds)
+    {
+        for (float t = 0; !done(); t += (float)EngineLoop.FrameTime)
+        {
+            Assert.True(t < seconds, "not within " + seconds + " s");
+            EngineLoop.Step();
+        }
+    }
+
     [Theory]
     [InlineData(false)]
     [InlineData(true)]
@@ -52,108 +82,6 @@ public class SeafoodTests : EngineTest
         Assert.Same(manage.LstItemClick[20].transform, table.transform.parent);
         Assert.Equal(new[] { 5, 1 }, table.ProductID);
         Assert.True(table.StatusObj.BubbleOrder.activeSelf);
-    }
-
-    [Fact]
-    public void Job3_BinThrowsTheLeftDishAwayForThreeCoinsAndTheRightOneMovesLeft()
-    {
-        Play(41);
-        EngineLoop.Run(Common.TimeCookCoca);
-        Visit("Cheese", "Cup1", "Bin");
-        Assert.Equal(-3, GameSetting.Current_Coins);
-        Assert.True(GameSetting.isItemRecebin);
-        Assert.Equal("Seafood/Up1/Cup1", Held(Hands().HandLeft));
-        Assert.Equal("", Held(Hands().HandRight));
-        Assert.Equal(TypeFoodLeft.SODA, Hands().TypeLeft);
-    }
-
-    [Fact]
-    public void Job3_AHoldingBarKeepsAPlateWhileTheChefFetchesASnack()
-    {
-        Play(41);
-        Visit("Fish");
-        EngineLoop.Run(Common.TimeCookFish);
-        Visit("FishPan", "Vegie", "BarWait1");
-        Assert.Equal("", Held(Hands().HandLeft));
-        Assert.NotNull(Kit.Find("Canvas/GameManage/BarWait1/Fish_Food2_1(Clone)"));
-        Visit("Snack", "BarWait1", "Sauce");
-        Assert.Equal("Seafood/Snack", Held(Hands().HandLeft));
-        Assert.Equal("Fish_Food31_11", Held(Hands().HandRight));
-        Assert.Null(Kit.Find("Canvas/GameManage/BarWait1/Fish_Food2_1(Clone)"));
-    }
-
-    [Fact]
-    public void Job3_BurntFishIsThrownOffThePanByADoubleTapForThreeCoinsAndThePanCooksAgain()
-    {
-        GameManage manage = Play(41);
-        Visit("Fish");
-        ClockManage pan = manage.LstItemClick[2]._controPan.LstClock[0];
-        EngineLoop.Run(Common.TimeCookFish + Common.TimeBurntFish);
-        Assert.True(GameSetting.isItemFire);
-        Assert.Equal("SprBurnt", pan.ImgProduct.sprite.name);
-        Tap("FishPan");
-        Tap("FishPan");
-        EngineLoop.Run(2);
-        Assert.Equal(-3, GameSetting.Current_Coins);
-        Assert.False(pan.ImgProduct.gameObject.activeSelf);
-        Visit("Fish");
-        Assert.Equal("SprRaw", pan.ImgProduct.sprite.name);
-        Assert.True(pan.gameObject.activeSelf);
-    }
-
-    [Fact]
-    public void Job6_PatienceRunsOutTheCustomerLeavesHungryAndTheLineMovesUp()
-    {
-        Play(41);
-        EngineLoop.Run(6);
-        CustomerObject first = Customer(0), second = Customer(1);
-        EngineLoop.Run(20);
-        Assert.Equal("Yellow", first.StatusObj.TimeLest.TimeBar.sprite.name);
-        EngineLoop.Run(21);
-        Assert.Equal(Target.DONTSERVE, first.MoveTarget);
-        Assert.Equal(Node(146), second.RtfCustomer.anchoredPosition);
-        Assert.False(GameSetting.isHungry);
-        EngineLoop.Run(6);
-        Assert.False(first);
-        Assert.True(GameSetting.isHungry);
-    }
-
-    [Fact]
-    public void TopBar_ANewLevelStartsFromNoCoinsWhateverTheLastLevelEarned()
-    {
-        GameSetting.Current_Coins = 27;
-        Play(43);
-        Assert.Equal("0/54", Kit.Find("Canvas/TopBar/txtGoal").GetComponent<UnityEngine.UI.Text>().text);
-    }
-
-    [Fact]
-    public void LoadItem_EachStationTakesTheSizeOfItsUpgradedPicture()
-    {
-        PlayerPrefs.SetInt("Pan_Lobster_Up", 2);
-        Resources.Register("Seafood/Up2/Pan_Lobster", new Sprite { name = "Pan_Lobster2", size = new Vector2(180, 90) });
-        GameManage manage = Play(41);
-        Assert.Equal("Pan_Lobster2", manage.LstItem[5].sprite.name);
-        Assert.Equal(new Vector2(180, 90), manage.LstItem[5].rectTransform.sizeDelta);
-    }
-
-    static HandFood Hands() { return Singleton<GameManage>.Instance.ObjCharacter._handFood; }
-
-    /// <summary>What a hand shows: its plate model, else its sprite; "" when empty.</summary>
-    static string Held(GameObject hand)
-    {
-        if (!hand.activeSelf) return "";
-        Transform food = hand.transform.GetChild(0);
-        return food.gameObject.activeSelf ? food.GetComponent<UnityEngine.UI.Image>().sprite.name : hand.transform.GetChild(1).name.Replace("(Clone)", "");
-    }
-
-    /// <summary>Taps the stations in turn, letting the chef walk to each.</summary>
-    static void Visit(params string[] stations)
-    {
-        foreach (string station in stations)
-        {
-            Tap(station);
-            EngineLoop.Run(2);
-        }
     }
 
     [Fact]
@@ -204,24 +132,50 @@ public class SeafoodTests : EngineTest
     }
 
     [Fact]
-    public void Drinks_TheSecondCupOfAThreeCupMachineGivesADrink()
+    public void Job3_AHoldingBarKeepsAPlateWhileTheChefFetchesASnack()
     {
-        PlayerPrefs.SetInt("Machine_Soda_Up", 3);
         Play(41);
-        EngineLoop.Run(Common.TimeCookCoca);
-        Visit("Cup2", "Cheese");
-        Assert.Equal("Seafood/Up1/Cup1", Held(Hands().HandLeft));
-        Assert.Equal("Seafood/Cheese", Held(Hands().HandRight));
+        Visit("Fish");
+        EngineLoop.Run(Common.TimeCookFish);
+        Visit("FishPan", "Vegie", "BarWait1");
+        Assert.Equal("", Held(Hands().HandLeft));
+        Assert.NotNull(Kit.Find("Canvas/GameManage/BarWait1/Fish_Food2_1(Clone)"));
+        Visit("Snack", "BarWait1", "Sauce");
+        Assert.Equal("Seafood/Snack", Held(Hands().HandLeft));
+        Assert.Equal("Fish_Food31_11", Held(Hands().HandRight));
+        Assert.Null(Kit.Find("Canvas/GameManage/BarWait1/Fish_Food2_1(Clone)"));
     }
 
-    /// <summary>Runs frames until the condition holds; fails after the given seconds.</summary>
-    static void Until(System.Func<bool> done, float seconds)
+    [Fact]
+    public void Job3_BinThrowsTheLeftDishAwayForThreeCoinsAndTheRightOneMovesLeft()
     {
-        for (float t = 0; !done(); t += (float)EngineLoop.FrameTime)
-        {
-            Assert.True(t < seconds, "not within " + seconds + " s");
-            EngineLoop.Step();
-        }
+        Play(41);
+        EngineLoop.Run(Common.TimeCookCoca);
+        Visit("Cheese", "Cup1", "Bin");
+        Assert.Equal(-3, GameSetting.Current_Coins);
+        Assert.True(GameSetting.isItemRecebin);
+        Assert.Equal("Seafood/Up1/Cup1", Held(Hands().HandLeft));
+        Assert.Equal("", Held(Hands().HandRight));
+        Assert.Equal(TypeFoodLeft.SODA, Hands().TypeLeft);
+    }
+
+    [Fact]
+    public void Job3_BurntFishIsThrownOffThePanByADoubleTapForThreeCoinsAndThePanCooksAgain()
+    {
+        GameManage manage = Play(41);
+        Visit("Fish");
+        ClockManage pan = manage.LstItemClick[2]._controPan.LstClock[0];
+        EngineLoop.Run(Common.TimeCookFish + Common.TimeBurntFish);
+        Assert.True(GameSetting.isItemFire);
+        Assert.Equal("SprBurnt", pan.ImgProduct.sprite.name);
+        Tap("FishPan");
+        Tap("FishPan");
+        EngineLoop.Run(2);
+        Assert.Equal(-3, GameSetting.Current_Coins);
+        Assert.False(pan.ImgProduct.gameObject.activeSelf);
+        Visit("Fish");
+        Assert.Equal("SprRaw", pan.ImgProduct.sprite.name);
+        Assert.True(pan.gameObject.activeSelf);
     }
 
     [Theory]
@@ -261,7 +215,7 @@ public class SeafoodTests : EngineTest
     [Fact]
     public void Job4_ATableTapServesTheLeastPatientChairFirstAndTheOtherChairWhatIsLeft()
     {
-        GameManage manage = Play(42);
+        Play(42);
         Until(() => GameSetting.LstCustomerCreate.Count == 2 && Customer(1).isWait, 15);
         CustomerObject first = Customer(1);
         Tap(first.StatusPopup);
@@ -276,6 +230,23 @@ public class SeafoodTests : EngineTest
         Assert.Equal(new[] { 1 }, first.ProductID);
         Assert.Equal(new[] { 5 }, second.ProductID);
         Assert.Equal("", Held(Hands().HandLeft) + Held(Hands().HandRight));
+    }
+
+    [Fact]
+    public void Job6_PatienceRunsOutTheCustomerLeavesHungryAndTheLineMovesUp()
+    {
+        Play(41);
+        EngineLoop.Run(6);
+        CustomerObject first = Customer(0), second = Customer(1);
+        EngineLoop.Run(20);
+        Assert.Equal("Yellow", first.StatusObj.TimeLest.TimeBar.sprite.name);
+        EngineLoop.Run(21);
+        Assert.Equal(Target.DONTSERVE, first.MoveTarget);
+        Assert.Equal(Node(146), second.RtfCustomer.anchoredPosition);
+        Assert.False(GameSetting.isHungry);
+        EngineLoop.Run(6);
+        Assert.False(first);
+        Assert.True(GameSetting.isHungry);
     }
 
     [Fact]
@@ -298,5 +269,34 @@ public class SeafoodTests : EngineTest
         }
         Until(() => manage._GameWin.gameObject.activeSelf, 30);
         Assert.Equal(27, GameSetting.Current_Coins);
+    }
+
+    [Fact]
+    public void Drinks_TheSecondCupOfAThreeCupMachineGivesADrink()
+    {
+        PlayerPrefs.SetInt("Machine_Soda_Up", 3);
+        Play(41);
+        EngineLoop.Run(Common.TimeCookCoca);
+        Visit("Cup2", "Cheese");
+        Assert.Equal("Seafood/Up1/Cup1", Held(Hands().HandLeft));
+        Assert.Equal("Seafood/Cheese", Held(Hands().HandRight));
+    }
+
+    [Fact]
+    public void TopBar_ANewLevelStartsFromNoCoinsWhateverTheLastLevelEarned()
+    {
+        GameSetting.Current_Coins = 27;
+        Play(43);
+        Assert.Equal("0/54", Kit.Find("Canvas/TopBar/txtGoal").GetComponent<UnityEngine.UI.Text>().text);
+    }
+
+    [Fact]
+    public void LoadItem_EachStationTakesTheSizeOfItsUpgradedPicture()
+    {
+        PlayerPrefs.SetInt("Pan_Lobster_Up", 2);
+        Resources.Register("Seafood/Up2/Pan_Lobster", new Sprite { name = "Pan_Lobster2", size = new Vector2(180, 90) });
+        GameManage manage = Play(41);
+        Assert.Equal("Pan_Lobster2", manage.LstItem[5].sprite.name);
+        Assert.Equal(new Vector2(180, 90), manage.LstItem[5].rectTransform.sizeDelta);
     }
 }
