@@ -1,6 +1,6 @@
 /*
- * Opens a burger level's in-level tutorial (TutorialHC, shown in the scene) while the player has
- * not finished it (its PlayerPrefs key): the first customer walks in, or the first step shows.
+ * Opens a level's in-level tutorial (TutorialHC, shown in the scene) while the player has not
+ * finished it (its PlayerPrefs key): the first customer walks in, or the first step shows.
  * Else it closes the tutorial at once. A tutorial that closes saves its key if it did not.
  */
 using UnityEngine;
@@ -50,6 +50,12 @@ public class LevelTutorial : MonoBehaviour
             case 18:
                 key = "TutorialLectuce";
                 break;
+            case 41:
+                key = "Tutorial41";
+                break;
+            case 81:
+                key = "Tutorial81";
+                break;
         }
         if (key == null || PlayerPrefs.HasKey(key))
         {
@@ -58,7 +64,8 @@ public class LevelTutorial : MonoBehaviour
         }
         else if (step < 0)
         {
-            Singleton<GamePlay>.Instance.Invoke("CreateCustomer", 0);
+            MonoBehaviour play = GameSetting.IDRestaurant == 1 ? Singleton<GamePlay>.Instance : Singleton<GameManage>.Instance;
+            play.Invoke("CreateCustomer", 0);
         }
         else
         {

@@ -208,12 +208,12 @@ namespace Example
             Kit.Add<ManageFood>(room, "ManageFood");
         }
 
-        /// <summary>The in-level tutorial (LevelTutorial keeps it open or closes it): its steps Step0..Step60 (a hint each).</summary>
-        static GameObject Tutorial(GamePlay play)
+        /// <summary>The in-level tutorial (LevelTutorial keeps it open or closes it): its steps Step0..Step(count-1) (a hint each).</summary>
+        public static TutorialHC Tutorial(GameObject room, int count)
         {
-            TutorialHC tutorial = Kit.Add<TutorialHC>(play.gameObject, "Tutorial");
-            tutorial.Tutorial = new GameObject[61];
-            for (int i = 0; i < tutorial.Tutorial.Length; i++)
+            TutorialHC tutorial = Kit.Add<TutorialHC>(room, "Tutorial");
+            tutorial.Tutorial = new GameObject[count];
+            for (int i = 0; i < count; i++)
             {
                 tutorial.Tutorial[i] = Img(tutorial.gameObject, "Step" + i).gameObject;
                 tutorial.Tutorial[i].SetActive(false);
@@ -221,6 +221,14 @@ namespace Example
             tutorial.Fill();
             tutorial._panel.SetActive(false);
             tutorial.CicleObj.SetActive(false);
+            Kit.Add<LevelTutorial>(room, "LevelTutorial").tutorial = tutorial;
+            return tutorial;
+        }
+
+        /// <summary>The burger tutorial's 61 steps and its buttons.</summary>
+        static GameObject Tutorial(GamePlay play)
+        {
+            TutorialHC tutorial = Tutorial(play.gameObject, 61);
             // Level 2's last step points at the cash desk: the tap pays there and ends the tutorial.
             Tap(tutorial.Tutorial[23], tutorial.DestroyTutorial3).onClick.AddListener(() => play.ListProductObj[0].StartMoveCharacter(0));
             // Popups closed by their OK button: 10 the cupcake, 11 the burn rule, 18 the bin rule,
@@ -232,7 +240,6 @@ namespace Example
             Tap(Kit.Create(tutorial.Tutorial[25], "BtnOk"), tutorial.CloseStep);
             Tap(Kit.Create(tutorial.Tutorial[44], "BtnOk"), tutorial.ClickReward);
             Tap(Kit.Create(tutorial._panel, "BtnClose"), tutorial.CloseTutReward);
-            Kit.Add<LevelTutorial>(play.gameObject, "LevelTutorial").tutorial = tutorial;
             return tutorial.gameObject;
         }
 

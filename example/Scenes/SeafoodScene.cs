@@ -170,10 +170,11 @@ namespace Example
             manage.canvas = canvas.transform;
             manage._panel = Kit.Create(room, "Panel");
             manage.starWin = Kit.Create(room, "StarWin");
-            manage.Tutorial = Kit.Create(room, "Tutorial");
+            // Level 41's tutorial: steps 0, 2, 3 and 7 (hints; the chef's and customers' code sets them).
+            manage.Tutorial = Tutorial(room, 13).gameObject;
             manage.you = Kit.Create(room, "You");
             manage.win = Kit.Create(room, "Win");
-            foreach (GameObject hidden in new[] { manage.starWin, manage.Tutorial, manage.you, manage.win })
+            foreach (GameObject hidden in new[] { manage.starWin, manage.you, manage.win })
                 hidden.SetActive(false);
             Kit.Add<LoadItemSeafood>(room, "LoadItemSeafood");
         }
