@@ -3,10 +3,10 @@ using Example;
 using UnityEngine;
 using Xunit;
 
-/// <summary>Job 9, the in-level tutorial (TutorialHC) of the burger restaurant, through the example's scenes and taps.</summary>
+/// <summary>Job 9, the in-level tutorial (TutorialHC) of the burger and seafood restaurants, through the example's scenes and taps.</summary>
 public class TutorialTests : EngineTest
 {
-    const string Room = "Canvas/GamePlay/";
+    static string Room { get { return GameSetting.IDRestaurant == 1 ? "Canvas/GamePlay/" : "Canvas/GameManage/"; } }
 
     static void Open(int level)
     {
@@ -99,6 +99,42 @@ public class TutorialTests : EngineTest
         Assert.True(Closed());
         Assert.False(Kit.Find(Room + "Tutorial").activeSelf);
         Until(() => Customer(1) != null, 1);
+    }
+
+    [Theory]
+    [InlineData(false)]
+    [InlineData(true)]
+    public void Job9_Level41WalksThroughSeatingAndCookingEndsAtTheServeAndSavesItsKey(bool tablet)
+    {
+        if (tablet)
+        {
+            Screen.width = 2048;
+            Screen.height = 1536;
+        }
+        Scenes.Load("Map");
+        Program.Tap("Canvas/Map/Level41");
+        Program.Tap("Canvas/LevelScreen/BtnPlay");
+        Until(() => Shows(0), 12);
+        Select(1, "Bar1");
+        Until(() => Shows(2), 5);
+        Tap("Fish");
+        Until(() => Shows(3), 3);
+        Until(() => Get<ItemClick>("FishPan")._clock.isComplete, 5);
+        Tap("FishPan");
+        Until(() => Shows(7), 3);
+        Assert.Null(Customer(2));
+        Select(1);
+        Until(Closed, 3);
+        Assert.Equal("Ok", PlayerPrefs.GetString("Tutorial41"));
+        Until(() => GameSetting.Current_Coins == 9, 3);
+        Until(() => Customer(2) != null, 8);
+
+        Scenes.Load("Map");
+        Program.Tap("Canvas/Map/Level41");
+        Program.Tap("Canvas/LevelScreen/BtnPlay");
+        Frames(1);
+        Assert.True(Closed());
+        Until(() => Customer(1) != null, 8);
     }
 
     [Fact]
