@@ -36,8 +36,23 @@ namespace Example
             win.LstStar = new[] { Img(win.gameObject, "Star1"), Img(win.gameObject, "Star2"), Img(win.gameObject, "Star3") };
             win.Fill();
             win.luckyBox.SetActive(false);
-            Kit.Add<GameLost>(ui.gameObject, "GameLost");
+            GameLost lost = Kit.Add<GameLost>(ui.gameObject, "GameLost");
             foreach (Transform popup in ui.transform) popup.gameObject.SetActive(false);
+
+            // The popups' buttons, wired as in the inspector.
+            UIChanceHandle chance = ui.uiChanceHandle;
+            Tap(Kit.Create(chance.gameObject, "btnUseChance"), chance.OnClickUseChance);
+            Tap(Kit.Create(chance.gameObject, "btnGiveUp"), chance.OnClickGiveUp);
+            NeedBuyCus cus = ui.needBuyCus;
+            Tap(Kit.Create(cus.gameObject, "btnKeepPlaying"), cus.OnClickKeepPlaying);
+            Tap(cus.btnTakeStars, cus.OnClickTakeStars);
+            Tap(cus.btnGiveUp, cus.OnClickGiveUp);
+            NeedBuyTimes times = ui.needBuyTimes;
+            Tap(Kit.Create(times.gameObject, "btnKeepPlaying"), times.OnClickKeepPlaying);
+            Tap(times.btnTakeStars, times.OnClickTakeStars);
+            Tap(times.btnGiveUp, times.OnClickGiveUp);
+            Tap(Kit.Create(win.gameObject, "btnContinue"), win.OnClickContinue);
+            Tap(Kit.Create(lost.gameObject, "btnContinue"), lost.OnClickContinue);
 
             // The coins a payment sends to the top bar's coin icon from each pay point (bar seat 1,
             // bar seat 2, cash desk), along the paths "pathcoins1..3"; "Line1..6" take a heart from
