@@ -35,6 +35,29 @@ public class NeedBuyTimes : MonoBehaviour
         GameSetting.isNeedTimer = false;
         NeedBuyCus.SetEndGame(false);
         gameObject.SetActive(false);
+        ResumeWalks();
+    }
+
+    /// <summary>
+    /// Restarts the walks the chef and the customers froze while the time was up.
+    /// </summary>
+    static void ResumeWalks()
+    {
+        CharacterObject chef = GameSetting.IDRestaurant == 1 ? Singleton<GamePlay>.Instance.ObjCharacter : Singleton<GameManage>.Instance.ObjCharacter;
+        if (chef.ObjSkeleton.state.TimeScale == 0)
+        {
+            chef.ObjSkeleton.state.TimeScale = 1;
+            chef.StartActionMoveCharacter();
+        }
+        foreach (GameObject cus in GameSetting.LstCustomerCreate)
+        {
+            CustomerObject customer = cus.GetComponent<CustomerObject>();
+            if (customer.ObjSkeleton.timeScale == 0)
+            {
+                customer.ObjSkeleton.timeScale = 1;
+                customer.StartActionMoveCustomer();
+            }
+        }
     }
 
     public void OnClickTakeStars()
