@@ -1,6 +1,7 @@
 /*
  * The level-won popup: the stars the goal counter earned against STAR1-3, the coins earned added
- * to the player's coins, and the level's best stars saved so the next level opens.
+ * to the player's coins, and the level's best stars saved ("Star<level>"). Continue brings the
+ * music the win turned down back up and returns to the map.
  */
 using UnityEngine;
 using UnityEngine.SceneManagement;
@@ -46,6 +47,7 @@ public class GameWin : MonoBehaviour
     public void OnClickContinue()
     {
         Time.timeScale = 1;
+        AudioManage.instance.ManageSound.SetFloat("MusicVol", 0f);
         SceneManager.LoadScene("Map");
     }
 }
