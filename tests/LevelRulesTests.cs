@@ -1,0 +1,176 @@
+using System;
+using Example;
+using UnityEngine;
+using Xunit;
+
+/// <summary>Jobs 7 and 8: level rules and level end, upgrades in the level, through the example's scenes and taps.</summary>
+public class LevelRulesTests : EngineTest
+{
+    const string Room = "Canvas/GamePlay/";
+
+    /// <summary>Opens a level as the example's `level N` does.</summary>
+    static void Open(int level)
+    {
+        LevelScreen.LoadLevel(level);
+        Scenes.Load(Common.GamePlay);
+    }
+
+    static void Tap(string path) { Program.Tap(path.StartsWith("Canvas/") ? path : Room + path); }
+
+    static bool Shown(string path) { return Kit.Find(path).activeInHierarchy; }
+
+    static CustomerObject Customer(int n)
+    {
+        GameObject go = Kit.Find(Room + "LstCustomer/Customer" + n + "(Clone)");
+        return go == null ? null : go.GetComponent<CustomerObject>();
+    }
+
+    static void Until(Func<bool> done, float seconds)
+    {
+        for (float t = 0; !done(); t += (float)EngineLoop.FrameTime)
+        {
+            Assert.True(t < seconds, "not within " + seconds + " s");
+            EngineLoop.Step();
+        }
+    }
+
+    /// <summary>Seats waiting customer n at a bar seat and serves it a plain burger (level 1's order).</summary>
+    static void ServeBurger(int n)
+    {
+        Until(() => Customer(n) != null && Customer(n).isWait && !Customer(n).IsMoving, 20);
+        Tap(Room + "LstCustomer/Customer" + n + "(Clone)/Status/Popup");
+        Tap(n % 2 == 1 ? "Bar1" : "Bar2");
+        Tap("Meat");
+        ClockManage pan = Kit.Find(Room + "BurgerPan").GetComponent<ProductObject>()._clock;
+        Until(() => pan.isComplete, 8);
+        Tap("BurgerPan");
+        Tap("Bun");
+        EngineLoop.Run(1.5f);
+        CustomerObject cus = Customer(n);
+        Tap(Room + "LstCustomer/Customer" + n + "(Clone)/Status/Popup");
+        Until(() => cus.ProductID.Count == 0, 4);
+    }
+
+    [Fact]
+    public void Job7_ReachingStar3WinsWithTheChefHappyStarsAndCoinsSaved()
+    {
+        Open(1);
+        for (int n = 1; n <= 3; n++) ServeBurger(n);
+        Until(() => GameSetting.isGamewin, 15);
+        Assert.StartsWith("happy", Kit.Find(Room + "Chef/BG/Skeleton").GetComponent<Spine.Unity.SkeletonAnimation>().AnimationName);
+        Assert.True(Kit.Find(Room + "StarWin").activeSelf);
+        Until(() => Shown("Canvas/UI/GameWin"), 4);
+        Assert.True(Shown("Canvas/UI/GameWin/Star3"));
+        Assert.Equal("+33", Kit.Find("Canvas/UI/GameWin/txtCoins").GetComponent<UnityEngine.UI.Text>().text);
+        Assert.Equal(83, GameConstan.GetCoin());
+        Assert.Equal(3, PlayerPrefs.GetInt("Star1"));
+        Tap("Canvas/UI/GameWin/btnContinue");
+        Frames(1);
+        Assert.NotNull(Kit.Find("Canvas/TopBarMap"));
+        AudioManage.instance.ManageSound.GetFloat("MusicVol", out float volume);
+        Assert.Equal(0, volume);
+    }
+
+    [Fact]
+    public void Job7_EndingBetweenStar1AndStar3OffersTheStarsEarnedOrMoreCustomersForGems()
+    {
+        Open(1);
+        ServeBurger(1);
+        Until(() => Shown("Canvas/UI/needBuyCus"), 120);
+        Assert.True(Shown("Canvas/UI/needBuyCus/btnTakeStars"));
+        Assert.False(Shown("Canvas/UI/needBuyCus/btnGiveUp"));
+        Tap("Canvas/UI/needBuyCus/btnKeepPlaying");
+        Assert.True(Shown("Canvas/UI/needBuyCus"));
+        Assert.Equal(0, GameSetting.CUS_NUM);
+        Tap("Canvas/UI/needBuyCus/btnTakeStars");
+        Until(() => Shown("Canvas/UI/GameWin"), 4);
+        Assert.True(Shown("Canvas/UI/GameWin/Star1"));
+        Assert.False(Shown("Canvas/UI/GameWin/Star2"));
+        Assert.Equal(61, GameConstan.GetCoin());
+        Assert.Equal(1, PlayerPrefs.GetInt("Star1"));
+    }
+
+    [Fact]
+    public void Job7_EndingBelowStar1OffersMoreCustomersForGemsOrLosing()
+    {
+        PlayerPrefs.SetInt("PlayerGems1", 7);
+        Open(1);
+        Until(() => Shown("Canvas/UI/needBuyCus"), 120);
+        Assert.False(Shown("Canvas/UI/needBuyCus/btnTakeStars"));
+        Tap("Canvas/UI/needBuyCus/btnKeepPlaying");
+        Assert.False(Shown("Canvas/UI/needBuyCus"));
+        Assert.Equal(2, GameConstan.GetGem());
+        Until(() => Customer(4) != null, 8);
+        Assert.Equal("4", TopBar.instance.txtCUS_NUM.text);
+        Until(() => Shown("Canvas/UI/needBuyCus"), 150);
+        Tap("Canvas/UI/needBuyCus/btnGiveUp");
+        Assert.True(Shown("Canvas/UI/GameLost"));
+        Assert.True(GameSetting.isGameLose);
+        Tap("Canvas/UI/GameLost/btnContinue");
+        Frames(1);
+        Assert.NotNull(Kit.Find("Canvas/TopBarMap"));
+    }
+
+    [Fact]
+    public void Job7_MoreTimeForGemsRestartsTheChefAndCustomersFrozenWhenTheTimeRanOut()
+    {
+        PlayerPrefs.SetInt("PlayerGems1", 5);
+        Open(20);
+        Tap("Sausage");
+        Until(() => GameSetting.CUS_NUM == 1, 110);
+        Tap("Fryer");
+        Until(() => Shown("Canvas/UI/needBuyTimes"), 2);
+        EngineLoop.Run(0.5f);
+        Transform chef = Kit.Find(Room + "Chef").transform;
+        Vector3 frozen = chef.localPosition;
+        EngineLoop.Run(1);
+        Assert.Equal(frozen, chef.localPosition);
+        Transform leaving = GameSetting.LstCustomerCreate.Find(c => c.GetComponent<CustomerObject>().ObjSkeleton.timeScale == 0).transform;
+        Vector3 stopped = leaving.localPosition;
+        Tap("Canvas/UI/needBuyTimes/btnKeepPlaying");
+        Assert.Equal("00:30", TopBar.instance.txtCUS_NUM.text);
+        EngineLoop.Run(0.3f);
+        Assert.NotEqual(frozen, chef.localPosition);
+        Assert.NotEqual(stopped, leaving.localPosition);
+        Assert.Equal(1, chef.GetComponent<CharacterObject>().ObjSkeleton.state.TimeScale);
+    }
+
+    /// <summary>Burn, recycle, customer-left levels: the first break (taps, or none: a customer
+    /// leaves hungry) offers the chance popup with the game paused; the second loses.</summary>
+    [Theory]
+    [InlineData(11, "Meat", "Sausage")]
+    [InlineData(9, "Snack Bin", "Snack Bin")]
+    [InlineData(5, "", "")]
+    public void Job7_ABrokenRuleOffersOneChanceThenTheLevelIsLost(int level, string first, string then)
+    {
+        Open(level);
+        foreach (string station in first.Split(' ', StringSplitOptions.RemoveEmptyEntries)) Tap(station);
+        Until(() => Shown("Canvas/UI/uiChanceHandle"), 60);
+        Assert.Equal(0, Time.timeScale);
+        Tap("Canvas/UI/uiChanceHandle/btnUseChance");
+        Assert.Equal(1, Time.timeScale);
+        foreach (string station in then.Split(' ', StringSplitOptions.RemoveEmptyEntries)) Tap(station);
+        Until(() => Shown("Canvas/UI/GameLost"), 60);
+        Assert.False(Shown("Canvas/UI/uiChanceHandle"));
+    }
+
+    [Fact]
+    public void Job8_AnUpgradeShowsTheStationsNewSpriteAndPlaysItsEffectOnce()
+    {
+        Scenes.Load("Map");
+        UIMapHandle.Instance.onShowUpgradeBurger();
+        Tap("Canvas/Upgrade/BtnUpgrade");
+        Open(1);
+        Assert.Equal("Burger/Up2/burgerpan", PanImage().sprite.name);
+        Assert.True(Shown(Room + "BurgerPan/UpgradeEffect"));
+        Frames(3);
+        Assert.True(Kit.Find(Room + "BurgerPan").transform.localScale.x > 1);
+        EngineLoop.Run(2);
+        Assert.Null(Kit.Find(Room + "BurgerPan/UpgradeEffect"));
+        Open(1);
+        Assert.Equal("Burger/Up2/burgerpan", PanImage().sprite.name);
+        Assert.False(Shown(Room + "BurgerPan/UpgradeEffect"));
+    }
+
+    static UnityEngine.UI.Image PanImage() { return Kit.Find(Room + "BurgerPan").GetComponent<UnityEngine.UI.Image>(); }
+}
