@@ -108,6 +108,7 @@ public class LevelScreen : MonoBehaviour
                 field.SetValue(null, PlayerPrefs.GetInt(field.Name, 1));
             }
         }
+        GameSetting.Current_Coins = GameSetting.Current_Gems = GameSetting.Current_Heart = 0;
         GameSetting.isGamewin = GameSetting.isGameLose = false;
         GameSetting.isNeedCus = GameSetting.isNeedTimer = GameSetting.isNeedBoostChance = GameSetting.isUsedChanceBoost = false;
         GameSetting.isSceneIPAD = (float)Screen.width / Screen.height < 1.5f;

@@ -88,6 +88,9 @@ public class LevelRulesTests : EngineTest
         Assert.False(Shown("Canvas/UI/GameWin/Star2"));
         Assert.Equal(61, GameConstan.GetCoin());
         Assert.Equal(1, PlayerPrefs.GetInt("Star1"));
+        Open(1);
+        Frames(1);
+        Assert.Equal("0/27", TopBar.instance.txtGoal.text);
     }
 
     [Fact]
