@@ -200,12 +200,40 @@ namespace Example
             play._panel = Kit.Create(room, "Panel");
             play.starWin = Kit.Create(room, "StarWin");
             play.cupcake = Kit.Create(room, "CupcakeBoost");
-            play.Tutorial = Kit.Create(room, "Tutorial");
+            play.Tutorial = Tutorial(play);
             play.you = Kit.Create(room, "You");
             play.win = Kit.Create(room, "Win");
-            foreach (GameObject hidden in new[] { play.starWin, play.cupcake, play.Tutorial, play._coinsEffect.gameObject, play.you, play.win })
+            foreach (GameObject hidden in new[] { play.starWin, play.cupcake, play._coinsEffect.gameObject, play.you, play.win })
                 hidden.SetActive(false);
             Kit.Add<ManageFood>(room, "ManageFood");
+        }
+
+        /// <summary>The in-level tutorial (LevelTutorial keeps it open or closes it): its steps Step0..Step60 (a hint each).</summary>
+        static GameObject Tutorial(GamePlay play)
+        {
+            TutorialHC tutorial = Kit.Add<TutorialHC>(play.gameObject, "Tutorial");
+            tutorial.Tutorial = new GameObject[61];
+            for (int i = 0; i < tutorial.Tutorial.Length; i++)
+            {
+                tutorial.Tutorial[i] = Img(tutorial.gameObject, "Step" + i).gameObject;
+                tutorial.Tutorial[i].SetActive(false);
+            }
+            tutorial.Fill();
+            tutorial._panel.SetActive(false);
+            tutorial.CicleObj.SetActive(false);
+            // Level 2's last step points at the cash desk: the tap pays there and ends the tutorial.
+            Tap(tutorial.Tutorial[23], tutorial.DestroyTutorial3).onClick.AddListener(() => play.ListProductObj[0].StartMoveCharacter(0));
+            // Popups closed by their OK button: 10 the cupcake, 11 the burn rule, 18 the bin rule,
+            // 24/25 the dish instruction; 44 the reward, then the panel's.
+            Tap(Kit.Create(tutorial.Tutorial[10], "BtnOk"), tutorial.onCompleteTutorialCupcake);
+            Tap(Kit.Create(tutorial.Tutorial[11], "BtnOk"), tutorial.OnCompleteTutorialBurn);
+            Tap(Kit.Create(tutorial.Tutorial[18], "BtnOk"), tutorial.OnCompleteTutorialTrash);
+            Tap(Kit.Create(tutorial.Tutorial[24], "BtnOk"), tutorial.CloseStep);
+            Tap(Kit.Create(tutorial.Tutorial[25], "BtnOk"), tutorial.CloseStep);
+            Tap(Kit.Create(tutorial.Tutorial[44], "BtnOk"), tutorial.ClickReward);
+            Tap(Kit.Create(tutorial._panel, "BtnClose"), tutorial.CloseTutReward);
+            Kit.Add<LevelTutorial>(play.gameObject, "LevelTutorial").tutorial = tutorial;
+            return tutorial.gameObject;
         }
 
         /// <summary>Position (local to the canvas) of a node of the walk grid, as Map lays them out.</summary>
