@@ -8,6 +8,12 @@ public class LevelRulesTests : EngineTest
 {
     const string Room = "Canvas/GamePlay/";
 
+    public LevelRulesTests()
+    {
+        PlayerPrefs.SetString("TutorialHC", "ok"); // levels 1 and 5: their tutorials were played
+        PlayerPrefs.SetString("INSTRUCTION_DISH_TUTORIAL", "Ok");
+    }
+
     /// <summary>Opens a level as the example's `level N` does.</summary>
     static void Open(int level)
     {
@@ -34,17 +40,24 @@ public class LevelRulesTests : EngineTest
         }
     }
 
-    /// <summary>Seats waiting customer n at a bar seat and serves it a plain burger (level 1's order).</summary>
-    static void ServeBurger(int n)
+    /// <summary>Seats waiting customer n at a bar seat and serves it a plain burger or a coffee (level 1's orders).</summary>
+    static void Serve(int n, bool burger = true)
     {
         Until(() => Customer(n) != null && Customer(n).isWait && !Customer(n).IsMoving, 20);
         Tap(Room + "LstCustomer/Customer" + n + "(Clone)/Status/Popup");
         Tap(n % 2 == 1 ? "Bar1" : "Bar2");
-        Tap("Meat");
-        ClockManage pan = Kit.Find(Room + "BurgerPan").GetComponent<ProductObject>()._clock;
-        Until(() => pan.isComplete, 8);
-        Tap("BurgerPan");
-        Tap("Bun");
+        if (burger)
+        {
+            Tap("Meat");
+            ClockManage pan = Kit.Find(Room + "BurgerPan").GetComponent<ProductObject>()._clock;
+            Until(() => pan.isComplete, 8);
+            Tap("BurgerPan");
+            Tap("Bun");
+        }
+        else
+        {
+            Tap("Coffee");
+        }
         EngineLoop.Run(1.5f);
         CustomerObject cus = Customer(n);
         Tap(Room + "LstCustomer/Customer" + n + "(Clone)/Status/Popup");
@@ -55,14 +68,14 @@ public class LevelRulesTests : EngineTest
     public void Job7_ReachingStar3WinsWithTheChefHappyStarsAndCoinsSaved()
     {
         Open(1);
-        for (int n = 1; n <= 3; n++) ServeBurger(n);
+        for (int n = 1; n <= 3; n++) Serve(n, n != 2);
         Until(() => GameSetting.isGamewin, 15);
         Assert.StartsWith("happy", Kit.Find(Room + "Chef/BG/Skeleton").GetComponent<Spine.Unity.SkeletonAnimation>().AnimationName);
         Assert.True(Kit.Find(Room + "StarWin").activeSelf);
         Until(() => Shown("Canvas/UI/GameWin"), 4);
         Assert.True(Shown("Canvas/UI/GameWin/Star3"));
-        Assert.Equal("+33", Kit.Find("Canvas/UI/GameWin/txtCoins").GetComponent<UnityEngine.UI.Text>().text);
-        Assert.Equal(83, GameConstan.GetCoin());
+        Assert.Equal("+29", Kit.Find("Canvas/UI/GameWin/txtCoins").GetComponent<UnityEngine.UI.Text>().text);
+        Assert.Equal(79, GameConstan.GetCoin());
         Assert.Equal(3, PlayerPrefs.GetInt("Star1"));
         Tap("Canvas/UI/GameWin/btnContinue");
         Frames(1);
@@ -75,7 +88,7 @@ public class LevelRulesTests : EngineTest
     public void Job7_EndingBetweenStar1AndStar3OffersTheStarsEarnedOrMoreCustomersForGems()
     {
         Open(1);
-        ServeBurger(1);
+        Serve(1);
         Until(() => Shown("Canvas/UI/needBuyCus"), 120);
         Assert.True(Shown("Canvas/UI/needBuyCus/btnTakeStars"));
         Assert.False(Shown("Canvas/UI/needBuyCus/btnGiveUp"));
