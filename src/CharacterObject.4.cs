@@ -396,8 +396,8 @@ public partial class CharacterObject : MonoBehaviour
 					}
 					else if (typeMovePos == TypeMovePos.COFFEE2)
 					{
-						// COFFEE2 repeats the machine pickup on LstItemClick[19].
-						_itemClick = LstItemClick[19];
+						// COFFEE2 repeats the machine pickup on LstItemClick[25].
+						_itemClick = LstItemClick[25];
 						_itemClick.CheckClick.SetActive(false);
 						for (int l = 0; l < GameSetting.Machine_Soda_Up; l++)
 						{
@@ -520,6 +520,8 @@ public partial class CharacterObject : MonoBehaviour
 								GameSetting.Current_Coins -= 3;
 								TopBar.instance.updateProgressCoin();
 								idfoodL = idfoodR;
+								_handFood.TypeLeft = (TypeFoodLeft)_handFood.TypeRight;
+								checkFood1L = checkFood1R;
 								idfoodR = -1;
 								isHandRight = false;
 								_handFood.RemoveFoodRight();
@@ -1301,8 +1303,8 @@ public partial class CharacterObject : MonoBehaviour
 					}
 					else if (typeMovePos == TypeMovePos.COFFEE2)
 					{
-						// COFFEE2 repeats the pickup on LstItemClick[19].
-						_itemClick = LstItemClick[19];
+						// COFFEE2 repeats the pickup on LstItemClick[25].
+						_itemClick = LstItemClick[25];
 						_itemClick.CheckClick.SetActive(false);
 						for (int m = 0; m < GameSetting.Machine_Soda_Up; m++)
 						{
@@ -1422,6 +1424,8 @@ public partial class CharacterObject : MonoBehaviour
 								GameSetting.Current_Coins -= 3;
 								TopBar.instance.updateProgressCoin();
 								idfoodL = idfoodR;
+								_handFood.TypeLeft = (TypeFoodLeft)_handFood.TypeRight;
+								checkFood1L = checkFood1R;
 								idfoodR = -1;
 								isHandRight = false;
 								_handFood.RemoveFoodRight();

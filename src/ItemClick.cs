@@ -1,7 +1,8 @@
 /*
  * A seafood or steakhouse station, bar seat or chair (GameManage.LstItemClick). Tapping a seat
  * with a fitting customer selected locks it and sends the customer there; tapping a station
- * queues the chef's walk to it, as ProductObject does in the burger restaurant.
+ * queues the chef's walk to it, as ProductObject does in the burger restaurant (a pan's double tap
+ * throws its food away).
  */
 using UnityEngine;
 using UnityEngine.UI;
@@ -20,6 +21,8 @@ public class ItemClick : MonoBehaviour
     public int idFood;
     public TypeFood BarWaitType;
     public Image Img1;
+    GameObject dish;
+    float timeClick = -1f;
 
     void OnEnable()
     {
@@ -48,10 +51,24 @@ public class ItemClick : MonoBehaviour
     public void StartMoveCharacter(int index)
     {
         GameManage gameManage = Singleton<GameManage>.Instance;
+        if (_controPan != null)
+        {
+            // a pan's double tap throws its done (or burnt) food away, for 3 coins
+            if (Time.time - timeClick <= 0.5f)
+            {
+                ThrowFood();
+                timeClick = -1f;
+            }
+            else
+            {
+                timeClick = Time.time;
+            }
+        }
         AudioManage.instance.PlayButtonClick();
         if (gameManage.IsSelectedCustomer)
         {
-            gameManage.IsSelectedCustomer = false;
+            // a seat keeps the choice for its StartMoveCustomer; any other station drops it
+            gameManage.IsSelectedCustomer = TypePos == TypeMovePos.BAR1 || TypePos == TypeMovePos.BAR2 || TypePos >= TypeMovePos.CHAIR1;
             return;
         }
         CheckClick.SetActive(true);
@@ -64,15 +81,37 @@ public class ItemClick : MonoBehaviour
         gameManage.TypePos = TypePos;
     }
 
+    void ThrowFood()
+    {
+        foreach (ClockManage clock in _controPan.LstClock)
+        {
+            if (clock.isDone)
+            {
+                clock.ImgProduct.gameObject.SetActive(false);
+                clock.isDone = clock.isNull = clock.isOpenClock = false;
+                EffectMinusCoin();
+                GameSetting.Current_Coins -= 3;
+                TopBar.instance.updateProgressCoin();
+                GameSetting.isItemRecebin = true;
+                return;
+            }
+        }
+    }
+
+    /// <summary>
+    /// Shows the dish parked on this holding bar.
+    /// </summary>
     public void InitFoodBar(int id)
     {
-        Img1.gameObject.SetActive(true);
+        Destroy(dish);
+        dish = HandFood.ShowSeafood(id, Img1, true);
     }
 
     public void RemoveFoodBar()
     {
         isFull = false;
         Img1.gameObject.SetActive(false);
+        Destroy(dish);
     }
 
     public void EffectMinusCoin()

@@ -242,7 +242,7 @@ namespace Example
             return new Vector3(Common.posX + n % Common.sizeMapX * Common.sizeWidth, Common.posY + n / Common.sizeMapX * Common.sizeHeight, 0);
         }
 
-        static ClockManage Clock(GameObject station, string name, ClockManage.Station kind, Image food = null)
+        internal static ClockManage Clock(GameObject station, string name, ClockManage.Station kind, Image food = null)
         {
             ClockManage clock = Kit.Add<ClockManage>(station, name);
             clock.gameObject.AddComponent<Image>();
@@ -272,7 +272,7 @@ namespace Example
             pan.ObjSkeleton = Kit.Add<SkeletonGraphic>(pan.gameObject, "Lid");
         }
 
-        static GameObject BonusLabel(string name)
+        internal static GameObject BonusLabel(string name)
         {
             GameObject label = Kit.Prefab(name, typeof(BonusController));
             label.GetComponent<BonusController>().textCoin = label.AddComponent<Text>();
@@ -284,7 +284,7 @@ namespace Example
             return new[] { new SkeletonDataAsset { name = front }, new SkeletonDataAsset { name = back }, new SkeletonDataAsset { name = side } };
         }
 
-        static CharacterObject Chef(GameObject room)
+        internal static CharacterObject Chef(GameObject room)
         {
             CharacterObject chef = Kit.Add<CharacterObject>(room, "Chef");
             chef.RtfCharacter = (RectTransform)chef.transform;
@@ -312,7 +312,7 @@ namespace Example
 
         /// <summary>A customer prefab: skeleton, order bubble (tap it to select or serve the customer)
         /// with its dishes and patience bar, the tip coin and the payment bubble, both hidden.</summary>
-        static GameObject Customer(string name)
+        internal static GameObject Customer(string name)
         {
             GameObject root = Kit.Prefab(name, typeof(CustomerObject), typeof(AudioSource));
             CustomerObject cus = root.GetComponent<CustomerObject>();

@@ -77,6 +77,9 @@ namespace Example
                 case 1:
                     BurgerScene.Build(canvas);
                     break;
+                case 2:
+                    SeafoodScene.Build(canvas);
+                    break;
             }
         }
 
