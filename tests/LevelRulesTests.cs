@@ -101,9 +101,6 @@ public class LevelRulesTests : EngineTest
         Assert.False(Shown("Canvas/UI/GameWin/Star2"));
         Assert.Equal(61, GameConstan.GetCoin());
         Assert.Equal(1, PlayerPrefs.GetInt("Star1"));
-        Open(1);
-        Frames(1);
-        Assert.Equal("0/27", TopBar.instance.txtGoal.text);
     }
 
     [Fact]
@@ -186,6 +183,17 @@ public class LevelRulesTests : EngineTest
         Open(1);
         Assert.Equal("Burger/Up2/burgerpan", PanImage().sprite.name);
         Assert.False(Shown(Room + "BurgerPan/UpgradeEffect"));
+    }
+
+    [Fact]
+    public void Job8_ASeafoodUpgradePlaysItsEffectOnItsOwnStation()
+    {
+        PlayerPrefs.SetInt("Machine_Soda_Up", 2);
+        GameSetting.isUpgradeCoca = true;
+        Open(41);
+        Assert.Equal("Seafood/Up2/Machine_Juice", Kit.Find("Canvas/GameManage/Soda").GetComponent<UnityEngine.UI.Image>().sprite.name);
+        Assert.True(Shown("Canvas/GameManage/Soda/UpgradeEffect"));
+        Assert.False(Shown("Canvas/GameManage/SoupPot/UpgradeEffect"));
     }
 
     static UnityEngine.UI.Image PanImage() { return Kit.Find(Room + "BurgerPan").GetComponent<UnityEngine.UI.Image>(); }

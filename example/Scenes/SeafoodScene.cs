@@ -111,7 +111,7 @@ namespace Example
 
             // The station images LoadItem dresses by upgrade level, glowing and bursting once after an
             // upgrade: fish, fish pan, vegetables, sauce, lobster, lobster pan, lemon, salad, soup pot,
-            // soda machine.
+            // soda machine (its effects list the soda machine before the soup pot).
             int[] dressed = { 1, 2, 3, 4, 5, 6, 7, 8, 9, 11 };
             manage.LstItem = new Image[dressed.Length];
             var glow = new UIEffectItem[dressed.Length];
@@ -120,9 +120,10 @@ namespace Example
             {
                 ItemClick item = lst[dressed[i]];
                 manage.LstItem[i] = item.GetComponent<Image>();
-                glow[i] = item.gameObject.AddComponent<UIEffectItem>();
-                burst[i] = Kit.Add<SelfDestroy>(item.gameObject, "UpgradeEffect");
-                burst[i].gameObject.SetActive(false);
+                int e = i < 8 ? i : 17 - i;
+                glow[e] = item.gameObject.AddComponent<UIEffectItem>();
+                burst[e] = Kit.Add<SelfDestroy>(item.gameObject, "UpgradeEffect");
+                burst[e].gameObject.SetActive(false);
             }
             manage.Set("LstEffectItem", glow).Set("LstUpgradeEffect", burst);
 
