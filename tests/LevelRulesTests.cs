@@ -6,7 +6,7 @@ using Xunit;
 /// <summary>Jobs 7 and 8: level rules and level end, upgrades in the level, through the example's scenes and taps.</summary>
 public class LevelRulesTests : EngineTest
 {
-    const string Room = "Canvas/GamePlay/";
+    static string Room { get { return GameSetting.IDRestaurant == 1 ? "Canvas/GamePlay/" : "Canvas/GameManage/"; } }
 
     public LevelRulesTests()
     {
@@ -124,14 +124,18 @@ public class LevelRulesTests : EngineTest
         Assert.NotNull(Kit.Find("Canvas/TopBarMap"));
     }
 
-    [Fact]
-    public void Job7_MoreTimeForGemsRestartsTheChefAndCustomersFrozenWhenTheTimeRanOut()
+    /// <summary>The chef walks from one station to a far one as the time runs out (burger, seafood).</summary>
+    [Theory]
+    [InlineData(20, "Sausage", "Fryer", 0)]
+    [InlineData(42, "Fish", "Lobster", 0.6f)]
+    public void Job7_MoreTimeForGemsRestartsTheChefAndCustomersFrozenWhenTheTimeRanOut(int level, string from, string to, float late)
     {
         PlayerPrefs.SetInt("PlayerGems1", 5);
-        Open(20);
-        Tap("Sausage");
+        Open(level);
+        Tap(from);
         Until(() => GameSetting.CUS_NUM == 1, 110);
-        Tap("Fryer");
+        EngineLoop.Run(late);
+        Tap(to);
         Until(() => Shown("Canvas/UI/needBuyTimes"), 2);
         EngineLoop.Run(0.5f);
         Transform chef = Kit.Find(Room + "Chef").transform;
@@ -148,12 +152,13 @@ public class LevelRulesTests : EngineTest
         Assert.Equal(1, chef.GetComponent<CharacterObject>().ObjSkeleton.state.TimeScale);
     }
 
-    /// <summary>Burn, recycle, customer-left levels: the first break (taps, or none: a customer
+    /// <summary>Burn, recycle, customer-left levels (and a seafood burn level): the first break (taps, or none: a customer
     /// leaves hungry) offers the chance popup with the game paused; the second loses.</summary>
     [Theory]
     [InlineData(11, "Meat", "Sausage")]
     [InlineData(9, "Snack Bin", "Snack Bin")]
     [InlineData(5, "", "")]
+    [InlineData(44, "Fish", "Lobster")]
     public void Job7_ABrokenRuleOffersOneChanceThenTheLevelIsLost(int level, string first, string then)
     {
         Open(level);
