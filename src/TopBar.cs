@@ -153,11 +153,11 @@ public class TopBar : MonoBehaviour
     }
 
     /// <summary>
-    /// Shakes the rule icon while the game waits to offer a second chance.
+    /// Pulses the rule icon while the game waits to offer a second chance.
     /// </summary>
     public void RotateIfinish()
     {
-        tween = iconRule.DOScale(1.3f, 0.75f).SetUpdate(true);
+        tween = iconRule.DOScale(1.3f, 0.75f).SetUpdate(true).OnComplete(() => iconRule.localScale = Vector3.one);
     }
 
     public void ConvertIntToTime(int seconds)
