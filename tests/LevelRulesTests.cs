@@ -152,8 +152,9 @@ public class LevelRulesTests : EngineTest
         Assert.Equal(1, chef.GetComponent<CharacterObject>().ObjSkeleton.state.TimeScale);
     }
 
-    /// <summary>Burn, recycle, customer-left levels (and a seafood burn level): the first break (taps, or none: a customer
-    /// leaves hungry) offers the chance popup with the game paused; the second loses.</summary>
+    /// <summary>Burn, recycle, customer-left levels (and a seafood burn level): the first break (taps,
+    /// or none: a customer leaves hungry) pauses the game, pulses the rule icon and offers the chance
+    /// popup; the second loses.</summary>
     [Theory]
     [InlineData(11, "Meat", "Sausage")]
     [InlineData(9, "Snack Bin", "Snack Bin")]
@@ -165,6 +166,7 @@ public class LevelRulesTests : EngineTest
         foreach (string station in first.Split(' ', StringSplitOptions.RemoveEmptyEntries)) Tap(station);
         Until(() => Shown("Canvas/UI/uiChanceHandle"), 60);
         Assert.Equal(0, Time.timeScale);
+        Assert.Equal(Vector3.one, TopBar.instance.iconRule.localScale);
         Tap("Canvas/UI/uiChanceHandle/btnUseChance");
         Assert.Equal(1, Time.timeScale);
         foreach (string station in then.Split(' ', StringSplitOptions.RemoveEmptyEntries)) Tap(station);
