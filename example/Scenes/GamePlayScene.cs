@@ -65,6 +65,9 @@ namespace Example
                 case 2:
                     SeafoodScene.Build(canvas);
                     break;
+                case 3:
+                    SteakhouseScene.Build(canvas);
+                    break;
             }
         }
 

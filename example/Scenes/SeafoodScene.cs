@@ -34,53 +34,17 @@ namespace Example
         public static void Build(GameObject canvas)
         {
             bool ipad = GameSetting.isSceneIPAD;
-            Kit.Add<Map>(canvas, "Map");
-            GameManage manage = Kit.Add<GameManage>(canvas, "GameManage");
-            manage.ListId = new List<int>();
-            manage.ListTypePos = new List<TypeMovePos>();
-            manage.LstYummy = new List<PlayYummy>();
-            GameObject room = manage.gameObject;
-            GameObject minusCoins = BonusLabel("MinusCoins");
-
             int[] spots = ipad ? new[] { 41, 39, 13, 44, 125, 130 } : new[] { 41, 38, 13, 45, 125, 131 };
             int[] seats = ipad ? new[] { 92, 94, 151, 154, 156, 159 } : new[] { 91, 93, 151, 155, 157, 161 };
-            var lst = new ItemClick[items.Length];
-            var perRow = new int[6];
-            for (int i = 0; i < items.Length; i++)
-            {
-                ItemClick item = lst[i] = Kit.Add<ItemClick>(room, items[i].name);
-                item.TypePos = items[i].type;
-                item.CoinsMinus = minusCoins;
-                item.CheckClick = Img(item.gameObject, "CheckClick").gameObject;
-                item.CheckClick.SetActive(false);
-                int row = items[i].row;
-                item.transform.localPosition = Node(spots[row]) + new Vector3(perRow[row]++ * 40 - 100, 60, 0);
-                Tap(item.gameObject, () => item.StartMoveCharacter(row));
-            }
-            manage.LstItemClick = lst;
-
-            // Bar seats and chairs also seat the chosen customer (the rows of the customers' bar and
-            // chair routes); bar customers sit at nodes 91/93 (tablet 92/94), table ones on the chairs.
-            for (int i = 0; i < 6; i++)
-            {
-                ItemClick seat = lst[i < 2 ? 16 + i : 18 + i];
-                int index = i < 2 ? i : i - 2;
-                seat.GetComponent<Button>().onClick.AddListener(() => seat.StartMoveCustomer(index));
-                seat.transform.localPosition = Node(seats[i]);
-            }
+            GameManage manage = Manage(canvas, items, spots);
+            ItemClick[] lst = manage.LstItemClick;
+            GameObject room = manage.gameObject;
+            Seats(manage, 16, 20, seats, 4, 5);
             for (int i = 0; i < 2; i++)
             {
                 ItemClick bar = lst[18 + i];
                 bar.Img1 = Img(bar.gameObject, "Food");
                 bar.Img1.gameObject.SetActive(false);
-                TableClick table = Kit.Add<TableClick>(room, "Table" + (i + 1));
-                table.TypePosMove = i == 0 ? TypeMovePos.TABLE1 : TypeMovePos.TABLE2;
-                table.IndexLeft = 2 * i;
-                table.IndexRight = 2 * i + 1;
-                table.Set("Chair_Left", lst[20 + 2 * i]).Set("Chair_Right", lst[21 + 2 * i]);
-                table.transform.localPosition = (Node(seats[2 + 2 * i]) + Node(seats[3 + 2 * i])) / 2;
-                int row = 4 + i;
-                Tap(table.gameObject, () => table.StartMoveCharacterBurger(row));
             }
 
             // The pans (two slots each), the soup pot that fills the tray's bowls, and the soda
@@ -126,11 +90,78 @@ namespace Example
             }
             manage.Set("LstEffectItem", glow).Set("LstUpgradeEffect", burst);
 
+            Room(manage, canvas, Node(spots[1]), ipad ? new[] { new Vector3(-418, -38, 0), new Vector3(-309, -38, 0), new Vector3(340, -61, 0) }
+                : new[] { new Vector3(-510, 25, 0), new Vector3(-346, 25, 0), new Vector3(437, -61, 0) });
+            Kit.Add<LoadItemSeafood>(room, "LoadItemSeafood");
+        }
+
+        /// <summary>The walk grid and GameManage with its LstItemClick: each item named, typed and
+        /// placed by its station's spot, its button queueing the chef with its route row.</summary>
+        internal static GameManage Manage(GameObject canvas, (string name, TypeMovePos type, int row)[] items, int[] spots)
+        {
+            Kit.Add<Map>(canvas, "Map");
+            GameManage manage = Kit.Add<GameManage>(canvas, "GameManage");
+            manage.ListId = new List<int>();
+            manage.ListTypePos = new List<TypeMovePos>();
+            manage.LstYummy = new List<PlayYummy>();
+            GameObject room = manage.gameObject;
+            GameObject minusCoins = BonusLabel("MinusCoins");
+
+            var lst = new ItemClick[items.Length];
+            var perRow = new int[spots.Length];
+            for (int i = 0; i < items.Length; i++)
+            {
+                ItemClick item = lst[i] = Kit.Add<ItemClick>(room, items[i].name);
+                item.TypePos = items[i].type;
+                item.CoinsMinus = minusCoins;
+                item.CheckClick = Img(item.gameObject, "CheckClick").gameObject;
+                item.CheckClick.SetActive(false);
+                int row = items[i].row;
+                item.transform.localPosition = Node(spots[row]) + new Vector3(perRow[row]++ * 40 - 100, 60, 0);
+                Tap(item.gameObject, () => item.StartMoveCharacter(row));
+            }
+            manage.LstItemClick = lst;
+            return manage;
+        }
+
+        /// <summary>The bar seats (from LstItemClick[bar]) and chairs (from [chair]) also seat the chosen
+        /// customer (the rows of the customers' bar and chair routes), at the seats' nodes; the two
+        /// tables send the chef with their route rows or seat the chosen customer on a free chair.</summary>
+        internal static void Seats(GameManage manage, int bar, int chair, int[] seats, params int[] tableRows)
+        {
+            ItemClick[] lst = manage.LstItemClick;
+            for (int i = 0; i < 6; i++)
+            {
+                ItemClick seat = lst[i < 2 ? bar + i : chair - 2 + i];
+                int index = i < 2 ? i : i - 2;
+                seat.GetComponent<Button>().onClick.AddListener(() => seat.StartMoveCustomer(index));
+                seat.transform.localPosition = Node(seats[i]);
+            }
+            for (int i = 0; i < 2; i++)
+            {
+                TableClick table = Kit.Add<TableClick>(manage.gameObject, "Table" + (i + 1));
+                table.TypePosMove = i == 0 ? TypeMovePos.TABLE1 : TypeMovePos.TABLE2;
+                table.IndexLeft = 2 * i;
+                table.IndexRight = 2 * i + 1;
+                table.Set("Chair_Left", lst[chair + 2 * i]).Set("Chair_Right", lst[chair + 1 + 2 * i]);
+                table.transform.localPosition = (Node(seats[2 + 2 * i]) + Node(seats[3 + 2 * i])) / 2;
+                int row = tableRows[i];
+                Tap(table.gameObject, () => table.StartMoveCharacterBurger(row));
+            }
+        }
+
+        /// <summary>What the seafood and steakhouse rooms share: the customers, the chef (standing at
+        /// chef), the door, the yummy words, the pay points coins fly from (bar seat 1, bar seat 2,
+        /// cash desk, where ClickCoin puts "+N"), the desk's coins and the popups.</summary>
+        internal static void Room(GameManage manage, GameObject canvas, Vector3 chef, Vector3[] payPoints)
+        {
+            bool ipad = GameSetting.isSceneIPAD;
+            GameObject room = manage.gameObject;
             manage.LstCustomer = Kit.Create(room, "LstCustomer");
             manage.ObjCustomerPrefab = new GameObject[Customers];
             for (int i = 0; i < Customers; i++) manage.ObjCustomerPrefab[i] = Customer("Customer" + (i + 1));
             manage.ObjCharacter = Chef(room);
-            manage.ObjCharacter.transform.localPosition = Node(spots[1]);
+            manage.ObjCharacter.transform.localPosition = chef;
             GameObject door = Kit.Create(room, "Door");
             door.transform.localPosition = Node(176) + new Vector3(0, 80, 0);
             manage.DoorL = Img(door, "DoorL").gameObject;
@@ -145,9 +176,6 @@ namespace Example
                 manage.LstYummy.Add(word);
             }
             manage.LstPath = Kit.Find("Canvas/Paths");
-            // The pay points coins fly from (bar seat 1, bar seat 2, cash desk), where ClickCoin puts "+N".
-            Vector3[] payPoints = ipad ? new[] { new Vector3(-418, -38, 0), new Vector3(-309, -38, 0), new Vector3(340, -61, 0) }
-                : new[] { new Vector3(-510, 25, 0), new Vector3(-346, 25, 0), new Vector3(437, -61, 0) };
             for (int i = 0; i < 3; i++)
             {
                 Kit.Find("Canvas/CoinsEffect" + (i + 1)).transform.localPosition = payPoints[i];
@@ -175,7 +203,6 @@ namespace Example
             manage.win = Kit.Create(room, "Win");
             foreach (GameObject hidden in new[] { manage.starWin, manage.Tutorial, manage.you, manage.win })
                 hidden.SetActive(false);
-            Kit.Add<LoadItemSeafood>(room, "LoadItemSeafood");
         }
 
         /// <summary>A pan of two slots (the second used from upgrade level 2), each a clock and the food it cooks.</summary>
