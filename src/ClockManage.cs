@@ -74,6 +74,7 @@ public class ClockManage : MonoBehaviour
                 case Station.VOTKA: return GameSetting.Machine_Votka_Up;
                 case Station.FRIES: return GameSetting.Machine_Fried_Up;
                 case Station.SOUP: return GameSetting.Pan_Soup_Up;
+                case Station.SOUPSH: return GameSetting.Pot_Soup_Up;
             }
             return FriedFood.Length;
         }
@@ -147,6 +148,11 @@ public class ClockManage : MonoBehaviour
                 LstCoffee[i] = 1;
             }
             FriedFood[i].gameObject.SetActive(true);
+            if (station == Station.VOTKA)
+            {
+                // a steakhouse cup shows full again
+                FriedFood[i].sprite = Resources.Load<Sprite>("Steakhouse/Up" + GameSetting.Votka_Up + "/cup1");
+            }
             if (FriedFood[i].transform.childCount > 0)
             {
                 FriedFood[i].transform.GetChild(0).gameObject.SetActive(true);

@@ -28,12 +28,9 @@ public class HandFood : MonoBehaviour
     /// </summary>
     public void ChangeHand()
     {
-        FoodLeft.sprite = FoodRight.sprite;
-        FoodLeft.transform.localScale = FoodRight.transform.localScale;
-        FoodLeft.transform.localPosition = FoodRight.transform.localPosition;
+        SetFood(HandLeft, FoodLeft, FoodRight.sprite, FoodRight.transform.localScale, FoodRight.transform.localPosition, false);
         TypeLeft = (TypeFoodLeft)TypeRight;
         TypeRight = TypeFoodRight.NONE;
-        HandLeft.SetActive(true);
         HandRight.SetActive(false);
     }
 
@@ -103,12 +100,44 @@ public class HandFood : MonoBehaviour
         }
     }
 
+    /// <summary>
+    /// Puts steakhouse dish id (1-17) in the left hand, replacing what it showed.
+    /// </summary>
     public void InitFoodLeftSH(int id, bool isShow)
     {
+        Destroy(DishLeft);
+        DishLeft = ShowSteakhouse(id, FoodLeft, isShow);
+        HandLeft.SetActive(true);
+        HandLeft.GetComponent<HandEffect>().OnPlayEffect();
     }
 
     public void InitFoodRightSH(int id, bool isShow)
     {
+        Destroy(DishRight);
+        DishRight = ShowSteakhouse(id, FoodRight, isShow);
+        HandRight.SetActive(true);
+        HandRight.GetComponent<HandEffect>().OnPlayEffect();
+    }
+
+    /// <summary>
+    /// Shows steakhouse dish id on img: the drink, soup or cake as its sprite; a steak (2-8) or
+    /// chicken (9-15) plate as a copy of its model, named as StatusObject names it, beside img.
+    /// </summary>
+    public static GameObject ShowSteakhouse(int id, Image img, bool nativeSize)
+    {
+        bool isPlate = id >= 2 && id <= 15;
+        img.gameObject.SetActive(!isPlate);
+        if (isPlate)
+        {
+            string model = id <= 8 ? "SteakhouseFood/Bittet" + (id - 1) : "SteakhouseFood/Duiga" + (id - 8);
+            return Instantiate(Resources.Load<GameObject>(model), img.transform.parent);
+        }
+        img.sprite = Resources.Load<Sprite>(id == 1 ? "Steakhouse/Up" + GameSetting.Votka_Up + "/cup1" : id == 16 ? "Steakhouse/Soup" : "Steakhouse/kem");
+        if (nativeSize)
+        {
+            img.SetNativeSize();
+        }
+        return null;
     }
 
     public void RemoveFoodLeft()
@@ -121,8 +150,13 @@ public class HandFood : MonoBehaviour
         HandRight.SetActive(false);
     }
 
+    /// <summary>
+    /// Shows sprite in a hand instead of the dish it held.
+    /// </summary>
     void SetFood(GameObject hand, Image food, Sprite sprite, Vector3 scale, Vector3 pos, bool nativeSize)
     {
+        Destroy(hand == HandLeft ? DishLeft : DishRight);
+        food.gameObject.SetActive(true);
         food.sprite = sprite;
         if (nativeSize)
         {

@@ -99,12 +99,27 @@ public class ItemClick : MonoBehaviour
     }
 
     /// <summary>
-    /// Shows the dish parked on this holding bar.
+    /// Shows the dish parked on this holding bar; in the steakhouse id 0 is a plain steak or
+    /// chicken (BarWaitType).
     /// </summary>
     public void InitFoodBar(int id)
     {
         Destroy(dish);
-        dish = HandFood.ShowSeafood(id, Img1, true);
+        if (GameSetting.IDRestaurant != 3)
+        {
+            dish = HandFood.ShowSeafood(id, Img1, true);
+        }
+        else if (id > 0)
+        {
+            dish = HandFood.ShowSteakhouse(id, Img1, true);
+        }
+        else
+        {
+            Img1.sprite = Resources.Load<Sprite>(BarWaitType == TypeFood.BITTET ? "Steakhouse/Up" + GameSetting.Bittet_Up + "/Bittet_Food"
+                : "Steakhouse/Up" + GameSetting.Duiga_Up + "/Duiga_Food");
+            Img1.SetNativeSize();
+            Img1.gameObject.SetActive(true);
+        }
     }
 
     public void RemoveFoodBar()
