@@ -156,23 +156,20 @@ public partial class CharacterObject : MonoBehaviour
                 if (idFood == 1) return Common.Votka_Price;
                 if (idFood == 16) return Common.SHSoup_Price;
                 if (idFood == 17) return Common.SHKem_Price;
-                if (idFood >= 2 && idFood <= 8) return Common.Bittet_Price + SidePrice(idFood - 2, Common.MangTay_Price, Common.Bap_Price, Common.Bittet_Sauce_Price);
-                if (idFood >= 9 && idFood <= 15) return Common.Duiga_Price + SidePrice(idFood - 9, Common.Khoaitay_Price, Common.RauDG_Price, Common.Duiga_Ketchup_Price);
+                if (idFood >= 2 && idFood <= 8) return Common.Bittet_Price + SidePrice(idFood - 1, Common.MangTay_Price, Common.Bap_Price, Common.Bittet_Sauce_Price);
+                if (idFood >= 9 && idFood <= 15) return Common.Duiga_Price + SidePrice(idFood - 8, Common.Khoaitay_Price, Common.RauDG_Price, Common.Duiga_Ketchup_Price);
                 break;
         }
         return 0;
     }
 
     /// <summary>
-    /// A steakhouse plate's sides by its step (0 plain; 1-3 one side; 4-6 two sides).
+    /// A steakhouse plate's sides: its plating steps as bits (1 the first side, 2 the second, 4 the
+    /// sauce), as the stations build the dish id (steak id - 1, chicken id - 8).
     /// </summary>
-    static int SidePrice(int step, int side1, int side2, int sauce)
+    static int SidePrice(int steps, int side1, int side2, int sauce)
     {
-        int[][] sides = { new int[0], new[] { side1 }, new[] { side2 }, new[] { sauce }, new[] { side1, side2 }, new[] { side1, sauce }, new[] { side2, sauce } };
-        int price = 0;
-        foreach (int side in sides[step])
-            price += side;
-        return price;
+        return ((steps & 1) != 0 ? side1 : 0) + ((steps & 2) != 0 ? side2 : 0) + ((steps & 4) != 0 ? sauce : 0);
     }
 
     void ResetHandLeft()
