@@ -675,10 +675,10 @@ public partial class CharacterObject : MonoBehaviour
                                     {
                                         // An id below 1 has no id-based image, as with a plain
                                         // cooked steak at -1. The right hand's current sprite and
-                                        // position are copied instead, at a fixed 0.9 scale.
+                                        // position are copied instead, at its scale.
                                         if (idfoodL < 1)
                                         {
-                                            _handFood.ChangeHandLeft(_handFood.FoodRight.sprite, Vector3.one * 0.9f, _handFood.FoodRight.transform.localPosition, true);
+                                            _handFood.ChangeHandLeft(_handFood.FoodRight.sprite, _handFood.FoodRight.transform.localScale, _handFood.FoodRight.transform.localPosition, true);
                                         }
                                         else
                                         {
@@ -1762,11 +1762,11 @@ public partial class CharacterObject : MonoBehaviour
                                     }
                                     else if (GameSetting.IDRestaurant == 3)
                                     {
-                                        // As on iPad, an id below 1 copies the right sprite at a
-                                        // fixed 0.9 scale instead of drawing from the id.
+                                        // As on iPad, an id below 1 copies the right sprite and
+                                        // scale instead of drawing from the id.
                                         if (idfoodL < 1)
                                         {
-                                            _handFood.ChangeHandLeft(_handFood.FoodRight.sprite, Vector3.one * 0.9f, _handFood.FoodRight.transform.localPosition, true);
+                                            _handFood.ChangeHandLeft(_handFood.FoodRight.sprite, _handFood.FoodRight.transform.localScale, _handFood.FoodRight.transform.localPosition, true);
                                         }
                                         else
                                         {
