@@ -109,7 +109,7 @@ namespace Example
             foreach (Component c in go.GetComponents<Component>())
             {
                 if (c is Text text) sb.Append(", text \"" + text.text + "\"");
-                if (c is Image image) sb.Append(", image " + (image.sprite == null ? "(no sprite)" : image.sprite.name) + " fill " + Num(image.fillAmount));
+                if (c is Image image) sb.Append(", image " + (image.sprite == null ? "(no sprite)" : image.sprite.name) + " fill " + Num(image.fillAmount) + (image.enabled ? "" : " (disabled)"));
                 if (c is Button button && !button.enabled) sb.Append(", button disabled");
                 if (c is AudioSource audio && audio.isPlaying) sb.Append(", sound playing");
                 if (c is Spine.Unity.SkeletonAnimation sa && sa.AnimationName != null) sb.Append(", animation " + sa.AnimationName);
