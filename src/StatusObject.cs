@@ -429,8 +429,10 @@ public class StatusObject : MonoBehaviour {
 		DestroyFood (target);
 		ObjFood = null;
 		if (IDHand == 1) {
+			_disk1.GetComponent<Image> ().enabled = true;
 			LstImgProduct2 [0].gameObject.SetActive (false);
 		} else if (IDHand == 2) {
+			_disk2.GetComponent<Image> ().enabled = true;
 			LstImgProduct2 [1].gameObject.SetActive (false);
 		}
 		switch (ID) {
