@@ -229,23 +229,23 @@ public class GameManage : Singleton<GameManage>
                 LstItem[0].sprite = Resources.Load<Sprite>("Steakhouse/Up" + GameSetting.Machine_Votka_Up + "/Mayruou");
                 LstItem[0].SetNativeSize();
                 LstItem[1].sprite = Resources.Load<Sprite>("Steakhouse/Up" + GameSetting.Bittet_Up + "/Bittet");
-                LstItem[0].SetNativeSize();
+                LstItem[1].SetNativeSize();
                 LstItem[2].sprite = Resources.Load<Sprite>("Steakhouse/Up" + GameSetting.Mangtay_Up + "/Mangtay");
-                LstItem[0].SetNativeSize();
+                LstItem[2].SetNativeSize();
                 LstItem[3].sprite = Resources.Load<Sprite>("Steakhouse/Up" + GameSetting.Bap_Up + "/Bap");
-                LstItem[0].SetNativeSize();
+                LstItem[3].SetNativeSize();
                 LstItem[4].sprite = Resources.Load<Sprite>("Steakhouse/Up" + GameSetting.SotBittet_Up + "/Sauce");
-                LstItem[0].SetNativeSize();
+                LstItem[4].SetNativeSize();
                 LstItem[5].sprite = Resources.Load<Sprite>("Steakhouse/Up" + GameSetting.Duiga_Up + "/Duiga");
-                LstItem[0].SetNativeSize();
+                LstItem[5].SetNativeSize();
                 LstItem[6].sprite = Resources.Load<Sprite>("Steakhouse/Up" + GameSetting.Khoaitay_Up + "/Khoaitay");
-                LstItem[0].SetNativeSize();
+                LstItem[6].SetNativeSize();
                 LstItem[7].sprite = Resources.Load<Sprite>("Steakhouse/Up" + GameSetting.Rauga_Up + "/Lectuce");
-                LstItem[0].SetNativeSize();
+                LstItem[7].SetNativeSize();
                 LstItem[8].sprite = Resources.Load<Sprite>("Steakhouse/Up" + GameSetting.Tuongot_Up + "/Ketchup");
-                LstItem[0].SetNativeSize();
+                LstItem[8].SetNativeSize();
                 LstItem[9].sprite = Resources.Load<Sprite>("Steakhouse/Up" + GameSetting.Pot_Soup_Up + "/Noisoup");
-                LstItem[0].SetNativeSize();
+                LstItem[9].SetNativeSize();
                 break;
         }
     }
