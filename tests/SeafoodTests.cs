@@ -6,7 +6,7 @@ using Xunit;
 /// <summary>Restaurant 2 (seafood) levels, opened as the map's play button does.</summary>
 public class SeafoodTests : EngineTest
 {
-    static GameManage Play(int level, bool tablet = false)
+    internal static GameManage Play(int level, bool tablet = false)
     {
         Screen.width = tablet ? 2048 : 1920;
         Screen.height = tablet ? 1536 : 1080;
@@ -16,23 +16,23 @@ public class SeafoodTests : EngineTest
         return Singleton<GameManage>.Instance;
     }
 
-    static void Tap(string item) { Program.Tap("Canvas/GameManage/" + item); }
+    internal static void Tap(string item) { Program.Tap("Canvas/GameManage/" + item); }
 
-    static void Tap(GameObject go)
+    internal static void Tap(GameObject go)
     {
         string path = go.name;
         for (Transform t = go.transform.parent; t != null; t = t.parent) path = t.name + "/" + path;
         Program.Tap(path);
     }
 
-    static CustomerObject Customer(int n) { return GameSetting.LstCustomerCreate[n].GetComponent<CustomerObject>(); }
+    internal static CustomerObject Customer(int n) { return GameSetting.LstCustomerCreate[n].GetComponent<CustomerObject>(); }
 
-    static Vector2 Node(int n) { return Singleton<Map>.Instance.LstNodePostion[n]; }
+    internal static Vector2 Node(int n) { return Singleton<Map>.Instance.LstNodePostion[n]; }
 
-    static HandFood Hands() { return Singleton<GameManage>.Instance.ObjCharacter._handFood; }
+    internal static HandFood Hands() { return Singleton<GameManage>.Instance.ObjCharacter._handFood; }
 
     /// <summary>What a hand shows: its plate model, else its sprite; "" when empty.</summary>
-    static string Held(GameObject hand)
+    internal static string Held(GameObject hand)
     {
         if (!hand.activeSelf) return "";
         Transform food = hand.transform.GetChild(0);
@@ -40,7 +40,7 @@ public class SeafoodTests : EngineTest
     }
 
     /// <summary>Taps the stations in turn, letting the chef walk to each.</summary>
-    static void Visit(params string[] stations)
+    internal static void Visit(params string[] stations)
     {
         foreach (string station in stations)
         {
@@ -50,7 +50,7 @@ public class SeafoodTests : EngineTest
     }
 
     /// <summary>Runs frames until the condition holds; fails after the given seconds.</summary>
-    static void Until(System.Func<bool> done, float seconds)
+    internal static void Until(System.Func<bool> done, float seconds)
     {
         for (float t = 0; !done(); t += (float)EngineLoop.FrameTime)
         {
