@@ -28,9 +28,14 @@ public class HandFood : MonoBehaviour
     /// </summary>
     public void ChangeHand()
     {
-        SetFood(HandLeft, FoodLeft, FoodRight.sprite, FoodRight.transform.localScale, FoodRight.transform.localPosition, false);
+        Destroy(DishLeft);
+        FoodLeft.gameObject.SetActive(true);
+        FoodLeft.sprite = FoodRight.sprite;
+        FoodLeft.transform.localScale = FoodRight.transform.localScale;
+        FoodLeft.transform.localPosition = FoodRight.transform.localPosition;
         TypeLeft = (TypeFoodLeft)TypeRight;
         TypeRight = TypeFoodRight.NONE;
+        HandLeft.SetActive(true);
         HandRight.SetActive(false);
     }
 
