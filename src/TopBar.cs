@@ -1,11 +1,12 @@
 /*
  * The in-level top bar: the customers or seconds left, the goal's progress (coins, gems or
- * hearts against STAR1-3), the tip combo clock, and the rule icon that shakes when a level rule
- * is broken.
+ * hearts against STAR1-3), the tip combo clock, the rule icon that shakes when a level rule
+ * is broken, and the pause popup, from which the player may quit the level.
  */
 using DG.Tweening;
 using GameSupport;
 using UnityEngine;
+using UnityEngine.SceneManagement;
 using UnityEngine.UI;
 
 public class TopBar : MonoBehaviour
@@ -20,6 +21,7 @@ public class TopBar : MonoBehaviour
     public Image clockCombo;
     public Transform iconRule;
     public bool isPauseGame;
+    public GameObject pausePopup;
     public Tween tween;
     public LEVEL_TYPE levelType;
 
@@ -158,6 +160,27 @@ public class TopBar : MonoBehaviour
     public void RotateIfinish()
     {
         tween = iconRule.DOScale(1.3f, 0.75f).SetUpdate(true).OnComplete(() => iconRule.localScale = Vector3.one);
+    }
+
+    public void OnClickPause()
+    {
+        isPauseGame = true;
+        Time.timeScale = 0;
+        pausePopup.SetActive(true);
+    }
+
+    public void OnClickResume()
+    {
+        isPauseGame = false;
+        Time.timeScale = 1;
+        pausePopup.SetActive(false);
+    }
+
+    public void OnClickQuit()
+    {
+        AnalyticsController.LevelQuit();
+        Time.timeScale = 1;
+        SceneManager.LoadScene("Map");
     }
 
     public void ConvertIntToTime(int seconds)

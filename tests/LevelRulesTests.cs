@@ -204,4 +204,19 @@ public class LevelRulesTests : EngineTest
     }
 
     static UnityEngine.UI.Image PanImage() { return Kit.Find(Room + "BurgerPan").GetComponent<UnityEngine.UI.Image>(); }
+    [Fact]
+    public void PauseStopsTheClockAndQuittingReportsTheLevelQuit()
+    {
+        Open(20);
+        EngineLoop.Run(2);
+        Tap("Canvas/TopBar/btnPause");
+        int seconds = GameSetting.CUS_NUM;
+        EngineLoop.Run(3);
+        Assert.Equal(seconds, GameSetting.CUS_NUM);
+        Tap("Canvas/TopBar/pausePopup/btnQuit");
+        EngineLoop.Step();
+        Assert.Equal("Map", UnityEngine.SceneManagement.SceneManager.GetActiveScene().name);
+        Assert.Contains(UnityEngine.Analytics.AnalyticsLog.Events, e => e.Name == "level_quit");
+        Assert.Equal(1, Time.timeScale);
+    }
 }

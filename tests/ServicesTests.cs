@@ -55,4 +55,18 @@ public class ServicesTests : MapTest
         Program.Tap("Canvas/PopupHeart/Panel/BtnClose");
         Assert.False(Shown("Canvas/PopupHeart"));
     }
+    [Fact]
+    public void Job13_APaidPackIsGivenAndReportedBought()
+    {
+        Open();
+        Program.Tap("Canvas/TopBarMap/Gems/BtnAdd");
+        Program.Tap("Canvas/Shop/TabGem/BtnBuy");
+        Assert.DoesNotContain(AnalyticsLog.Events, e => e.Name == "item_acquired");
+        UnityEngine.Purchasing.StoreStandIn.IsPaid = id => true;
+        try { Program.Tap("Canvas/Shop/TabGem/BtnBuy"); }
+        finally { UnityEngine.Purchasing.StoreStandIn.IsPaid = id => false; }
+        Assert.Equal("gem_pack", AnalyticsLog.Events.Last()["item_id"]);
+        Assert.Equal(ShopController.GemPack, GameConstan.GetGem());
+        Assert.Equal("" + ShopController.GemPack, Text("Canvas/TopBarMap/Gems/TxtGems"));
+    }
 }

@@ -30,6 +30,10 @@ namespace Example
             top.LstStar = new[] { Img(top.gameObject, "Star1"), Img(top.gameObject, "Star2"), Img(top.gameObject, "Star3") };
             top.Fill();
             top.iconCoins.transform.localPosition = new Vector3(-600, 0, 0);
+            Tap(Kit.Create(top.gameObject, "btnPause"), top.OnClickPause);
+            Tap(Kit.Create(top.pausePopup, "btnResume"), top.OnClickResume);
+            Tap(Kit.Create(top.pausePopup, "btnQuit"), top.OnClickQuit);
+            top.pausePopup.SetActive(false);
 
             UIGamePlayHandle ui = Kit.Add<UIGamePlayHandle>(canvas, "UI").Fill();
             GameWin win = Kit.Add<GameWin>(ui.gameObject, "GameWin");
