@@ -1,48 +1,28 @@
 /*
- * The need-more-time popup of timed levels. Of type STAR the player may take the stars earned or
- * keep playing; of type NORMAL keep playing or lose. Keeping playing buys AddSeconds more seconds
- * for Price gems.
+ * The need-more-time popup of timed levels: keeping playing buys AddSeconds more seconds and
+ * restarts the walks the chef and the customers froze while the time was up.
  */
 using GameSupport;
 using UnityEngine;
-using UnityEngine.UI;
 
-public class NeedBuyTimes : MonoBehaviour
+public class NeedBuyTimes : NeedBuyPopup
 {
     public const int AddSeconds = 30;
-    public const int Price = 5;
-
-    public GameObject btnTakeStars, btnGiveUp;
-    public Text txtPrice;
 
     public void ShowNeedTime(NEED_BOOST_TYPE type)
     {
-        GameSetting.isNeedTimer = true;
-        btnTakeStars.SetActive(type == NEED_BOOST_TYPE.STAR);
-        btnGiveUp.SetActive(type == NEED_BOOST_TYPE.NORMAL);
-        txtPrice.text = "" + Price;
+        Show(type);
     }
 
-    public void OnClickKeepPlaying()
+    protected override void SetWaiting(bool isWaiting)
     {
-        if (GameConstan.GetGem() < Price)
-        {
-            return;
-        }
-        GameConstan.AddGem(-Price, false);
+        GameSetting.isNeedTimer = isWaiting;
+    }
+
+    protected override void BuyMore()
+    {
         GameSetting.CUS_NUM += AddSeconds;
         TopBar.instance.ConvertIntToTime(GameSetting.CUS_NUM);
-        GameSetting.isNeedTimer = false;
-        NeedBuyCus.SetEndGame(false);
-        gameObject.SetActive(false);
-        ResumeWalks();
-    }
-
-    /// <summary>
-    /// Restarts the walks the chef and the customers froze while the time was up.
-    /// </summary>
-    static void ResumeWalks()
-    {
         CharacterObject chef = GameSetting.IDRestaurant == 1 ? Singleton<GamePlay>.Instance.ObjCharacter : Singleton<GameManage>.Instance.ObjCharacter;
         if (chef.ObjSkeleton.state.TimeScale == 0)
         {
@@ -58,19 +38,5 @@ public class NeedBuyTimes : MonoBehaviour
                 customer.StartActionMoveCustomer();
             }
         }
-    }
-
-    public void OnClickTakeStars()
-    {
-        GameSetting.isNeedTimer = false;
-        gameObject.SetActive(false);
-        UIGamePlayHandle.WinLevel();
-    }
-
-    public void OnClickGiveUp()
-    {
-        GameSetting.isNeedTimer = false;
-        gameObject.SetActive(false);
-        UIGamePlayHandle.LoseLevel();
     }
 }
