@@ -10,8 +10,7 @@ public class SeafoodTests : EngineTest
     {
         Screen.width = tablet ? 2048 : 1920;
         Screen.height = tablet ? 1536 : 1080;
-        PlayerPrefs.SetString("Tutorial41", "Ok"); // levels 41 and 81: their tutorials were played
-        PlayerPrefs.SetString("Tutorial81", "Ok");
+        PlayerPrefs.SetString("Tutorial41", "Ok"); // level 41's tutorial was played
         LevelScreen.LoadLevel(level);
         Scenes.Load(Common.GamePlay);
         Frames(1);
