@@ -3,7 +3,7 @@ using Example;
 using UnityEngine;
 using Xunit;
 
-/// <summary>Job 9, the in-level tutorial (TutorialHC) of the burger and seafood restaurants, through the example's scenes and taps.</summary>
+/// <summary>Job 9, the in-level tutorial (TutorialHC) of the three restaurants, through the example's scenes and taps.</summary>
 public class TutorialTests : EngineTest
 {
     static string Room { get { return GameSetting.IDRestaurant == 1 ? "Canvas/GamePlay/" : "Canvas/GameManage/"; } }
@@ -65,9 +65,7 @@ public class TutorialTests : EngineTest
             Screen.width = 2048;
             Screen.height = 1536;
         }
-        Scenes.Load("Map");
-        Program.Tap("Canvas/Map/Level1");
-        Program.Tap("Canvas/LevelScreen/BtnPlay");
+        FromMap(1);
         Until(() => Shows(0), 12);
         Select(1, "Bar1");
         Until(() => Shows(3), 5);
@@ -92,49 +90,59 @@ public class TutorialTests : EngineTest
         Until(() => GameSetting.Current_Coins == 18, 3);
         Until(() => Customer(3) != null, 8);
 
-        Scenes.Load("Map");
-        Program.Tap("Canvas/Map/Level1");
-        Program.Tap("Canvas/LevelScreen/BtnPlay");
+        FromMap(1);
         Frames(1);
         Assert.True(Closed());
         Assert.False(Kit.Find(Room + "Tutorial").activeSelf);
         Until(() => Customer(1) != null, 1);
     }
 
+    /// <summary>Level 41 (fish) and 81 (steak with asparagus) from the map: a bar customer, seated
+    /// (step 2), its food on the pan (3), taken off (41: 7; 81: 5, then the side, 8); the serve ends it.</summary>
     [Theory]
-    [InlineData(false)]
-    [InlineData(true)]
-    public void Job9_Level41WalksThroughSeatingAndCookingEndsAtTheServeAndSavesItsKey(bool tablet)
+    [InlineData(41, "Fish", "FishPan", null, 7, 9, false)]
+    [InlineData(41, "Fish", "FishPan", null, 7, 9, true)]
+    [InlineData(81, "Meat", "SteakPan1", "Asparagus", 8, 12, false)]
+    [InlineData(81, "Meat", "SteakPan1", "Asparagus", 8, 12, true)]
+    public void Job9_SeafoodAndSteakhouseTutorialsSeatCookAndEndAtTheServeThenSaveTheirKey(int level, string food, string pan, string side, int last, int coins, bool tablet)
     {
         if (tablet)
         {
             Screen.width = 2048;
             Screen.height = 1536;
         }
-        Scenes.Load("Map");
-        Program.Tap("Canvas/Map/Level41");
-        Program.Tap("Canvas/LevelScreen/BtnPlay");
+        FromMap(level);
         Until(() => Shows(0), 12);
         Select(1, "Bar1");
         Until(() => Shows(2), 5);
-        Tap("Fish");
+        Tap(food);
         Until(() => Shows(3), 3);
-        Until(() => Get<ItemClick>("FishPan")._clock.isComplete, 5);
-        Tap("FishPan");
-        Until(() => Shows(7), 3);
+        Until(() => Get<ItemClick>(pan)._clock.isComplete, 5);
+        Tap(pan);
+        if (side != null)
+        {
+            Until(() => Shows(5), 3);
+            Tap(side);
+        }
+        Until(() => Shows(last), 3);
         Assert.Null(Customer(2));
         Select(1);
         Until(Closed, 3);
-        Assert.Equal("Ok", PlayerPrefs.GetString("Tutorial41"));
-        Until(() => GameSetting.Current_Coins == 9, 3);
+        Assert.Equal("Ok", PlayerPrefs.GetString("Tutorial" + level));
+        Until(() => GameSetting.Current_Coins == coins, 3);
         Until(() => Customer(2) != null, 8);
 
-        Scenes.Load("Map");
-        Program.Tap("Canvas/Map/Level41");
-        Program.Tap("Canvas/LevelScreen/BtnPlay");
+        FromMap(level);
         Frames(1);
         Assert.True(Closed());
         Until(() => Customer(1) != null, 8);
+    }
+
+    static void FromMap(int level)
+    {
+        Scenes.Load("Map");
+        Program.Tap("Canvas/Map/Level" + level);
+        Program.Tap("Canvas/LevelScreen/BtnPlay");
     }
 
     [Fact]
