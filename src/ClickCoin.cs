@@ -236,7 +236,7 @@ public class ClickCoin : MonoBehaviour, IPointerDownHandler {
                 item.transform.localScale = Vector3.one;
                 item.transform.GetComponent<BonusController>().textCoin.text = "+" + (NumCoins +3) ;
                 NumCoinsTIP = 3;
-                if(Singleton<GamePlay>.Instance.CountCusTus == 1)
+                if(GameSetting.IDRestaurant == 1 && Singleton<GamePlay>.Instance.CountCusTus == 1)
                 {
                     item.transform.GetComponent<BonusController>().textCoin.text = "+" + (NumCoins + 3);
                     TutorialHC.Instance.SetStep(8);

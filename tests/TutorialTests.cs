@@ -138,6 +138,23 @@ public class TutorialTests : EngineTest
         Until(() => Customer(1) != null, 8);
     }
 
+    /// <summary>Seated at bar seat 2, level 41's customer is served outside the tutorial's serve,
+    /// which stays open: its coins still come through ClickCoin's tutorial path (burger-only steps).</summary>
+    [Fact]
+    public void ATutorialCustomerServedAtTheOtherBarSeatStillPays()
+    {
+        FromMap(41);
+        Until(() => Shows(0), 12);
+        Select(1, "Bar2");
+        Tap("Fish");
+        Until(() => Get<ItemClick>("FishPan")._clock.isComplete, 8);
+        Tap("FishPan");
+        Until(() => Shows(7), 5);
+        Select(1);
+        Until(() => GameSetting.Current_Coins == 9, 5);
+        Assert.False(Closed());
+    }
+
     static void FromMap(int level)
     {
         Scenes.Load("Map");
