@@ -1,6 +1,6 @@
 /*
- * The restaurant's food stations as a whole. The no-fire boost keeps every pan in the scene,
- * cooking or not, from burning its food. LoadItemSeafood and ManageItem are the seafood and
+ * The restaurant's food stations as a whole. The no-fire boost (bought in the shop) keeps every
+ * pan in the scene, cooking or not, from burning its food for the level it is used in. LoadItemSeafood and ManageItem are the seafood and
  * steakhouse names of the same part.
  */
 using UnityEngine;
@@ -20,5 +20,6 @@ public class ManageFood : MonoBehaviour
         {
             clock.isNoFire = true;
         }
+        GameSetting.isNofire = false;
     }
 }
