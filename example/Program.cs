@@ -1,7 +1,7 @@
 // The start: loads the first scene of the build, then reads commands from standard input, one a line:
 //   scene NAME    load a scene (as SceneManager.LoadScene)
-//   level N       open level N as the map's play button does (LevelScreen.LoadLevel, then the
-//                 restaurant scene Common.GamePlay)
+//   level N       open level N as the map's play button does, but spending no life (LevelScreen.LoadLevel,
+//                 then the restaurant scene Common.GamePlay)
 //   screen W H    the screen's size in pixels (2048 1536 for the tablet layout); before `level`
 //   tap PATH      press the mouse on the object at that path for one frame (pointer handlers, button)
 //   wait SECONDS  run frames

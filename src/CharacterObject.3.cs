@@ -27,7 +27,7 @@ public enum Target
     PAYMENTTABLE,
     PAYMENTDONE,
     DONTSERVE,
-    // A customer put in line is given WAIT; the readers that look for one in line name it so.
+    // Other names of WAIT, the target a customer put in line is given: its readers use these.
     NONE = WAIT,
     NOTHING = WAIT,
     GOTOCHAIR = WAIT,

@@ -1,7 +1,7 @@
 /*
  * A pan's or machine's clock. Shown (SetActive(true)) it starts the station's work, timed by
  * Common's cook time for the station: a pan cooks its food (ImgProduct), keeps it ready for the
- * burn time and then burns it unless isNoFire; a drink machine fills its empty cups (LstCoffee,
+ * burn time and then burns it unless isNoFire; a drink machine fills its cups (LstCoffee,
  * FriedFood), the fryer the portions of its tray (FriedFood), then the clock hides. Its own
  * Image, if any, shows the time as a fill.
  */

@@ -34,14 +34,11 @@ public class LevelScreen : MonoBehaviour
 
     public void OnShowGoalLevel()
     {
-        int type = GameSetting.Type_Level;
-        bool isTimer = type == 2 || type == 6 || type == 7 || type == 8 || type == 10 || type == 12 || type == 18;
-        string goal = type == 3 || type == 10 || type == 12 || type == 13 || type == 15 ? " hearts"
-            : type == 4 || type == 14 || type == 16 || type == 17 || type == 18 ? " gems" : " coins";
-        string rule = type == 6 || type == 11 || type == 17 ? ", burn nothing"
-            : type == 7 || type == 9 || type == 15 || type == 16 ? ", throw nothing away"
-            : type == 5 || type == 8 || type == 12 || type == 13 || type == 14 ? ", let no customer leave" : "";
-        txtGoal.text = "Get " + GameSetting.STAR3 + goal + (isTimer ? " in " + GameSetting.CUS_NUM + " seconds" : " from " + GameSetting.CUS_NUM + " customers") + rule;
+        // by TopBar.LevelRule: NO_CUSTOMER_LEAVE, NO_BURN, NO_RECYLE, LIKE (no rule)
+        string[] rules = { ", let no customer leave", ", burn nothing", ", throw nothing away", "" };
+        txtGoal.text = "Get " + GameSetting.STAR3 + " " + TopBar.GoalName()
+            + (TopBar.IsTimerLevel() ? " in " + GameSetting.CUS_NUM + " seconds" : " from " + GameSetting.CUS_NUM + " customers")
+            + rules[(int)TopBar.LevelRule()];
         goalLevel.SetActive(true);
     }
 

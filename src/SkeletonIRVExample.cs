@@ -1,12 +1,10 @@
 /*
  * Whether the device is online.
  */
-using UnityEngine;
-
 public static class SkeletonIRVExample
 {
     public static bool HasInternet()
     {
-        return Application.internetReachability != NetworkReachability.NotReachable;
+        return GameSupport.GameSupportUI.OnGetNetworkStatus();
     }
 }

@@ -1,6 +1,6 @@
 /*
  * The in-level top bar: the customers or seconds left, the goal's progress (coins, gems or
- * hearts against STAR1-3), the tip combo clock, the rule icon that shakes when a level rule
+ * hearts against STAR1-3), the tip combo clock, the rule icon that pulses when a level rule
  * is broken, and the pause popup, from which the player may quit the level.
  */
 using DG.Tweening;
@@ -35,30 +35,7 @@ public class TopBar : MonoBehaviour
 
     void Start()
     {
-        switch (GameSetting.Type_Level)
-        {
-            case 6:
-            case 11:
-            case 17:
-                levelType = LEVEL_TYPE.NO_BURN;
-                break;
-            case 7:
-            case 9:
-            case 15:
-            case 16:
-                levelType = LEVEL_TYPE.NO_RECYLE;
-                break;
-            case 5:
-            case 8:
-            case 12:
-            case 13:
-            case 14:
-                levelType = LEVEL_TYPE.NO_CUSTOMER_LEAVE;
-                break;
-            default:
-                levelType = LEVEL_TYPE.LIKE;
-                break;
-        }
+        levelType = LevelRule();
         if (IsTimerLevel())
         {
             ConvertIntToTime(GameSetting.CUS_NUM);
@@ -96,9 +73,35 @@ public class TopBar : MonoBehaviour
     }
 
     /// <summary>
-    /// What the level counts toward its stars: coins, gems or hearts.
+    /// The level's fail rule, or LIKE for a level with none.
     /// </summary>
-    public static int GoalValue()
+    public static LEVEL_TYPE LevelRule()
+    {
+        switch (GameSetting.Type_Level)
+        {
+            case 6:
+            case 11:
+            case 17:
+                return LEVEL_TYPE.NO_BURN;
+            case 7:
+            case 9:
+            case 15:
+            case 16:
+                return LEVEL_TYPE.NO_RECYLE;
+            case 5:
+            case 8:
+            case 12:
+            case 13:
+            case 14:
+                return LEVEL_TYPE.NO_CUSTOMER_LEAVE;
+        }
+        return LEVEL_TYPE.LIKE;
+    }
+
+    /// <summary>
+    /// What the level counts toward its stars: "coins", "gems" or "hearts".
+    /// </summary>
+    public static string GoalName()
     {
         switch (GameSetting.Type_Level)
         {
@@ -107,12 +110,24 @@ public class TopBar : MonoBehaviour
             case 12:
             case 13:
             case 15:
-                return GameSetting.Current_Heart;
+                return "hearts";
             case 4:
             case 14:
             case 16:
             case 17:
             case 18:
+                return "gems";
+        }
+        return "coins";
+    }
+
+    public static int GoalValue()
+    {
+        switch (GoalName())
+        {
+            case "hearts":
+                return GameSetting.Current_Heart;
+            case "gems":
                 return GameSetting.Current_Gems;
         }
         return GameSetting.Current_Coins;

@@ -33,7 +33,6 @@ public class UIUpgradeHandle : MonoBehaviour
         }
         GameConstan.AddCoin(-Price);
         PlayerPrefs.SetInt("Pan_Burger_Up", level + 1);
-        GameSetting.Pan_Burger_Up = level + 1;
         GameSetting.isUpgradePanburger = true;
         if (TopBarMap.instance != null)
         {

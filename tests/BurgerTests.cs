@@ -74,7 +74,7 @@ public class BurgerTests : EngineTest
     }
 
     [Fact]
-    public void Job5_CustomersWalkInThroughTheDoorAndQueueWithBubbleAndPatience()
+    public void Job1_CustomersWalkInThroughTheDoorAndQueueWithBubbleAndPatience()
     {
         Open(19);
         EngineLoop.Run(4.7f);
@@ -91,7 +91,7 @@ public class BurgerTests : EngineTest
     [Theory]
     [InlineData(false)]
     [InlineData(true)]
-    public void Job5_SeatedCustomersShowTheirOrderFromTheDatabase(bool tablet)
+    public void Job2_SeatedCustomersShowTheirOrderFromTheDatabase(bool tablet)
     {
         Open(19, tablet);
         CustomerObject second = SeatFirstTwo();
@@ -107,7 +107,7 @@ public class BurgerTests : EngineTest
     }
 
     [Fact]
-    public void Job5_ASeatTappedWithoutSelectionOrTakenMovesNoOne()
+    public void Job2_ASeatTappedWithoutSelectionOrTakenMovesNoOne()
     {
         Open(19);
         SeatFirstTwo();
@@ -125,7 +125,7 @@ public class BurgerTests : EngineTest
     }
 
     [Fact]
-    public void Job5_AnUnservedCustomerLosesPatienceLeavesHungryAndTheQueueMovesUp()
+    public void Job6_AnUnservedCustomerLosesPatienceLeavesHungryAndTheQueueMovesUp()
     {
         Open(1);
         Until(() => Waiting(1), 8);
@@ -141,7 +141,7 @@ public class BurgerTests : EngineTest
     }
 
     [Fact]
-    public void Job6_EachStationStepsTheBurgerInTheChefsHand()
+    public void Job3_EachStationStepsTheBurgerInTheChefsHand()
     {
         Open(1);
         Tap("Meat");
@@ -162,7 +162,7 @@ public class BurgerTests : EngineTest
     }
 
     [Fact]
-    public void Job6_ABarCustomerServedPaysDishAndTipAtOnce()
+    public void Job4_5_ABarCustomerServedPaysDishAndTipAtOnce()
     {
         Open(19);
         SeatFirstTwo();
@@ -181,7 +181,7 @@ public class BurgerTests : EngineTest
     [Theory]
     [InlineData(false)]
     [InlineData(true)]
-    public void Job6_ATableCustomerEatsThenPaysAtTheDesk(bool tablet)
+    public void Job4_5_ATableCustomerEatsThenPaysAtTheDesk(bool tablet)
     {
         Open(19, tablet);
         CustomerObject second = SeatFirstTwo();
@@ -197,7 +197,7 @@ public class BurgerTests : EngineTest
     }
 
     [Fact]
-    public void Job6_FoodLeftOnThePanBurnsAndCannotBeTaken()
+    public void Job3_FoodLeftOnThePanBurnsAndCannotBeTaken()
     {
         Open(1);
         Tap("Meat");
@@ -214,7 +214,7 @@ public class BurgerTests : EngineTest
     }
 
     [Fact]
-    public void Job6_FullHandsShowTheSignAndTheBinThrowsHeldFoodForThreeCoins()
+    public void Job3_FullHandsShowTheSignAndTheBinThrowsHeldFoodForThreeCoins()
     {
         Open(1);
         Tap("Snack");
@@ -232,7 +232,7 @@ public class BurgerTests : EngineTest
     }
 
     [Fact]
-    public void Job6_ADoubleTapThrowsFinishedFoodOffThePan()
+    public void Job3_ADoubleTapThrowsFinishedFoodOffThePan()
     {
         Open(1);
         Tap("Meat");

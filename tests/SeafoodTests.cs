@@ -3,7 +3,7 @@ using Example;
 using UnityEngine;
 using Xunit;
 
-/// <summary>Restaurant 2 (seafood) levels, opened as the map's play button does.</summary>
+/// <summary>Restaurant 2 (seafood) levels, opened as the map's play button does (no life spent).</summary>
 public class SeafoodTests : EngineTest
 {
     internal static GameManage Play(int level, bool tablet = false)

@@ -5,7 +5,7 @@ using UnityEngine.UI;
 using Xunit;
 using static SeafoodTests;
 
-/// <summary>Restaurant 3 (steakhouse) levels, opened as the map's play button does.</summary>
+/// <summary>Restaurant 3 (steakhouse) levels, opened as the map's play button does (no life spent).</summary>
 public class SteakhouseTests : EngineTest
 {
     static GameObject Left() { return Hands().HandLeft; }

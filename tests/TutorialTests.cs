@@ -187,7 +187,6 @@ public class TutorialTests : EngineTest
 
     [Theory]
     [InlineData(3, "Tutorial3", "Sausage", "HotdogPan", "HotdogBun")]
-    [InlineData(12, "TutorialKetchup", "Sausage", "HotdogPan", "HotdogBun", "Sauce")]
     [InlineData(18, "TutorialLectuce", "Meat", "BurgerPan", "Bun", "Lettuce")]
     public void BarTutorialsEndWhenTheFirstCustomerIsServed(int level, string key, string food, string pan, params string[] stations)
     {

@@ -10,7 +10,6 @@ namespace UnityEngine
     public class Camera : Behaviour
     {
         public int cullingMask = -1;
-        public float orthographicSize = 5f;
 
         /// <summary>The first enabled camera tagged "MainCamera" on an active object.</summary>
         public static Camera main
@@ -19,7 +18,6 @@ namespace UnityEngine
         }
 
         public Vector3 ScreenToWorldPoint(Vector3 position) { return position; }
-        public Vector3 WorldToScreenPoint(Vector3 position) { return position; }
     }
 
     public class Renderer : Component
@@ -43,8 +41,6 @@ namespace UnityEngine
     {
         public AudioClip clip;
         public bool loop;
-        public float volume = 1f;
-        public bool mute;
         [NonSerialized] double playingUntil = -1;
 
         /// <summary>True from Play or PlayOneShot until the clip's length has passed (always, when looping) or Stop.</summary>

@@ -19,8 +19,6 @@ namespace UnityEngine
         }
 
         public static bool GetMouseButtonDown(int button) { return button == 0 && phase == Phase.Down; }
-        public static bool GetMouseButton(int button) { return button == 0 && phase == Phase.Down; }
-        public static bool GetMouseButtonUp(int button) { return button == 0 && phase == Phase.Up; }
 
         internal static void BeginFrame()
         {

@@ -1,5 +1,5 @@
 // Stand-in for the Unity engine: UnityEngine.Object (names, ids, Unity's null rule,
-// Instantiate, Destroy, DontDestroyOnLoad, FindObjectOfType).
+// Instantiate, Destroy, DontDestroyOnLoad, FindObjectsOfType).
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -14,8 +14,6 @@ namespace UnityEngine
         [NonSerialized] internal bool destroyed, dying;
 
         public virtual string name { get { return ownName; } set { ownName = value; } }
-
-        public int GetInstanceID() { return id; }
 
         public override string ToString() { return name + " (" + GetType().Name + ")"; }
 
@@ -67,20 +65,10 @@ namespace UnityEngine
             if (obj) EngineLoop.QueueDestroy(obj, delay);
         }
 
-        public static void DestroyImmediate(Object obj)
-        {
-            if (obj) EngineLoop.DestroyNow(obj);
-        }
-
         public static void DontDestroyOnLoad(Object obj)
         {
             GameObject go = obj as GameObject ?? (obj as Component)?.gameObject;
             if (go) go.transform.root.gameObject.keptOnLoad = true;
-        }
-
-        public static T FindObjectOfType<T>() where T : Object
-        {
-            return FindObjectsOfType<T>().FirstOrDefault();
         }
 
         public static T[] FindObjectsOfType<T>(bool includeInactive = false) where T : Object

@@ -16,7 +16,6 @@ namespace UnityEngine
         [NonSerialized] float playTime;
 
         public bool isPlaying { get { return isPlayingNow && !isPausedNow; } }
-        public bool isPaused { get { return isPausedNow; } }
         public bool isStopped { get { return !isPlayingNow; } }
         public float time { get { return playTime; } set { playTime = value; } }
 

@@ -34,7 +34,6 @@ namespace UnityEngine
         public static void SetString(string key, string value) { Set(key, value ?? ""); }
         public static bool HasKey(string key) { return Values.ContainsKey(key); }
         public static void DeleteKey(string key) { Values.Remove(key); Save(); }
-        public static void DeleteAll() { Values.Clear(); Save(); }
 
         static void Set(string key, object value)
         {

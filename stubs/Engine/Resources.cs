@@ -1,4 +1,4 @@
-// Stand-in for the Unity engine: Resources and the plain assets (Sprite, Texture2D, AudioClip, Material).
+// Stand-in for the Unity engine: Resources and the plain assets (Sprite, AudioClip).
 // Missing art is a blank placeholder named by its path. Stand-in only: Resources.Register.
 using System;
 using System.Collections.Generic;
@@ -11,8 +11,6 @@ namespace UnityEngine
         public Vector2 size = new Vector2(100, 100);
     }
 
-    public class Texture2D : Object { }
-    public class Material : Object { }
 
     public class AudioClip : Object
     {

@@ -7,7 +7,6 @@ namespace UnityEngine
     public static class Debug
     {
         public static void Log(object message) { Console.WriteLine(message); }
-        public static void LogFormat(string format, params object[] args) { Log(string.Format(format, args)); }
         public static void LogWarning(object message) { Log("Warning: " + message); }
         public static void LogError(object message) { Log("Error: " + message); }
         public static void LogException(Exception e) { Log("Exception: " + e); }
@@ -35,8 +34,6 @@ namespace UnityEngine
         public static string persistentDataPath = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "game-data");
         public static RuntimePlatform platform = RuntimePlatform.LinuxPlayer;
         public static NetworkReachability internetReachability = NetworkReachability.ReachableViaLocalAreaNetwork;
-        public static bool isPlaying { get { return true; } }
-        public static void Quit() { Debug.Log("Application.Quit"); }
     }
 
     /// <summary>A phone screen by default; settable.</summary>

@@ -6,12 +6,10 @@ namespace UnityEngine
         internal static double scaledTime, realTime;
 
         public static float timeScale = 1f;
-        public static float fixedDeltaTime = 0.02f;
         public static float deltaTime { get; private set; }
         public static float unscaledDeltaTime { get; private set; }
         public static int frameCount { get; private set; }
         public static float time { get { return (float)scaledTime; } }
-        public static float unscaledTime { get { return (float)realTime; } }
         public static float realtimeSinceStartup { get { return (float)realTime; } }
 
         internal static void Advance(double step)
@@ -29,7 +27,6 @@ namespace UnityEngine
             deltaTime = unscaledDeltaTime = 0;
             frameCount = 0;
             timeScale = 1f;
-            fixedDeltaTime = 0.02f;
         }
     }
 }

@@ -56,8 +56,6 @@ namespace UnityEngine
             return t;
         }
 
-        public int GetSiblingIndex() { return parentT == null ? 0 : parentT.children.IndexOf(this); }
-        public void SetAsFirstSibling() { SetSiblingIndex(0); }
         public void SetAsLastSibling() { SetSiblingIndex(int.MaxValue); }
 
         public void SetSiblingIndex(int index)
@@ -80,12 +78,6 @@ namespace UnityEngine
         {
             get { return parentT == null ? localEulerAngles : parentT.eulerAngles + localEulerAngles; }
             set { localEulerAngles = parentT == null ? value : value - parentT.eulerAngles; }
-        }
-
-        public Quaternion localRotation
-        {
-            get { return Quaternion.Euler(localEulerAngles); }
-            set { localEulerAngles = value.eulerAngles; }
         }
 
         public Quaternion rotation

@@ -14,7 +14,6 @@ namespace UnityEngine.Events
         [NonSerialized] readonly List<UnityAction> listeners = new List<UnityAction>();
 
         public void AddListener(UnityAction call) { listeners.Add(call); }
-        public void RemoveListener(UnityAction call) { listeners.Remove(call); }
         public void RemoveAllListeners() { listeners.Clear(); }
         public void Invoke() { foreach (UnityAction call in listeners.ToArray()) call(); }
     }
@@ -24,7 +23,6 @@ namespace UnityEngine.UI
 {
     public class Graphic : MonoBehaviour
     {
-        public Color color = Color.white;
         public bool raycastTarget = true;
         public RectTransform rectTransform { get { return (RectTransform)transform; } }
     }

@@ -4,6 +4,5 @@ namespace UnityStandardAssets.CrossPlatformInput
 {
     public static class CrossPlatformInputManager
     {
-        public static float GetAxis(string name) { return 0f; }
     }
 }

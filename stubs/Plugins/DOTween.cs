@@ -10,13 +10,7 @@ namespace DG.Tweening
 
     public enum Ease
     {
-        Unset, Linear,
-        InSine, OutSine, InOutSine,
-        InQuad, OutQuad, InOutQuad,
-        InCubic, OutCubic,
-        InExpo, OutExpo,
-        InCirc, OutCirc, InOutCirc,
-        InBack, OutBack, InOutBack
+        Unset, OutQuad, OutSine, OutBack
     }
 
     /// <summary>A running tween; kill it with Kill(complete).</summary>
@@ -67,22 +61,8 @@ namespace DG.Tweening
         {
             switch (ease)
             {
-                case Ease.Linear: return Easing.Linear;
-                case Ease.InSine: return Easing.InSine;
                 case Ease.OutSine: return Easing.OutSine;
-                case Ease.InOutSine: return Easing.InOutSine;
-                case Ease.InQuad: return Easing.InQuad;
-                case Ease.InOutQuad: return Easing.InOutQuad;
-                case Ease.InCubic: return Easing.InCubic;
-                case Ease.OutCubic: return Easing.OutCubic;
-                case Ease.InExpo: return Easing.InExpo;
-                case Ease.OutExpo: return Easing.OutExpo;
-                case Ease.InCirc: return Easing.InCirc;
-                case Ease.OutCirc: return Easing.OutCirc;
-                case Ease.InOutCirc: return Easing.InOutCirc;
-                case Ease.InBack: return Easing.InBack;
                 case Ease.OutBack: return Easing.OutBack;
-                case Ease.InOutBack: return Easing.InOutBack;
                 default: return Easing.OutQuad;
             }
         }

@@ -6,13 +6,7 @@ using UnityEngine;
 
 public enum LeanTweenType
 {
-    notUsed, linear,
-    easeInQuad, easeOutQuad, easeInOutQuad,
-    easeInCubic, easeOutCubic,
-    easeInSine, easeOutSine, easeInOutSine,
-    easeInExpo, easeOutExpo,
-    easeInCirc, easeOutCirc, easeInOutCirc,
-    easeInBack, easeOutBack, easeInOutBack
+    notUsed, linear, easeInBack, easeOutBack
 }
 
 /// <summary>Handle of one LeanTween tween; its settings return the same handle.</summary>
@@ -57,22 +51,8 @@ public class LTDescr
     {
         switch (type)
         {
-            case LeanTweenType.easeInQuad: return Easing.InQuad;
-            case LeanTweenType.easeOutQuad: return Easing.OutQuad;
-            case LeanTweenType.easeInOutQuad: return Easing.InOutQuad;
-            case LeanTweenType.easeInCubic: return Easing.InCubic;
-            case LeanTweenType.easeOutCubic: return Easing.OutCubic;
-            case LeanTweenType.easeInSine: return Easing.InSine;
-            case LeanTweenType.easeOutSine: return Easing.OutSine;
-            case LeanTweenType.easeInOutSine: return Easing.InOutSine;
-            case LeanTweenType.easeInExpo: return Easing.InExpo;
-            case LeanTweenType.easeOutExpo: return Easing.OutExpo;
-            case LeanTweenType.easeInCirc: return Easing.InCirc;
-            case LeanTweenType.easeOutCirc: return Easing.OutCirc;
-            case LeanTweenType.easeInOutCirc: return Easing.InOutCirc;
             case LeanTweenType.easeInBack: return Easing.InBack;
             case LeanTweenType.easeOutBack: return Easing.OutBack;
-            case LeanTweenType.easeInOutBack: return Easing.InOutBack;
             default: return Easing.Linear;
         }
     }

@@ -38,14 +38,12 @@ public class OneSignal
 
         public void EndInit()
         {
-            AppId = appId;
             receivedHandler = received;
             Debug.Log("[OneSignal] initialized (app id " + appId + ")");
         }
     }
 
     /// <summary>Stand-in only: the app id given to the last EndInit, or null before it.</summary>
-    public static string AppId { get; private set; }
 
     public static Builder StartInit(string appId, string googleProjectNumber = null)
     {

@@ -3,6 +3,5 @@ namespace TMPro
 {
     public class TextMeshProUGUI : UnityEngine.MonoBehaviour
     {
-        public string text;
     }
 }

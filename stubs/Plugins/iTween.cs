@@ -13,13 +13,7 @@ public static class iTween
 {
     public enum EaseType
     {
-        linear,
-        easeInQuad, easeOutQuad, easeInOutQuad,
-        easeInCubic, easeOutCubic,
-        easeInSine, easeOutSine, easeInOutSine,
-        easeInExpo, easeOutExpo,
-        easeInCirc, easeOutCirc, easeInOutCirc,
-        easeInBack, easeOutBack, easeInOutBack
+        linear, easeInCirc, easeOutExpo
     }
 
     /// <summary>What a running iTween is doing to which object (for replacement).</summary>
@@ -120,23 +114,17 @@ public static class iTween
         if (points.Count == 1) return points[0];
         if (k >= 1f) return points[points.Count - 1];
         float total = 0f;
-        for (int i = 1; i < points.Count; i++) total += Distance(points[i - 1], points[i]);
+        for (int i = 1; i < points.Count; i++) total += Vector3.Distance(points[i - 1], points[i]);
         if (total <= 0f) return points[points.Count - 1];
         float want = k * total;
         for (int i = 1; i < points.Count; i++)
         {
-            float seg = Distance(points[i - 1], points[i]);
+            float seg = Vector3.Distance(points[i - 1], points[i]);
             if (want <= seg && seg > 0f) return Lerp.V3(points[i - 1], points[i], want / seg);
             want -= seg;
         }
         // k < 0 (ease overshoot) or rounding: clamp to the ends.
         return k <= 0f ? points[0] : points[points.Count - 1];
-    }
-
-    static float Distance(Vector3 a, Vector3 b)
-    {
-        float x = a.x - b.x, y = a.y - b.y, z = a.z - b.z;
-        return (float)Math.Sqrt(x * x + y * y + z * z);
     }
 
     static float ToFloat(object value, float fallback)
@@ -153,21 +141,7 @@ public static class iTween
         switch (type)
         {
             case EaseType.linear: return Easing.Linear;
-            case EaseType.easeInQuad: return Easing.InQuad;
-            case EaseType.easeOutQuad: return Easing.OutQuad;
-            case EaseType.easeInOutQuad: return Easing.InOutQuad;
-            case EaseType.easeInCubic: return Easing.InCubic;
-            case EaseType.easeOutCubic: return Easing.OutCubic;
-            case EaseType.easeInSine: return Easing.InSine;
-            case EaseType.easeOutSine: return Easing.OutSine;
-            case EaseType.easeInOutSine: return Easing.InOutSine;
-            case EaseType.easeInExpo: return Easing.InExpo;
             case EaseType.easeInCirc: return Easing.InCirc;
-            case EaseType.easeOutCirc: return Easing.OutCirc;
-            case EaseType.easeInOutCirc: return Easing.InOutCirc;
-            case EaseType.easeInBack: return Easing.InBack;
-            case EaseType.easeOutBack: return Easing.OutBack;
-            case EaseType.easeInOutBack: return Easing.InOutBack;
             default: return Easing.OutExpo;
         }
     }
