@@ -33,6 +33,7 @@ public class UIUpgradeHandle : MonoBehaviour
         }
         GameConstan.AddCoin(-Price);
         PlayerPrefs.SetInt("Pan_Burger_Up", level + 1);
+        GameSetting.Pan_Burger_Up = level + 1; // the level popup may be open with the level loaded
         GameSetting.isUpgradePanburger = true;
         if (TopBarMap.instance != null)
         {

@@ -178,9 +178,11 @@ public class LevelRulesTests : EngineTest
     public void Job8_AnUpgradeShowsTheStationsNewSpriteAndPlaysItsEffectOnce()
     {
         Scenes.Load("Map");
+        Tap("Canvas/Map/Level1");
         UIMapHandle.Instance.onShowUpgradeBurger();
         Tap("Canvas/Upgrade/BtnUpgrade");
-        Open(1);
+        Tap("Canvas/LevelScreen/BtnPlay");
+        Frames(1);
         Assert.Equal("Burger/Up2/burgerpan", PanImage().sprite.name);
         Assert.True(Shown(Room + "BurgerPan/UpgradeEffect"));
         Frames(3);
