@@ -180,14 +180,7 @@ namespace Example
             Path(paths, "hdtopan", st[14].transform.localPosition, st[15].transform.localPosition);
             play.LstPath = paths;
 
-            // The cash desk's coins: the third pay point, shown by no one (PaymentDone collects).
-            ClickCoin desk = Kit.Add<ClickCoin>(room, "DeskCoins");
-            desk.id = 3;
-            desk._typeCoins = ClickCoin.TypeCoins.TIPS;
-            desk._topbar = Kit.Find("Canvas/TopBar").GetComponent<TopBar>().iconCoins.gameObject;
-            desk.CoinsNum = BonusLabel("PlusCoins");
-            desk.gameObject.SetActive(false);
-            play._clickCoins = desk;
+            play._clickCoins = DeskCoins(room, ClickCoin.TypeCoins.TIPS);
 
             UIGamePlayHandle ui = Kit.Find("Canvas/UI").GetComponent<UIGamePlayHandle>();
             play._GameWin = ui.GetComponentInChildren<GameWin>(true);
@@ -247,6 +240,18 @@ namespace Example
         public static Vector3 Node(int n)
         {
             return new Vector3(Common.posX + n % Common.sizeMapX * Common.sizeWidth, Common.posY + n / Common.sizeMapX * Common.sizeHeight, 0);
+        }
+
+        /// <summary>The cash desk's coins: the third pay point, shown by no one (PaymentDone collects).</summary>
+        internal static ClickCoin DeskCoins(GameObject room, ClickCoin.TypeCoins type)
+        {
+            ClickCoin desk = Kit.Add<ClickCoin>(room, "DeskCoins");
+            desk.id = 3;
+            desk._typeCoins = type;
+            desk._topbar = Kit.Find("Canvas/TopBar").GetComponent<TopBar>().iconCoins.gameObject;
+            desk.CoinsNum = BonusLabel("PlusCoins");
+            desk.gameObject.SetActive(false);
+            return desk;
         }
 
         internal static ClockManage Clock(GameObject station, string name, ClockManage.Station kind, Image food = null)

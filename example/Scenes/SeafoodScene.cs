@@ -183,13 +183,7 @@ namespace Example
                 Kit.Find("Canvas/Paths/pathcoins" + (i + 1)).GetComponent<iTweenPath>().nodes[0] = Centre + payPoints[i];
             }
 
-            // The cash desk's coins: the third pay point, shown by no one (PaymentDone collects).
-            ClickCoin desk = Kit.Add<ClickCoin>(room, "DeskCoins");
-            desk.id = 3;
-            desk._topbar = Kit.Find("Canvas/TopBar").GetComponent<TopBar>().iconCoins.gameObject;
-            desk.CoinsNum = BonusLabel("PlusCoins");
-            desk.gameObject.SetActive(false);
-            manage._clickCoins = desk;
+            manage._clickCoins = BurgerScene.DeskCoins(room, ClickCoin.TypeCoins.PAYMENT);
 
             UIGamePlayHandle ui = Kit.Find("Canvas/UI").GetComponent<UIGamePlayHandle>();
             manage._GameWin = ui.GetComponentInChildren<GameWin>(true);
