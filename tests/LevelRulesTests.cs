@@ -179,7 +179,7 @@ public class LevelRulesTests : EngineTest
     {
         Scenes.Load("Map");
         Tap("Canvas/Map/Level1");
-        UIMapHandle.Instance.onShowUpgradeBurger();
+        Tap("Canvas/LevelScreen/BtnUpgrade");
         Tap("Canvas/Upgrade/BtnUpgrade");
         Tap("Canvas/LevelScreen/BtnPlay");
         Frames(1);
@@ -195,14 +195,37 @@ public class LevelRulesTests : EngineTest
     }
 
     [Fact]
-    public void Job8_ASeafoodUpgradePlaysItsEffectOnItsOwnStation()
+    public void Job8_ASeafoodUpgradeFromThePanelPlaysItsEffectOnItsOwnStation()
     {
-        PlayerPrefs.SetInt("Machine_Soda_Up", 2);
-        GameSetting.isUpgradeCoca = true;
-        Open(41);
+        Scenes.Load("Map");
+        Tap("Canvas/Map/Level41");
+        Tap("Canvas/LevelScreen/BtnUpgrade");
+        Tap("Canvas/Upgrade/Machine_Soda_Up");
+        Assert.Equal("Level 2/3", Kit.Find("Canvas/Upgrade/TxtLevel").GetComponent<UnityEngine.UI.Text>().text);
+        Assert.Equal(0, GameConstan.GetCoin());
+        Tap("Canvas/LevelScreen/BtnPlay");
         Assert.Equal("Seafood/Up2/Machine_Juice", Kit.Find("Canvas/GameManage/Soda").GetComponent<UnityEngine.UI.Image>().sprite.name);
         Assert.True(Shown("Canvas/GameManage/Soda/UpgradeEffect"));
         Assert.False(Shown("Canvas/GameManage/SoupPot/UpgradeEffect"));
+    }
+
+    [Fact]
+    public void Job8_AStationAtMaxLevelStaysAndTooFewCoinsOpenTheCoinShop()
+    {
+        PlayerPrefs.SetInt("PlayerCoins", 49);
+        PlayerPrefs.SetInt("Bap_Up", Common.MaxUpgrade);
+        Scenes.Load("Map");
+        Tap("Canvas/Map/Level81");
+        Tap("Canvas/LevelScreen/BtnUpgrade");
+        Tap("Canvas/Upgrade/Bap_Up");
+        Assert.False(Shown("Canvas/Shop"));
+        Tap("Canvas/Upgrade/Mangtay_Up");
+        Assert.True(Shown("Canvas/Shop/TabCoin"));
+        Assert.Equal("Level 1/3", Kit.Find("Canvas/Upgrade/TxtLevel").GetComponent<UnityEngine.UI.Text>().text);
+        Assert.Equal(49, GameConstan.GetCoin());
+        Tap("Canvas/LevelScreen/BtnPlay");
+        Assert.Equal("Steakhouse/Up3/Bap", Kit.Find("Canvas/GameManage/Corn").GetComponent<UnityEngine.UI.Image>().sprite.name);
+        Assert.False(Shown("Canvas/GameManage/Corn/UpgradeEffect") || Shown("Canvas/GameManage/Asparagus/UpgradeEffect"));
     }
 
     static UnityEngine.UI.Image PanImage() { return Kit.Find(Room + "BurgerPan").GetComponent<UnityEngine.UI.Image>(); }

@@ -94,7 +94,7 @@ namespace Example
             st[2].ObjSkeleton = Kit.Add<SkeletonGraphic>(st[2].gameObject, "Lid");
 
             // The station images LoadItem dresses by upgrade level, and the ones it bounces once
-            // when an upgrade was just bought (meat, burger pan, bun, lettuce, tomato, sauce, hotdog
+            // when an upgrade was just bought (meat, burger pan, bun, lettuce, tomato, sausage, hotdog
             // pan, hotdog bun, ketchup, coffee, fries).
             play.FoodItemSoda = st[1].GetComponent<Image>();
             play.FoodItemFried = st[5].GetComponent<Image>();
@@ -107,7 +107,7 @@ namespace Example
             play.PanHotdog = st[15].GetComponent<Image>();
             play.FoodItemBunHotdog = st[16].GetComponent<Image>();
             play.FoodItemKetchup = st[17].GetComponent<Image>();
-            int[] upgraded = { 9, 10, 11, 12, 13, 17, 15, 16, 17, 1, 5 };
+            int[] upgraded = { 9, 10, 11, 12, 13, 14, 15, 16, 17, 1, 5 };
             var glow = new UIEffectItem[upgraded.Length];
             var burst = new SelfDestroy[upgraded.Length];
             for (int i = 0; i < upgraded.Length; i++)

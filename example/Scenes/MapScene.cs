@@ -1,5 +1,5 @@
 // Scene "Map": the world map (jobs 10-12) and the services (13, 14, 17): the top bar with the lives
-// popup, shop, settings and no-internet popup; the level buttons and level popup; the burger
+// popup, shop, settings and no-internet popup; the level buttons and level popup; the station
 // upgrade panel; the map tutorial; the ads, push and sound objects.
 using System.Linq;
 using UnityEngine;
@@ -63,6 +63,12 @@ namespace Example
             UIUpgradeHandle upgrade = Popup<UIUpgradeHandle>(canvas, "Upgrade");
             upgrade.txtLevel = Kit.Add<Text>(upgrade.gameObject, "TxtLevel");
             Button btnUpgrade = Btn(upgrade.gameObject, "BtnUpgrade", upgrade.OnClickUpgradeTutorial);
+            // A button a station, named by its upgrade level; the level popup opens the panel.
+            foreach (string station in UIUpgradeHandle.Stations.Keys)
+            {
+                Btn(upgrade.gameObject, station, () => upgrade.OnClickUpgrade(station));
+            }
+            Btn(levelScreen.gameObject, "BtnUpgrade", () => { ui.onShowUpgradeBurger(); upgrade.OnSetDataUpgrade(); });
             ui.shop = shop;
             ui.upgrade = upgrade;
 
