@@ -14,23 +14,44 @@ public class UIUpgradeHandle : MonoBehaviour
     public const int Price = 50;
 
     /// <summary>
-    /// Each station's upgrade level (its PlayerPrefs key and GameSetting field) and its flag, as
-    /// GamePlay.LoadItem and GameManage.LoadItem read them.
+    /// Each station's upgrade level (its PlayerPrefs key) and what an upgrade sets: its GameSetting level
+    /// and its flag, as GamePlay.LoadItem and GameManage.LoadItem read them.
     /// </summary>
-    public static readonly Dictionary<string, string> Stations = new Dictionary<string, string>
+    public static readonly Dictionary<string, System.Action<int>> Stations = new Dictionary<string, System.Action<int>>
     {
-        { "Meat_Up", "isUpgradeMeat" }, { "Pan_Burger_Up", "isUpgradePanburger" }, { "Bun_Burger_Up", "isUpgradeBunBurger" },
-        { "Lectuce_Up", "isUpgradeLectuce" }, { "Tomato_Up", "isUpgradeTomato" }, { "Sausage_Up", "isUpgradeSauce" },
-        { "Pan_Hotdog_Up", "isUpgradePanHotdog" }, { "Bun_Hotdog_Up", "isUpgradeBunHotdog" }, { "Chetkup_Up", "isUpgradeKetchup" },
-        { "Machine_Coffee_Up", "isUpgradeCoffee" }, { "Machine_Fried_Up", "isUpgradeFried" },
-        { "Fish_Up", "isUpgradeFish" }, { "Pan_Fish_Up", "isUpgradePanFish" }, { "Fish_Vegie_Up", "isUpgradeFishVegie" },
-        { "Fish_Sauce_Up", "isUpgradeFishSauce" }, { "Lobster_Up", "isUpgradeLobster" }, { "Pan_Lobster_Up", "isUpgradePanLobster" },
-        { "Lobster_Lemon_Up", "isUpgradeLemon" }, { "Lobster_Salad_Up", "isUpgradeSalad" }, { "Machine_Soda_Up", "isUpgradeCoca" },
-        { "Pan_Soup_Up", "isUpgradeSoup" },
-        { "Bittet_Up", "isUpgradeBittet" }, { "Pan_Meat_Up", "isUpgradePanBitet" }, { "Mangtay_Up", "isUpgradeMangtay" },
-        { "Bap_Up", "isUpgradeBap" }, { "SotBittet_Up", "isUpgradeBitetSauce" }, { "Duiga_Up", "isUpgradeDuiga" },
-        { "Pan_Chicken_Up", "isUpgradePanDuiga" }, { "Khoaitay_Up", "isUpgradeKhoaitay" }, { "Rauga_Up", "isUpgradeRau" },
-        { "Tuongot_Up", "isUpgradeDuigaSauce" }, { "Machine_Votka_Up", "isUpgradeMayruou" }, { "Pot_Soup_Up", "isUpgradePotSoup" },
+        { "Meat_Up", level => { GameSetting.Meat_Up = level; GameSetting.isUpgradeMeat = true; } },
+        { "Pan_Burger_Up", level => { GameSetting.Pan_Burger_Up = level; GameSetting.isUpgradePanburger = true; } },
+        { "Bun_Burger_Up", level => { GameSetting.Bun_Burger_Up = level; GameSetting.isUpgradeBunBurger = true; } },
+        { "Lectuce_Up", level => { GameSetting.Lectuce_Up = level; GameSetting.isUpgradeLectuce = true; } },
+        { "Tomato_Up", level => { GameSetting.Tomato_Up = level; GameSetting.isUpgradeTomato = true; } },
+        { "Sausage_Up", level => { GameSetting.Sausage_Up = level; GameSetting.isUpgradeSauce = true; } },
+        { "Pan_Hotdog_Up", level => { GameSetting.Pan_Hotdog_Up = level; GameSetting.isUpgradePanHotdog = true; } },
+        { "Bun_Hotdog_Up", level => { GameSetting.Bun_Hotdog_Up = level; GameSetting.isUpgradeBunHotdog = true; } },
+        { "Chetkup_Up", level => { GameSetting.Chetkup_Up = level; GameSetting.isUpgradeKetchup = true; } },
+        { "Machine_Coffee_Up", level => { GameSetting.Machine_Coffee_Up = level; GameSetting.isUpgradeCoffee = true; } },
+        { "Machine_Fried_Up", level => { GameSetting.Machine_Fried_Up = level; GameSetting.isUpgradeFried = true; } },
+        { "Fish_Up", level => { GameSetting.Fish_Up = level; GameSetting.isUpgradeFish = true; } },
+        { "Pan_Fish_Up", level => { GameSetting.Pan_Fish_Up = level; GameSetting.isUpgradePanFish = true; } },
+        { "Fish_Vegie_Up", level => { GameSetting.Fish_Vegie_Up = level; GameSetting.isUpgradeFishVegie = true; } },
+        { "Fish_Sauce_Up", level => { GameSetting.Fish_Sauce_Up = level; GameSetting.isUpgradeFishSauce = true; } },
+        { "Lobster_Up", level => { GameSetting.Lobster_Up = level; GameSetting.isUpgradeLobster = true; } },
+        { "Pan_Lobster_Up", level => { GameSetting.Pan_Lobster_Up = level; GameSetting.isUpgradePanLobster = true; } },
+        { "Lobster_Lemon_Up", level => { GameSetting.Lobster_Lemon_Up = level; GameSetting.isUpgradeLemon = true; } },
+        { "Lobster_Salad_Up", level => { GameSetting.Lobster_Salad_Up = level; GameSetting.isUpgradeSalad = true; } },
+        { "Machine_Soda_Up", level => { GameSetting.Machine_Soda_Up = level; GameSetting.isUpgradeCoca = true; } },
+        { "Pan_Soup_Up", level => { GameSetting.Pan_Soup_Up = level; GameSetting.isUpgradeSoup = true; } },
+        { "Bittet_Up", level => { GameSetting.Bittet_Up = level; GameSetting.isUpgradeBittet = true; } },
+        { "Pan_Meat_Up", level => { GameSetting.Pan_Meat_Up = level; GameSetting.isUpgradePanBitet = true; } },
+        { "Mangtay_Up", level => { GameSetting.Mangtay_Up = level; GameSetting.isUpgradeMangtay = true; } },
+        { "Bap_Up", level => { GameSetting.Bap_Up = level; GameSetting.isUpgradeBap = true; } },
+        { "SotBittet_Up", level => { GameSetting.SotBittet_Up = level; GameSetting.isUpgradeBitetSauce = true; } },
+        { "Duiga_Up", level => { GameSetting.Duiga_Up = level; GameSetting.isUpgradeDuiga = true; } },
+        { "Pan_Chicken_Up", level => { GameSetting.Pan_Chicken_Up = level; GameSetting.isUpgradePanDuiga = true; } },
+        { "Khoaitay_Up", level => { GameSetting.Khoaitay_Up = level; GameSetting.isUpgradeKhoaitay = true; } },
+        { "Rauga_Up", level => { GameSetting.Rauga_Up = level; GameSetting.isUpgradeRau = true; } },
+        { "Tuongot_Up", level => { GameSetting.Tuongot_Up = level; GameSetting.isUpgradeDuigaSauce = true; } },
+        { "Machine_Votka_Up", level => { GameSetting.Machine_Votka_Up = level; GameSetting.isUpgradeMayruou = true; } },
+        { "Pot_Soup_Up", level => { GameSetting.Pot_Soup_Up = level; GameSetting.isUpgradePotSoup = true; } },
     };
 
     public Text txtLevel;
@@ -59,8 +80,7 @@ public class UIUpgradeHandle : MonoBehaviour
         {
             GameConstan.AddCoin(-Price);
             PlayerPrefs.SetInt(station, level + 1);
-            typeof(GameSetting).GetField(station).SetValue(null, level + 1); // the level popup may be open with the level loaded
-            typeof(GameSetting).GetField(Stations[station]).SetValue(null, true);
+            Stations[station](level + 1); // the level popup may be open with the level loaded
             TopBarMap.instance.updateCoinGem();
         }
         OnSetDataUpgrade();
