@@ -51,10 +51,18 @@ public class LevelTutorial : MonoBehaviour
                 key = "TutorialLectuce";
                 break;
             case 41:
-                key = "Tutorial41";
-                break;
+            case 42:
+            case 43:
+            case 44:
+            case 47:
+            case 48:
             case 81:
-                key = "Tutorial81";
+            case 82:
+            case 83:
+            case 84:
+            case 87:
+            case 88:
+                key = "Tutorial" + GameSetting.Num_Levels;
                 break;
         }
         if (key == null || PlayerPrefs.HasKey(key))

@@ -10,8 +10,10 @@ public class LevelRulesTests : EngineTest
 
     public LevelRulesTests()
     {
-        PlayerPrefs.SetString("TutorialHC", "ok"); // levels 1 and 5: their tutorials were played
+        PlayerPrefs.SetString("TutorialHC", "ok"); // levels 1, 5, 42 and 44: their tutorials were played
         PlayerPrefs.SetString("INSTRUCTION_DISH_TUTORIAL", "Ok");
+        PlayerPrefs.SetString("Tutorial42", "Ok");
+        PlayerPrefs.SetString("Tutorial44", "Ok");
     }
 
     /// <summary>Opens a level as the example's `level N` does.</summary>

@@ -10,7 +10,7 @@ public class SeafoodTests : EngineTest
     {
         Screen.width = tablet ? 2048 : 1920;
         Screen.height = tablet ? 1536 : 1080;
-        PlayerPrefs.SetString("Tutorial41", "Ok"); // level 41's tutorial was played
+        PlayerPrefs.SetString("Tutorial" + level, "Ok"); // the level's tutorial was played
         LevelScreen.LoadLevel(level);
         Scenes.Load(Common.GamePlay);
         Frames(1);
@@ -75,7 +75,7 @@ public class SeafoodTests : EngineTest
         EngineLoop.Run(3);
         Assert.Equal(Node(tablet ? 92 : 91).x, bar.RtfCustomer.anchoredPosition.x);
         Assert.True(manage.LstItemClick[16].IsLock);
-        Assert.Equal(new[] { 4 }, bar.ProductID);
+        Assert.Equal(new[] { 5 }, bar.ProductID);
         Assert.Equal(Node(tablet ? 150 : 146), table.RtfCustomer.anchoredPosition);
         Tap(table.StatusPopup);
         Tap("Table1");
@@ -193,9 +193,9 @@ public class SeafoodTests : EngineTest
         Tap("Table1");
         Visit("Fish");
         EngineLoop.Run(Common.TimeCookFish);
-        Visit("FishPan");
+        Visit("FishPan", "Vegie");
         Tap(bar.StatusPopup);
-        Until(() => GameSetting.Current_Coins == 9, 4);
+        Until(() => GameSetting.Current_Coins == 11, 4);
         Assert.Equal(tablet ? new Vector3(-309, -38, 0) : new Vector3(-346, 25, 0), Kit.Find("Canvas/PlusCoins(Clone)").transform.localPosition);
         Until(() => bar.MoveTarget == Target.DONTSERVE, 1);
         Visit("Lobster");
@@ -206,11 +206,11 @@ public class SeafoodTests : EngineTest
         Assert.Empty(table.ProductID);
         Assert.Equal("", Held(Hands().HandLeft) + Held(Hands().HandRight));
         Until(() => table.BubblePayment.activeSelf, 15);
-        Assert.Equal(9, GameSetting.Current_Coins);
+        Assert.Equal(11, GameSetting.Current_Coins);
         Tap("Cashier");
         Until(() => !table.BubblePayment.activeSelf, 5);
         Assert.Equal(15, table.PriceFood);
-        Assert.Equal(9 + 15 + table._coinsTIP, GameSetting.Current_Coins);
+        Assert.Equal(11 + 15 + table._coinsTIP, GameSetting.Current_Coins);
     }
 
     [Fact]

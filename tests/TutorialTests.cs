@@ -97,34 +97,43 @@ public class TutorialTests : EngineTest
         Until(() => Customer(1) != null, 1);
     }
 
-    /// <summary>Level 41 (fish) and 81 (steak with asparagus) from the map: a bar customer, seated
-    /// (step 2), its food on the pan (3), taken off (41: 7; 81: 5, then the side, 8); the serve ends it.</summary>
+    /// <summary>Seafood and steakhouse tutorials (41 and 81 from the map): a bar customer, seated (its
+    /// first step), then each station tapped (a pan when its food is done) shows the next step; the
+    /// serve ends it. Steps: the step after seating, then station and step pairs.</summary>
     [Theory]
-    [InlineData(41, "Fish", "FishPan", null, 7, 9, false)]
-    [InlineData(41, "Fish", "FishPan", null, 7, 9, true)]
-    [InlineData(81, "Meat", "SteakPan1", "Asparagus", 8, 12, false)]
-    [InlineData(81, "Meat", "SteakPan1", "Asparagus", 8, 12, true)]
-    public void Job9_SeafoodAndSteakhouseTutorialsSeatCookAndEndAtTheServeThenSaveTheirKey(int level, string food, string pan, string side, int last, int coins, bool tablet)
+    [InlineData(41, "2 Fish 3 FishPan 7", 9, false)]
+    [InlineData(41, "2 Fish 3 FishPan 7", 9, true)]
+    [InlineData(43, "2 Fish 3 FishPan 5 Vegie 7", 11, true)]
+    [InlineData(47, "2 Fish 3 FishPan 5 Vegie 6 Sauce 7", 13, false)]
+    [InlineData(42, "8 Lobster 9 LobsterPan 7", 11, false)]
+    [InlineData(44, "8 Lobster 9 LobsterPan 11 Lemon 7", 13, true)]
+    [InlineData(48, "8 Lobster 9 LobsterPan 11 Lemon 12 Salad 7", 15, false)]
+    [InlineData(81, "2 Meat 3 SteakPan1 5 Asparagus 8", 12, false)]
+    [InlineData(81, "2 Meat 3 SteakPan1 5 Asparagus 8", 12, true)]
+    [InlineData(83, "2 Meat 3 SteakPan1 5 Asparagus 6 Corn 8", 14, false)]
+    [InlineData(87, "2 Meat 3 SteakPan1 5 Asparagus 6 Corn 7 SteakSauce 8", 16, true)]
+    [InlineData(82, "9 Chicken 10 ChickenPan1 12 Potato 8", 11, true)]
+    [InlineData(84, "9 Chicken 10 ChickenPan1 12 Potato 13 Lettuce 8", 13, false)]
+    [InlineData(88, "9 Chicken 10 ChickenPan1 12 Potato 13 Lettuce 14 Ketchup 8", 15, true)]
+    public void Job9_SeafoodAndSteakhouseTutorialsSeatCookAndEndAtTheServeThenSaveTheirKey(int level, string steps, int coins, bool tablet)
     {
         if (tablet)
         {
             Screen.width = 2048;
             Screen.height = 1536;
         }
-        FromMap(level);
+        string[] s = steps.Split(' ');
+        StartLevel(level);
         Until(() => Shows(0), 12);
         Select(1, "Bar1");
-        Until(() => Shows(2), 5);
-        Tap(food);
-        Until(() => Shows(3), 3);
-        Until(() => Get<ItemClick>(pan)._clock.isComplete, 5);
-        Tap(pan);
-        if (side != null)
+        Until(() => Shows(int.Parse(s[0])), 5);
+        for (int i = 1; i < s.Length; i += 2)
         {
-            Until(() => Shows(5), 3);
-            Tap(side);
+            string station = s[i];
+            if (station.Contains("Pan")) Until(() => Get<ItemClick>(station)._clock.isComplete, 8);
+            Tap(station);
+            Until(() => Shows(int.Parse(s[i + 1])), 3);
         }
-        Until(() => Shows(last), 3);
         Assert.Null(Customer(2));
         Select(1);
         Until(Closed, 3);
@@ -132,10 +141,17 @@ public class TutorialTests : EngineTest
         Until(() => GameSetting.Current_Coins == coins, 3);
         Until(() => Customer(2) != null, 8);
 
-        FromMap(level);
+        StartLevel(level);
         Frames(1);
         Assert.True(Closed());
         Until(() => Customer(1) != null, 8);
+    }
+
+    /// <summary>Levels 41 and 81 from the map (their buttons), the others as `level N` opens them.</summary>
+    static void StartLevel(int level)
+    {
+        if (level % 40 == 1) FromMap(level);
+        else Open(level);
     }
 
     /// <summary>Seated at bar seat 2, level 41's customer is served outside the tutorial's serve,

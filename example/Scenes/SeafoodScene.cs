@@ -193,9 +193,9 @@ namespace Example
             manage.canvas = canvas.transform;
             manage._panel = Kit.Create(room, "Panel");
             manage.starWin = Kit.Create(room, "StarWin");
-            // The tutorial of level 41 (steps 0, 2, 3, 7) and 81 (0, 2, 3, 5, 8): hints the chef's and
-            // customers' code shows.
-            manage.Tutorial = Tutorial(room, 13).gameObject;
+            // The tutorials of levels 41-44, 47, 48 (steps 0, 2, 3, 5-9, 11, 12) and 81-84, 87, 88 (0, 2,
+            // 3, 5-10, 12-14): hints the chef's and customers' code shows.
+            manage.Tutorial = Tutorial(room, 15).gameObject;
             manage.you = Kit.Create(room, "You");
             manage.win = Kit.Create(room, "Win");
             foreach (GameObject hidden in new[] { manage.starWin, manage.you, manage.win })
