@@ -1,7 +1,6 @@
 /*
  * The world map's UI: it reports the map's first interaction and screen visit, opens the shop on
- * a tab (with no network it shows the no-internet popup instead) and the burger station upgrade
- * panel.
+ * a tab and the burger station upgrade panel.
  */
 using GameSupport;
 using UnityEngine;
@@ -27,11 +26,6 @@ public class UIMapHandle : MonoBehaviour
 
     public void OnShowShop(TAB_IAP tab)
     {
-        if (!GameSupportUI.OnGetNetworkStatus())
-        {
-            GameSetting.showNoInternetPopup();
-            return;
-        }
         shop.gameObject.SetActive(true);
         shop.ShowTab(tab);
     }

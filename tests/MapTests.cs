@@ -131,7 +131,7 @@ public class MapTests : MapTest
     }
 
     [Fact]
-    public void Job10_ShopButtonsOpenTheirTab_OfflineTheNoInternetPopup_SettingsHideTheBar()
+    public void Job10_ShopButtonsOpenTheirTab_SettingsHideTheBar()
     {
         Open();
         Program.Tap("Canvas/TopBarMap/Coins/BtnAdd");
@@ -140,10 +140,6 @@ public class MapTests : MapTest
         Program.Tap("Canvas/TopBarMap/BtnShop");
         Assert.True(Shown("Canvas/Shop/TabBoost"));
         Program.Tap("Canvas/Shop/BtnClose");
-        Program.SetOnline(false);
-        Program.Tap("Canvas/TopBarMap/Gems/BtnAdd");
-        Assert.False(Shown("Canvas/Shop"));
-        Assert.True(Shown("Canvas/Warning"));
 
         EngineLoop.Run(0.3f);
         Program.Tap("Canvas/TopBarMap/BtnSetting");
