@@ -1,7 +1,7 @@
 /*
  * The level-won popup: the stars the goal counter earned against STAR1-3, the coins earned added
- * to the player's coins, and the level's best stars saved ("Star<level>"). Continue brings the
- * music the win turned down back up and returns to the map.
+ * to the player's coins. Continue brings the music the win turned down back up and returns to the
+ * map.
  */
 using UnityEngine;
 using UnityEngine.SceneManagement;
@@ -30,11 +30,6 @@ public class GameWin : MonoBehaviour
         }
         txtCoins.text = "+" + GameSetting.Current_Coins;
         GameConstan.AddCoin(GameSetting.Current_Coins);
-        string key = "Star" + GameSetting.Num_Levels;
-        if (star > PlayerPrefs.GetInt(key, 0))
-        {
-            PlayerPrefs.SetInt(key, star);
-        }
         AnalyticsController.LevelComplete();
         Debug.Log("Level " + GameSetting.Num_Levels + " won: " + star + " stars, +" + GameSetting.Current_Coins + " coins");
     }

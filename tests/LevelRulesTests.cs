@@ -65,7 +65,7 @@ public class LevelRulesTests : EngineTest
     }
 
     [Fact]
-    public void Job7_ReachingStar3WinsWithTheChefHappyStarsAndCoinsSaved()
+    public void Job7_ReachingStar3WinsWithTheChefHappyStarsAndCoins()
     {
         Open(1);
         for (int n = 1; n <= 3; n++) Serve(n, n != 2);
@@ -76,7 +76,6 @@ public class LevelRulesTests : EngineTest
         Assert.True(Shown("Canvas/UI/GameWin/Star3"));
         Assert.Equal("+29", Kit.Find("Canvas/UI/GameWin/txtCoins").GetComponent<UnityEngine.UI.Text>().text);
         Assert.Equal(79, GameConstan.GetCoin());
-        Assert.Equal(3, PlayerPrefs.GetInt("Star1"));
         Tap("Canvas/UI/GameWin/btnContinue");
         Frames(1);
         Assert.NotNull(Kit.Find("Canvas/TopBarMap"));
@@ -100,7 +99,6 @@ public class LevelRulesTests : EngineTest
         Assert.True(Shown("Canvas/UI/GameWin/Star1"));
         Assert.False(Shown("Canvas/UI/GameWin/Star2"));
         Assert.Equal(61, GameConstan.GetCoin());
-        Assert.Equal(1, PlayerPrefs.GetInt("Star1"));
     }
 
     [Fact]
