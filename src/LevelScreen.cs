@@ -106,7 +106,6 @@ public class LevelScreen : MonoBehaviour
             }
         }
         GameSetting.isGamewin = GameSetting.isGameLose = false;
-        GameSetting.Current_Coins = GameSetting.Current_Gems = GameSetting.Current_Heart = 0;
         GameSetting.isNeedCus = GameSetting.isNeedTimer = GameSetting.isNeedBoostChance = GameSetting.isUsedChanceBoost = false;
         GameSetting.isSceneIPAD = (float)Screen.width / Screen.height < 1.5f;
     }

@@ -44,7 +44,8 @@ public class TopBar : MonoBehaviour
         {
             txtCUS_NUM.text = "" + GameSetting.CUS_NUM;
         }
-        UpdateGoal();
+        // once every Start has run: after the restaurant manager's ResetData
+        Invoke("UpdateGoal", 0);
     }
 
     void Update()

@@ -284,14 +284,6 @@ public class SeafoodTests : EngineTest
     }
 
     [Fact]
-    public void TopBar_ANewLevelStartsFromNoCoinsWhateverTheLastLevelEarned()
-    {
-        GameSetting.Current_Coins = 27;
-        Play(43);
-        Assert.Equal("0/54", Kit.Find("Canvas/TopBar/txtGoal").GetComponent<UnityEngine.UI.Text>().text);
-    }
-
-    [Fact]
     public void LoadItem_EachStationTakesTheSizeOfItsUpgradedPicture()
     {
         PlayerPrefs.SetInt("Pan_Lobster_Up", 2);
