@@ -49,7 +49,7 @@ public class CustomerObject : MonoBehaviour {
     private ProductObject _productObj;
     private ItemClick _itemClick;
     private ChairObject _chairObj;
-    string path = string.Empty;
+    static string path = string.Empty;
     public AudioSource _audio;
     public AudioClip[] _audioClip;
 
@@ -65,6 +65,14 @@ public class CustomerObject : MonoBehaviour {
     bool isIndex1, isIndex2;
     public int randomType;
     public void ConnectDB() {
+        _conn = OpenDB();
+    }
+
+    /// <summary>
+    /// The game database, opened: PATH_DATABASE's file if saved, else game.db at the platform's path.
+    /// </summary>
+    public static SqliteConnection OpenDB() {
+        SqliteConnection _conn = null;
         try {
             if (Application.platform != RuntimePlatform.Android) {
                 path = Application.dataPath + "/" + GameConstan.dataName;
@@ -88,6 +96,7 @@ public class CustomerObject : MonoBehaviour {
         } catch (System.Exception e) {
             Debug.Log(e.ToString());
         }
+        return _conn;
     }
 
     public void LoadInfoOrder(int idLevels, int idCus) {
