@@ -53,11 +53,6 @@ public class LevelScreen : MonoBehaviour
         SceneManager.LoadScene(Common.GamePlay);
     }
 
-    public void OnClickClose()
-    {
-        gameObject.SetActive(false);
-    }
-
     /// <summary>
     /// Sets up GameSetting and Common for a level from the game database.
     /// </summary>

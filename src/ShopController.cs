@@ -50,9 +50,4 @@ public class ShopController : MonoBehaviour
         AnalyticsController.BuyItemSucessfully(itemId, "shop", itemId, true, PackPrice);
         loadingIAP.gameObject.SetActive(false);
     }
-
-    public void OnClickClose()
-    {
-        gameObject.SetActive(false);
-    }
 }

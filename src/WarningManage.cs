@@ -5,8 +5,4 @@ using UnityEngine;
 
 public class WarningManage : MonoBehaviour
 {
-    public void OnClickClose()
-    {
-        gameObject.SetActive(false);
-    }
 }

@@ -45,20 +45,20 @@ namespace Example
                 shop.LstTab[i] = Kit.Create(shop.gameObject, tabs[i]);
                 Btn(shop.LstTab[i], "BtnBuy", () => shop.OnClickBuyItem(item));
             }
-            Btn(shop.gameObject, "BtnClose", shop.OnClickClose);
+            Btn(shop.gameObject, "BtnClose", shop.gameObject.AddComponent<ClosePopup>().ClosePopUpBtnClick);
             SettingControler setting = Popup<SettingControler>(canvas, "Setting");
             setting.transform.localScale = Vector3.zero;
             Btn(setting.gameObject, "BtnClose", setting.OnClickClose);
             WarningManage warning = Popup<WarningManage>(canvas, "Warning");
             Kit.Add<Text>(warning.gameObject, "Text").text = "No internet connection";
-            Btn(warning.gameObject, "BtnClose", warning.OnClickClose);
+            Btn(warning.gameObject, "BtnClose", warning.gameObject.AddComponent<ClosePopup>().ClosePopUpBtnClick);
 
             LevelScreen levelScreen = Popup<LevelScreen>(canvas, "LevelScreen");
             levelScreen.txtLevel = Kit.Add<Text>(levelScreen.gameObject, "TxtLevel");
             levelScreen.goalLevel = Kit.Create(levelScreen.gameObject, "Goal");
             levelScreen.txtGoal = Kit.Add<Text>(levelScreen.goalLevel, "TxtGoal");
             Btn(levelScreen.gameObject, "BtnPlay", levelScreen.OnClickPlay);
-            Btn(levelScreen.gameObject, "BtnClose", levelScreen.OnClickClose);
+            Btn(levelScreen.gameObject, "BtnClose", levelScreen.gameObject.AddComponent<ClosePopup>().ClosePopUpBtnClick);
 
             UIUpgradeHandle upgrade = Popup<UIUpgradeHandle>(canvas, "Upgrade");
             upgrade.txtLevel = Kit.Add<Text>(upgrade.gameObject, "TxtLevel");
