@@ -76,7 +76,6 @@ namespace Example
             Input.Press(point);
             var data = new PointerEventData { position = point };
             foreach (var h in go.GetComponents<IPointerDownHandler>().Where(Enabled)) h.OnPointerDown(data);
-            foreach (var h in go.GetComponents<IPointerClickHandler>().Where(Enabled)) h.OnPointerClick(data);
             Button button = go.GetComponent<Button>();
             if (button != null && button.isActiveAndEnabled && button.interactable) button.onClick.Invoke();
             EngineLoop.Step();

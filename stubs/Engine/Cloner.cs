@@ -13,7 +13,7 @@ namespace UnityEngine
         const BindingFlags Fields = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly;
         static readonly Assembly engine = typeof(Object).Assembly;
 
-        public static T Clone<T>(T original, Transform parent, bool worldPositionStays, Action<Transform> place = null) where T : Object
+        public static T Clone<T>(T original, Transform parent, Action<Transform> place = null) where T : Object
         {
             GameObject source = original as GameObject ?? (original as Component)?.gameObject;
             if (source == null) throw new ArgumentException("The stand-in copies only GameObjects and components.");
@@ -26,13 +26,13 @@ namespace UnityEngine
                 foreach (var pair in map)
                     if (pair.Key is Component) CopyFields(pair.Key, pair.Value, map, pair.Key.GetType(), 0);
                 Transform t = copy.transform, s = source.transform;
-                if (parent == null || worldPositionStays)
+                if (parent == null)
                 {
                     t.localPosition = s.position;
                     t.localEulerAngles = s.eulerAngles;
                     t.localScale = s.lossyScale;
                 }
-                if (parent != null) t.SetParent(parent, worldPositionStays);
+                if (parent != null) t.SetParent(parent, false);
                 place?.Invoke(t);
             });
             EngineLoop.Sync(copy);

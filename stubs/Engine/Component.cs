@@ -1,7 +1,6 @@
 // Stand-in for the Unity engine: Component, Behaviour and MonoBehaviour (Invoke, coroutines).
 using System;
 using System.Collections;
-using System.Reflection;
 
 namespace UnityEngine
 {
@@ -15,7 +14,6 @@ namespace UnityEngine
         public string tag { get { return owner.tag; } set { owner.tag = value; } }
 
         public T GetComponent<T>() { return owner.GetComponent<T>(); }
-        public Component GetComponent(Type type) { return owner.GetComponent(type); }
         public T[] GetComponents<T>() { return owner.GetComponents<T>(); }
         public T GetComponentInChildren<T>(bool includeInactive = false) { return owner.GetComponentInChildren<T>(includeInactive); }
         public T[] GetComponentsInChildren<T>(bool includeInactive = false) { return owner.GetComponentsInChildren<T>(includeInactive); }
@@ -49,8 +47,6 @@ namespace UnityEngine
     {
         [NonSerialized] internal bool awakened, started, isOn;
 
-        public static void print(object message) { Debug.Log(message); }
-
         public void Invoke(string methodName, float time) { EngineLoop.AddInvoke(this, methodName, time, -1); }
 
         public void InvokeRepeating(string methodName, float time, float repeatRate)
@@ -60,25 +56,11 @@ namespace UnityEngine
 
         public void CancelInvoke() { EngineLoop.CancelInvokes(this, null); }
         public void CancelInvoke(string methodName) { EngineLoop.CancelInvokes(this, methodName); }
-        public bool IsInvoking() { return EngineLoop.IsInvoking(this, null); }
         public bool IsInvoking(string methodName) { return EngineLoop.IsInvoking(this, methodName); }
 
-        public Coroutine StartCoroutine(IEnumerator routine) { return Coroutines.Start(this, routine, null); }
-
-        public Coroutine StartCoroutine(string methodName)
-        {
-            MethodInfo m = Messages.Find(GetType(), methodName);
-            if (m == null || !typeof(IEnumerator).IsAssignableFrom(m.ReturnType))
-            {
-                Debug.LogError("Coroutine '" + methodName + "' couldn't be started!");
-                return null;
-            }
-            return Coroutines.Start(this, (IEnumerator)Messages.Call(this, m, null), methodName);
-        }
+        public Coroutine StartCoroutine(IEnumerator routine) { return Coroutines.Start(this, routine); }
 
         public void StopCoroutine(Coroutine routine) { Coroutines.Stop(this, c => c == routine); }
-        public void StopCoroutine(IEnumerator routine) { Coroutines.Stop(this, c => c.root == routine); }
-        public void StopCoroutine(string methodName) { Coroutines.Stop(this, c => c.methodName == methodName); }
         public void StopAllCoroutines() { Coroutines.Stop(this, c => true); }
     }
 }

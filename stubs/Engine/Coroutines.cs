@@ -7,8 +7,6 @@ namespace UnityEngine
 {
     public class YieldInstruction { }
 
-    public sealed class WaitForEndOfFrame : YieldInstruction { }
-
     public sealed class WaitForSeconds : YieldInstruction
     {
         internal readonly float seconds;
@@ -24,8 +22,6 @@ namespace UnityEngine
     public sealed class Coroutine : YieldInstruction
     {
         internal MonoBehaviour owner;
-        internal IEnumerator root;
-        internal string methodName;
         internal readonly Stack<IEnumerator> stack = new Stack<IEnumerator>();
         internal bool done;
         internal object wait;   // what it yielded last
@@ -37,14 +33,14 @@ namespace UnityEngine
     {
         static readonly List<Coroutine> running = new List<Coroutine>();
 
-        public static Coroutine Start(MonoBehaviour owner, IEnumerator routine, string methodName)
+        public static Coroutine Start(MonoBehaviour owner, IEnumerator routine)
         {
             if (!owner.gameObject.activeInHierarchy || !owner.gameObject.inScene)
             {
                 Debug.LogError("Coroutine couldn't be started because the the game object '" + owner.name + "' is inactive!");
                 return null;
             }
-            var c = new Coroutine { owner = owner, root = routine, methodName = methodName };
+            var c = new Coroutine { owner = owner };
             c.stack.Push(routine);
             running.Add(c);
             Advance(c);
@@ -75,11 +71,9 @@ namespace UnityEngine
             }
         }
 
-        static bool Ready(Coroutine c, bool endOfFrame)
+        static bool Ready(Coroutine c)
         {
             const double eps = 1e-6;
-            if (c.wait is WaitForEndOfFrame) return endOfFrame;
-            if (endOfFrame) return false;
             if (c.wait is Coroutine other) return other.done;
             if (Time.frameCount < c.frame) return false;
             if (c.wait is WaitForSeconds) return Time.scaledTime >= c.until - eps;
@@ -87,11 +81,11 @@ namespace UnityEngine
             return true;
         }
 
-        /// <summary>Goes on with every coroutine whose wait is over (the frame's coroutine or end-of-frame phase).</summary>
-        public static void Resume(bool endOfFrame)
+        /// <summary>Goes on with every coroutine whose wait is over.</summary>
+        public static void Resume()
         {
             foreach (Coroutine c in running.ToArray())
-                if (!c.done && Ready(c, endOfFrame)) Advance(c);
+                if (!c.done && Ready(c)) Advance(c);
             running.RemoveAll(c => c.done);
         }
 

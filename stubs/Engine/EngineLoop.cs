@@ -1,4 +1,4 @@
-// Stand-in for the Unity engine: the player loop. Stand-in only API: Step, Run, FrameTime, Reset, Build, RootObjects, PauseApplication.
+// Stand-in for the Unity engine: the player loop. Stand-in only API: Step, Run, FrameTime, Reset, Build, RootObjects.
 // Sends the script messages in Unity's order, runs invokes and coroutines, and destroys at the end of a frame.
 using System;
 using System.Collections.Generic;
@@ -28,8 +28,8 @@ namespace UnityEngine
         /// <summary>Seconds of one frame (fixed, so runs repeat exactly).</summary>
         public static double FrameTime = 1.0 / 30;
 
-        /// <summary>One frame: Start, Update, invokes, coroutines, particles, LateUpdate,
-        /// end-of-frame coroutines, then destroys and a pending scene load.</summary>
+        /// <summary>One frame: Start, Update, invokes, coroutines, particles, LateUpdate, then
+        /// destroys and a pending scene load.</summary>
         public static void Step()
         {
             Time.Advance(FrameTime);
@@ -42,10 +42,9 @@ namespace UnityEngine
                 }
             SendToRunning("Update");
             RunInvokes();
-            Coroutines.Resume(false);
+            Coroutines.Resume();
             ParticleSystem.AdvancePlaying(Time.deltaTime);
             SendToRunning("LateUpdate");
-            Coroutines.Resume(true);
             RunDestroys();
             SceneManager.FinishLoad();
         }
@@ -97,28 +96,6 @@ namespace UnityEngine
             holding++;
             try { build(); }
             finally { holding--; }
-        }
-
-        /// <summary>Stand-in only: the app goes to the background (true) or comes back (false), as
-        /// on a phone: running scripts get OnApplicationFocus and OnApplicationPause.</summary>
-        public static void PauseApplication(bool paused)
-        {
-            if (paused)
-            {
-                SendToEnabled("OnApplicationFocus", false);
-                SendToEnabled("OnApplicationPause", true);
-            }
-            else
-            {
-                SendToEnabled("OnApplicationPause", false);
-                SendToEnabled("OnApplicationFocus", true);
-            }
-        }
-
-        static void SendToEnabled(string message, bool value)
-        {
-            foreach (MonoBehaviour mb in behaviours.ToArray())
-                if (mb.isOn) Messages.Send(mb, message, value);
         }
 
         /// <summary>Stand-in only: the scene's top objects (DontDestroyOnLoad ones too), oldest first.</summary>
@@ -182,7 +159,7 @@ namespace UnityEngine
 
         internal static bool IsInvoking(MonoBehaviour mb, string method)
         {
-            return invokes.Any(i => !i.cancelled && ReferenceEquals(i.target, mb) && (method == null || i.method == method));
+            return invokes.Any(i => !i.cancelled && ReferenceEquals(i.target, mb) && i.method == method);
         }
 
         /// <summary>Due invokes run on scaled time, also on inactive objects, until destroyed or cancelled.</summary>

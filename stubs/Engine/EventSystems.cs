@@ -9,11 +9,6 @@ namespace UnityEngine.EventSystems
         void OnPointerDown(PointerEventData eventData);
     }
 
-    public interface IPointerClickHandler : IEventSystemHandler
-    {
-        void OnPointerClick(PointerEventData eventData);
-    }
-
     public class PointerEventData
     {
         /// <summary>Screen pixels of the pointer.</summary>

@@ -18,14 +18,11 @@ namespace UnityEngine
         public int layer;
         public string tag = "Untagged";
 
-        public GameObject() : this("New Game Object") { }
-
-        public GameObject(string name, params Type[] components)
+        public GameObject(string name)
         {
             this.name = name;
             Attach(new RectTransform());
             EngineLoop.Register(this);
-            foreach (Type t in components) AddComponent(t);
         }
 
         /// <summary>Stand-in only: a new prefab asset (no messages, not found in the scene);

@@ -23,25 +23,24 @@ namespace UnityEngine
         }
 
         /// <summary>Sends a message if the script has it. Errors are logged, as Unity does.</summary>
-        public static void Send(MonoBehaviour target, string name, object arg = null)
+        public static void Send(MonoBehaviour target, string name)
         {
             MethodInfo m = Find(target.GetType(), name);
-            if (m != null) Call(target, m, arg);
+            if (m != null) Call(target, m, null);
         }
 
-        public static object Call(object target, MethodInfo m, object arg)
+        public static void Call(object target, MethodInfo m, object arg)
         {
             ParameterInfo[] ps = m.GetParameters();
             if (ps.Length == 1 && arg == null && ps[0].ParameterType.IsValueType)
                 arg = Activator.CreateInstance(ps[0].ParameterType);
             try
             {
-                return m.Invoke(target, ps.Length == 0 ? null : new[] { arg });
+                m.Invoke(target, ps.Length == 0 ? null : new[] { arg });
             }
             catch (TargetInvocationException e)
             {
                 Debug.LogException(e.InnerException);
-                return null;
             }
         }
     }

@@ -31,17 +31,12 @@ namespace UnityEngine
 
         public static T Instantiate<T>(T original) where T : Object
         {
-            return Cloner.Clone(original, null, false);
+            return Cloner.Clone(original, null);
         }
 
         public static T Instantiate<T>(T original, Transform parent) where T : Object
         {
-            return Cloner.Clone(original, parent, false);
-        }
-
-        public static T Instantiate<T>(T original, Transform parent, bool worldPositionStays) where T : Object
-        {
-            return Cloner.Clone(original, parent, worldPositionStays);
+            return Cloner.Clone(original, parent);
         }
 
         public static T Instantiate<T>(T original, Vector3 position, Quaternion rotation) where T : Object
@@ -51,7 +46,7 @@ namespace UnityEngine
 
         public static T Instantiate<T>(T original, Vector3 position, Quaternion rotation, Transform parent) where T : Object
         {
-            T copy = Cloner.Clone(original, parent, false, t =>
+            T copy = Cloner.Clone(original, parent, t =>
             {
                 t.position = position;
                 t.rotation = rotation;

@@ -27,8 +27,6 @@ namespace UnityEngine
             if (!playing.Contains(this)) playing.Add(this);
         }
 
-        public void Pause(bool withChildren = true) { isPausedNow = isPlayingNow; }
-
         public void Stop(bool withChildren = true)
         {
             isPlayingNow = isPausedNow = false;

@@ -23,9 +23,9 @@ namespace UnityEngine
         public static float Range(float min, float max) { return min + (max - min) * value; }
     }
 
-    public enum RuntimePlatform { OSXEditor, OSXPlayer, WindowsPlayer, WindowsEditor, IPhonePlayer, Android, LinuxPlayer, LinuxEditor }
+    public enum RuntimePlatform { Android, LinuxPlayer }
 
-    public enum NetworkReachability { NotReachable, ReachableViaCarrierDataNetwork, ReachableViaLocalAreaNetwork }
+    public enum NetworkReachability { NotReachable, ReachableViaLocalAreaNetwork }
 
     /// <summary>Paths and platform are settings of the stand-in.</summary>
     public static class Application

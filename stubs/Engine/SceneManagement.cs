@@ -30,7 +30,6 @@ namespace UnityEngine.SceneManagement
             if (BuildScenes.Contains(sceneName)) pending = sceneName;
             else Debug.LogError("Scene '" + sceneName + "' couldn't be loaded because it has not been added to the build settings");
         }
-        public static void LoadScene(int sceneBuildIndex) { LoadScene(BuildScenes[sceneBuildIndex]); }
 
         internal static void FinishLoad()
         {

@@ -15,7 +15,7 @@ public class OSNotification
 
 public class OneSignal
 {
-    public enum OSInFocusDisplayOption { None, InAppAlert, Notification }
+    public enum OSInFocusDisplayOption { InAppAlert, Notification }
 
     public delegate void NotificationReceived(OSNotification notification);
 
@@ -42,8 +42,6 @@ public class OneSignal
             Debug.Log("[OneSignal] initialized (app id " + appId + ")");
         }
     }
-
-    /// <summary>Stand-in only: the app id given to the last EndInit, or null before it.</summary>
 
     public static Builder StartInit(string appId, string googleProjectNumber = null)
     {

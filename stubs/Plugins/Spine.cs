@@ -15,9 +15,7 @@ namespace Spine
     /// <summary>One animation set on a track.</summary>
     public class TrackEntry
     {
-        public int TrackIndex;
         public Animation Animation;
-        public bool Loop;
         /// <summary>Playback speed of this entry (the game writes it in lower case).</summary>
         public float timeScale = 1f;
 
@@ -34,7 +32,7 @@ namespace Spine
 
         public TrackEntry SetAnimation(int trackIndex, string animationName, bool loop)
         {
-            TrackEntry entry = new TrackEntry { TrackIndex = trackIndex, Animation = new Animation(animationName), Loop = loop };
+            TrackEntry entry = new TrackEntry { Animation = new Animation(animationName) };
             tracks[trackIndex] = entry;
             return entry;
         }
@@ -65,7 +63,6 @@ namespace Spine.Unity
         public float timeScale = 1f;
 
         Spine.AnimationState animationState;
-        string skin;
 
         /// <summary>Created on first use, or anew by Initialize(true).</summary>
         public Spine.AnimationState state
@@ -81,17 +78,13 @@ namespace Spine.Unity
             get { Spine.TrackEntry e = animationState == null ? null : animationState.GetCurrent(0); return e == null ? null : e.Animation.Name; }
         }
 
-        /// <summary>Skin applied by the last Initialize (initialSkinName at that time), or null.</summary>
-        public string SkinName { get { return skin; } }
-
         void Awake() { Initialize(false); }
 
-        /// <summary>Sets up a fresh state and applies initialSkinName; with overwrite false it keeps an existing state.</summary>
+        /// <summary>Sets up a fresh state; with overwrite false it keeps an existing state.</summary>
         public void Initialize(bool overwrite)
         {
             if (animationState != null && !overwrite) return;
             animationState = new Spine.AnimationState();
-            skin = string.IsNullOrEmpty(initialSkinName) ? null : initialSkinName;
         }
     }
 
@@ -106,12 +99,6 @@ namespace Spine.Unity
         public Spine.AnimationState AnimationState
         {
             get { if (animationState == null) animationState = new Spine.AnimationState(); return animationState; }
-        }
-
-        /// <summary>Name of the animation on track 0, or null.</summary>
-        public string AnimationName
-        {
-            get { Spine.TrackEntry e = animationState == null ? null : animationState.GetCurrent(0); return e == null ? null : e.Animation.Name; }
         }
     }
 }
