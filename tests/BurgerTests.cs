@@ -4,7 +4,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
-/// <summary>Restaurant 1 (scene GamePlay), jobs 5 and 6, through the example's scene and taps.</summary>
+/// <summary>Restaurant 1 (scene GamePlay), jobs 1-6, through the example's scene and taps.</summary>
 public class BurgerTests : EngineTest
 {
     const string Room = "Canvas/GamePlay/";

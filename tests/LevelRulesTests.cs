@@ -173,6 +173,27 @@ public class LevelRulesTests : EngineTest
     }
 
     [Fact]
+    public void TheNoFireBoostKeepsFoodOnAPanFromBurning()
+    {
+        GameSetting.isNofire = true;
+        try
+        {
+            Open(19);
+            Frames(1);
+            Tap("Meat");
+            ClockManage pan = Kit.Find(Room + "BurgerPan").GetComponent<ProductObject>()._clock;
+            Until(() => pan.isComplete, 6);
+            EngineLoop.Run(10);
+            Assert.True(pan.isComplete);
+            Assert.False(GameSetting.isItemFire);
+        }
+        finally
+        {
+            GameSetting.isNofire = false;
+        }
+    }
+
+    [Fact]
     public void Job8_AnUpgradeShowsTheStationsNewSpriteAndPlaysItsEffectOnce()
     {
         Scenes.Load("Map");

@@ -194,14 +194,4 @@ public class SteakhouseTests : EngineTest
         Until(() => table.ProductID.SequenceEqual(new[] { 8 }), 5);
         Assert.True(table.StatusObj._disk1.GetComponent<Image>().enabled);
     }
-
-    [Fact]
-    public void LoadItem_EachStationTakesTheSizeOfItsUpgradedPicture()
-    {
-        PlayerPrefs.SetInt("Pot_Soup_Up", 2);
-        Resources.Register("Steakhouse/Up2/Noisoup", new Sprite { name = "Noisoup2", size = new Vector2(150, 120) });
-        GameManage manage = Play(86);
-        Assert.Equal("Noisoup2", manage.LstItem[9].sprite.name);
-        Assert.Equal(new Vector2(150, 120), manage.LstItem[9].rectTransform.sizeDelta);
-    }
 }

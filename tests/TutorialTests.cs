@@ -266,25 +266,4 @@ public class TutorialTests : EngineTest
         Assert.Equal(1, PlayerPrefs.GetInt("UNLOCK_CUPCAKE_GAMEPLAY"));
         Until(() => Customer(1) != null, 1);
     }
-
-    [Fact]
-    public void TheNoFireBoostKeepsFoodOnAPanFromBurning()
-    {
-        GameSetting.isNofire = true;
-        try
-        {
-            Open(19);
-            Frames(1);
-            Tap("Meat");
-            ClockManage pan = Get<ProductObject>("BurgerPan")._clock;
-            Until(() => pan.isComplete, 6);
-            EngineLoop.Run(10);
-            Assert.True(pan.isComplete);
-            Assert.False(GameSetting.isItemFire);
-        }
-        finally
-        {
-            GameSetting.isNofire = false;
-        }
-    }
 }
