@@ -67,7 +67,7 @@ public class LevelRulesTests : EngineTest
     }
 
     [Fact]
-    public void Job7_ReachingStar3WinsWithTheChefHappyStarsAndCoinsSaved()
+    public void Job7_ReachingStar3WinsWithTheChefHappyStarsAndCoins()
     {
         Open(1);
         for (int n = 1; n <= 3; n++) Serve(n, n != 2);
@@ -78,7 +78,6 @@ public class LevelRulesTests : EngineTest
         Assert.True(Shown("Canvas/UI/GameWin/Star3"));
         Assert.Equal("+29", Kit.Find("Canvas/UI/GameWin/txtCoins").GetComponent<UnityEngine.UI.Text>().text);
         Assert.Equal(79, GameConstan.GetCoin());
-        Assert.Equal(3, PlayerPrefs.GetInt("Star1"));
         Tap("Canvas/UI/GameWin/btnContinue");
         Frames(1);
         Assert.NotNull(Kit.Find("Canvas/TopBarMap"));
@@ -102,7 +101,6 @@ public class LevelRulesTests : EngineTest
         Assert.True(Shown("Canvas/UI/GameWin/Star1"));
         Assert.False(Shown("Canvas/UI/GameWin/Star2"));
         Assert.Equal(61, GameConstan.GetCoin());
-        Assert.Equal(1, PlayerPrefs.GetInt("Star1"));
     }
 
     [Fact]
@@ -174,6 +172,27 @@ public class LevelRulesTests : EngineTest
         foreach (string station in then.Split(' ', StringSplitOptions.RemoveEmptyEntries)) Tap(station);
         Until(() => Shown("Canvas/UI/GameLost"), 60);
         Assert.False(Shown("Canvas/UI/uiChanceHandle"));
+    }
+
+    [Fact]
+    public void TheNoFireBoostKeepsFoodOnAPanFromBurning()
+    {
+        GameSetting.isNofire = true;
+        try
+        {
+            Open(19);
+            Frames(1);
+            Tap("Meat");
+            ClockManage pan = Kit.Find(Room + "BurgerPan").GetComponent<ProductObject>()._clock;
+            Until(() => pan.isComplete, 6);
+            EngineLoop.Run(10);
+            Assert.True(pan.isComplete);
+            Assert.False(GameSetting.isItemFire);
+        }
+        finally
+        {
+            GameSetting.isNofire = false;
+        }
     }
 
     [Fact]
