@@ -209,6 +209,7 @@ public class SeafoodTests : EngineTest
         Assert.Equal(9, GameSetting.Current_Coins);
         Tap("Cashier");
         Until(() => !table.BubblePayment.activeSelf, 5);
+        Assert.Equal(tablet ? new Vector3(340, -61, 0) : new Vector3(437, -61, 0), Kit.Find("Canvas/PlusCoins(Clone)").transform.localPosition);
         Assert.Equal(15, table.PriceFood);
         Assert.Equal(9 + 15 + table._coinsTIP, GameSetting.Current_Coins);
     }

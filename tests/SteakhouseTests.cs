@@ -132,6 +132,7 @@ public class SteakhouseTests : EngineTest
         Until(() => table.BubblePayment.activeSelf, 15);
         Tap("Cashier");
         Until(() => !table.BubblePayment.activeSelf, 5);
+        Assert.Equal(tablet ? new Vector3(354, -90, 0) : new Vector3(475, -11, 0), Kit.Find("Canvas/PlusCoins(Clone)").transform.localPosition);
         Assert.Equal(11, table.PriceFood);
         Assert.Equal(11 + 11 + table._coinsTIP, GameSetting.Current_Coins);
     }

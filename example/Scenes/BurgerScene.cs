@@ -180,7 +180,7 @@ namespace Example
             Path(paths, "hdtopan", st[14].transform.localPosition, st[15].transform.localPosition);
             play.LstPath = paths;
 
-            play._clickCoins = DeskCoins(room, ClickCoin.TypeCoins.TIPS);
+            play._clickCoins = DeskCoins(room);
 
             UIGamePlayHandle ui = Kit.Find("Canvas/UI").GetComponent<UIGamePlayHandle>();
             play._GameWin = ui.GetComponentInChildren<GameWin>(true);
@@ -243,11 +243,11 @@ namespace Example
         }
 
         /// <summary>The cash desk's coins: the third pay point, shown by no one (PaymentDone collects).</summary>
-        internal static ClickCoin DeskCoins(GameObject room, ClickCoin.TypeCoins type)
+        internal static ClickCoin DeskCoins(GameObject room)
         {
             ClickCoin desk = Kit.Add<ClickCoin>(room, "DeskCoins");
             desk.id = 3;
-            desk._typeCoins = type;
+            desk._typeCoins = ClickCoin.TypeCoins.TIPS;
             desk._topbar = Kit.Find("Canvas/TopBar").GetComponent<TopBar>().iconCoins.gameObject;
             desk.CoinsNum = BonusLabel("PlusCoins");
             desk.gameObject.SetActive(false);

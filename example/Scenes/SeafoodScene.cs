@@ -183,7 +183,7 @@ namespace Example
                 Kit.Find("Canvas/Paths/pathcoins" + (i + 1)).GetComponent<iTweenPath>().nodes[0] = Centre + payPoints[i];
             }
 
-            manage._clickCoins = BurgerScene.DeskCoins(room, ClickCoin.TypeCoins.PAYMENT);
+            manage._clickCoins = BurgerScene.DeskCoins(room);
 
             UIGamePlayHandle ui = Kit.Find("Canvas/UI").GetComponent<UIGamePlayHandle>();
             manage._GameWin = ui.GetComponentInChildren<GameWin>(true);
