@@ -235,6 +235,20 @@ public class SeafoodTests : EngineTest
     }
 
     [Fact]
+    public void Job4_ATableCustomerOrdersAnExtraDishAfterEating()
+    {
+        Play(45);
+        Until(() => GameSetting.LstCustomerCreate.Count == 2 && Customer(1).isWait, 15);
+        CustomerObject table = Customer(1);
+        Tap(table.StatusPopup);
+        Tap("Table1");
+        Visit("Fish", "SoupPot");
+        EngineLoop.Run(Common.TimeCookFish);
+        Visit("FishPan", "Vegie", "Sauce", "SoupTray", "Table1");
+        Until(() => table.ProductID.SequenceEqual(new[] { 3 }), 5);
+    }
+
+    [Fact]
     public void Job6_PatienceRunsOutTheCustomerLeavesHungryAndTheLineMovesUp()
     {
         Play(41);
