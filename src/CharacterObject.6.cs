@@ -786,6 +786,7 @@ public partial class CharacterObject : MonoBehaviour
                                         {
                                             isHandLeft = false;
                                             idfoodL = -1;
+                                            _handFood.TypeLeft = TypeFoodLeft.NONE;
                                         }
                                         StateChangeHandAnimation(true, false);
                                         _itemClick.isFull = true;
@@ -810,6 +811,7 @@ public partial class CharacterObject : MonoBehaviour
                                         {
                                             isHandLeft = false;
                                             idfoodL = -1;
+                                            _handFood.TypeLeft = TypeFoodLeft.NONE;
                                         }
                                         StateChangeHandAnimation(true, false);
                                         _itemClick.isFull = true;
@@ -834,6 +836,7 @@ public partial class CharacterObject : MonoBehaviour
                                         {
                                             isHandLeft = false;
                                             idfoodL = -1;
+                                            _handFood.TypeLeft = TypeFoodLeft.NONE;
                                         }
                                         StateChangeHandAnimation(true, false);
                                         _itemClick.isFull = true;
@@ -1859,6 +1862,7 @@ public partial class CharacterObject : MonoBehaviour
                                         {
                                             isHandLeft = false;
                                             idfoodL = -1;
+                                            _handFood.TypeLeft = TypeFoodLeft.NONE;
                                         }
                                         StateChangeHandAnimation(true, false);
                                         _itemClick.isFull = true;
@@ -1883,6 +1887,7 @@ public partial class CharacterObject : MonoBehaviour
                                         {
                                             isHandLeft = false;
                                             idfoodL = -1;
+                                            _handFood.TypeLeft = TypeFoodLeft.NONE;
                                         }
                                         StateChangeHandAnimation(true, false);
                                         _itemClick.isFull = true;
@@ -1907,6 +1912,7 @@ public partial class CharacterObject : MonoBehaviour
                                         {
                                             isHandLeft = false;
                                             idfoodL = -1;
+                                            _handFood.TypeLeft = TypeFoodLeft.NONE;
                                         }
                                         StateChangeHandAnimation(true, false);
                                         _itemClick.isFull = true;

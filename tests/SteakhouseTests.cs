@@ -107,6 +107,17 @@ public class SteakhouseTests : EngineTest
         Assert.Equal("Bittet3", Held(Right()));
     }
 
+    [Fact]
+    public void Job3_ACakeTakenAfterParkingAChickenLeavesTheChickensPlatingStepsToIt()
+    {
+        Play(86);
+        Visit("Chicken");
+        EngineLoop.Run(Common.TimeCookDuiga);
+        Visit("ChickenPan1", "BarWait1", "Cake", "BarWait1", "Ketchup");
+        Assert.Equal("Steakhouse/kem", Held(Left()));
+        Assert.Equal("Duiga4", Held(Right()));
+    }
+
     [Theory]
     [InlineData(false)]
     [InlineData(true)]
