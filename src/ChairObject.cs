@@ -25,6 +25,13 @@ public class ChairObject : MonoBehaviour
         else
         {
             gamePlay.IsSelectedCustomer = false;
+            foreach (GameObject wait in gamePlay.LstCustomerWait)
+            {
+                if (wait.GetComponent<CustomerObject>().isSelect)
+                {
+                    wait.GetComponent<CustomerObject>().CheckStateAnim();
+                }
+            }
         }
         isTableClick = false;
     }

@@ -44,8 +44,21 @@ public class ItemClick : MonoBehaviour
         else
         {
             gameManage.IsSelectedCustomer = false;
+            CheckAnimAllCus();
         }
         isTableClick = false;
+    }
+
+    /// <summary>Lowers the hand of the customer chosen, whose choice was dropped.</summary>
+    void CheckAnimAllCus()
+    {
+        foreach (GameObject wait in Singleton<GameManage>.Instance.LstCustomerWait)
+        {
+            if (wait.GetComponent<CustomerObject>().isSelect)
+            {
+                wait.GetComponent<CustomerObject>().CheckStateAnim();
+            }
+        }
     }
 
     public void StartMoveCharacter(int index)
@@ -69,6 +82,10 @@ public class ItemClick : MonoBehaviour
         {
             // a seat keeps the choice for its StartMoveCustomer; any other station drops it
             gameManage.IsSelectedCustomer = TypePos == TypeMovePos.BAR1 || TypePos == TypeMovePos.BAR2 || TypePos >= TypeMovePos.CHAIR1;
+            if (!gameManage.IsSelectedCustomer)
+            {
+                CheckAnimAllCus();
+            }
             return;
         }
         CheckClick.SetActive(true);

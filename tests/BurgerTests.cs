@@ -125,6 +125,17 @@ public class BurgerTests : EngineTest
     }
 
     [Fact]
+    public void Job2_ASeatThatRefusesTheChosenCustomerLowersItsHand()
+    {
+        Open(19);
+        Until(() => Waiting(1), 8);
+        Select(1);
+        Assert.Equal("idle-hand", Customer(1).ObjSkeleton.AnimationName);
+        Tap("Chair1");
+        Assert.Equal("idle-normal", Customer(1).ObjSkeleton.AnimationName);
+    }
+
+    [Fact]
     public void Job6_AnUnservedCustomerLosesPatienceLeavesHungryAndTheQueueMovesUp()
     {
         Open(1);

@@ -86,6 +86,20 @@ public class SeafoodTests : EngineTest
     }
 
     [Fact]
+    public void Job2_ABarSeatOrAStationThatRefusesTheChosenCustomerLowersItsHand()
+    {
+        Play(43);
+        Until(() => GameSetting.LstCustomerCreate.Count == 2 && Customer(1).isWait, 15);
+        CustomerObject table = Customer(1);
+        Tap(table.StatusPopup);
+        Tap("Bar1");
+        Assert.Equal("idle-normal", table.ObjSkeleton.AnimationName);
+        Tap(table.StatusPopup);
+        Tap("Fish");
+        Assert.Equal("idle-normal", table.ObjSkeleton.AnimationName);
+    }
+
+    [Fact]
     public void Job3_FishCooksOnThePanAndVegetablesThenSauceFinishIt()
     {
         PlayerPrefs.SetInt("Fish_Up", 2);
