@@ -112,6 +112,7 @@ public class HandFood : MonoBehaviour
     {
         Destroy(DishLeft);
         DishLeft = ShowSteakhouse(id, FoodLeft, isShow);
+        PlaceSteakhouse(id, FoodLeft);
         HandLeft.SetActive(true);
         HandLeft.GetComponent<HandEffect>().OnPlayEffect();
     }
@@ -120,6 +121,7 @@ public class HandFood : MonoBehaviour
     {
         Destroy(DishRight);
         DishRight = ShowSteakhouse(id, FoodRight, isShow);
+        PlaceSteakhouse(id, FoodRight);
         HandRight.SetActive(true);
         HandRight.GetComponent<HandEffect>().OnPlayEffect();
     }
@@ -143,6 +145,19 @@ public class HandFood : MonoBehaviour
             img.SetNativeSize();
         }
         return null;
+    }
+
+    /// <summary>
+    /// Puts a hand's drink, soup or cake where its pickup puts it, at its own size: the drink a
+    /// little up, the others at the hand (a plate's model needs no place).
+    /// </summary>
+    static void PlaceSteakhouse(int id, Image img)
+    {
+        if (id < 2 || id > 15)
+        {
+            img.transform.localScale = Vector3.one;
+            img.transform.localPosition = id == 1 ? new Vector3(0f, 12f, 0f) : Vector3.zero;
+        }
     }
 
     public void RemoveFoodLeft()
