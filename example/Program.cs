@@ -1,7 +1,7 @@
 // The start: loads the first scene of the build, then reads commands from standard input, one a line:
 //   scene NAME    load a scene (as SceneManager.LoadScene)
-//   level N       open level N as the map's play button does, but spending no life (LevelScreen.LoadLevel,
-//                 then the restaurant scene Common.GamePlay)
+//   level N       open level N as the map's play button does, but spending no life (the restaurant scene
+//                 Common.GamePlay, with LevelScreen.LoadLevel run once the old scene is gone)
 //   screen W H    the screen's size in pixels (2048 1536 for the tablet layout); before `level`
 //   tap PATH      press the mouse on the object at that path for one frame (pointer handlers, button)
 //   wait SECONDS  run frames
@@ -47,8 +47,9 @@ namespace Example
                 case "quit": return false;
                 case "scene": Scenes.Load(arg); break;
                 case "level":
-                    LevelScreen.LoadLevel(int.Parse(arg));
-                    Scenes.Load(Common.GamePlay);
+                    // the settings once the old scene is gone: a running level plays no frame with them
+                    int level = int.Parse(arg);
+                    Scenes.Load(Common.GamePlay, () => LevelScreen.LoadLevel(level));
                     break;
                 case "screen":
                     string[] size = arg.Split(' ');
