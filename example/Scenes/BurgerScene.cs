@@ -366,6 +366,7 @@ namespace Example
             patience._CusScript = cus;
             patience.TimeBar = Img(patience.gameObject, "TimeBar");
             patience.Fill();
+            patience.TimeBar.sprite = patience.Green;
             status.TimeLest = patience;
             status.Fill();
             cus.StatusObj = status;
@@ -385,9 +386,11 @@ namespace Example
             return root;
         }
 
+        /// <summary>An order plate, at the size HandEffect.OnPlayEffectFood leaves it.</summary>
         static Transform Dish(GameObject parent, string name)
         {
             Image dish = Img(parent, name);
+            dish.transform.localScale = Vector3.one * 0.75f;
             dish.gameObject.AddComponent<HandEffect>();
             return dish.transform;
         }

@@ -59,11 +59,12 @@ namespace Example
             Tap(Kit.Create(lost.gameObject, "btnContinue"), lost.OnClickContinue);
 
             // The coins a payment sends to the top bar's coin icon from each pay point (bar seat 1,
-            // bar seat 2, cash desk), along the paths "pathcoins1..3"; "Line1..6" take a heart from
-            // the six places to the top bar.
+            // bar seat 2, cash desk; the tablet's on the tablet), along the paths "pathcoins1..3";
+            // "Line1..6" take a heart from the six places to the top bar.
             GameObject paths = Kit.Create(canvas, "Paths");
             Vector3 icon = top.transform.localPosition + top.iconCoins.transform.localPosition;
-            Vector3[] payPoints = { new Vector3(-422.9f, 150, 0), new Vector3(-267.9f, 150, 0), new Vector3(399, -25, 0) };
+            Vector3[] payPoints = GameSetting.isSceneIPAD ? new[] { new Vector3(-362.9f, -60, 0), new Vector3(-226.9f, -60, 0), new Vector3(359, -25, 0) }
+                : new[] { new Vector3(-422.9f, 150, 0), new Vector3(-267.9f, 150, 0), new Vector3(399, -25, 0) };
             Component[] effects = { Kit.Add<CoinsEffect1>(canvas, "CoinsEffect1"), Kit.Add<CoinsEffect2>(canvas, "CoinsEffect2"),
                 Kit.Add<CoinsEffect3>(canvas, "CoinsEffect3") };
             for (int i = 0; i < 3; i++)
