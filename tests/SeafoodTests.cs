@@ -86,6 +86,20 @@ public class SeafoodTests : EngineTest
     }
 
     [Fact]
+    public void Job2_ABarSeatOrAStationThatRefusesTheChosenCustomerLowersItsHand()
+    {
+        Play(43);
+        Until(() => GameSetting.LstCustomerCreate.Count == 2 && Customer(1).isWait, 15);
+        CustomerObject table = Customer(1);
+        Tap(table.StatusPopup);
+        Tap("Bar1");
+        Assert.Equal("idle-normal", table.ObjSkeleton.AnimationName);
+        Tap(table.StatusPopup);
+        Tap("Fish");
+        Assert.Equal("idle-normal", table.ObjSkeleton.AnimationName);
+    }
+
+    [Fact]
     public void Job3_FishCooksOnThePanAndVegetablesThenSauceFinishIt()
     {
         PlayerPrefs.SetInt("Fish_Up", 2);
@@ -209,6 +223,7 @@ public class SeafoodTests : EngineTest
         Assert.Equal(11, GameSetting.Current_Coins);
         Tap("Cashier");
         Until(() => !table.BubblePayment.activeSelf, 5);
+        Assert.Equal(tablet ? new Vector3(340, -61, 0) : new Vector3(437, -61, 0), Kit.Find("Canvas/PlusCoins(Clone)").transform.localPosition);
         Assert.Equal(15, table.PriceFood);
         Assert.Equal(11 + 15 + table._coinsTIP, GameSetting.Current_Coins);
     }
@@ -231,6 +246,20 @@ public class SeafoodTests : EngineTest
         Assert.Equal(new[] { 1 }, first.ProductID);
         Assert.Equal(new[] { 5 }, second.ProductID);
         Assert.Equal("", Held(Hands().HandLeft) + Held(Hands().HandRight));
+    }
+
+    [Fact]
+    public void Job4_ATableCustomerOrdersAnExtraDishAfterEating()
+    {
+        Play(45);
+        Until(() => GameSetting.LstCustomerCreate.Count == 2 && Customer(1).isWait, 15);
+        CustomerObject table = Customer(1);
+        Tap(table.StatusPopup);
+        Tap("Table1");
+        Visit("Fish", "SoupPot");
+        EngineLoop.Run(Common.TimeCookFish);
+        Visit("FishPan", "Vegie", "Sauce", "SoupTray", "Table1");
+        Until(() => table.ProductID.SequenceEqual(new[] { 3 }), 5);
     }
 
     [Fact]

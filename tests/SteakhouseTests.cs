@@ -107,6 +107,17 @@ public class SteakhouseTests : EngineTest
         Assert.Equal("Bittet3", Held(Right()));
     }
 
+    [Fact]
+    public void Job3_ACakeTakenAfterParkingAChickenLeavesTheChickensPlatingStepsToIt()
+    {
+        Play(86);
+        Visit("Chicken");
+        EngineLoop.Run(Common.TimeCookDuiga);
+        Visit("ChickenPan1", "BarWait1", "Cake", "BarWait1", "Ketchup");
+        Assert.Equal("Steakhouse/kem", Held(Left()));
+        Assert.Equal("Duiga4", Held(Right()));
+    }
+
     [Theory]
     [InlineData(false)]
     [InlineData(true)]
@@ -132,6 +143,7 @@ public class SteakhouseTests : EngineTest
         Until(() => table.BubblePayment.activeSelf, 15);
         Tap("Cashier");
         Until(() => !table.BubblePayment.activeSelf, 5);
+        Assert.Equal(tablet ? new Vector3(354, -90, 0) : new Vector3(475, -11, 0), Kit.Find("Canvas/PlusCoins(Clone)").transform.localPosition);
         Assert.Equal(11, table.PriceFood);
         Assert.Equal(11 + 11 + table._coinsTIP, GameSetting.Current_Coins);
     }
