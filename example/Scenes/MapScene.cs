@@ -79,6 +79,7 @@ namespace Example
             Btn(top, "Coins/BtnAdd", bar.BuyCoins);
             bar.txtGems = Kit.Add<Text>(top, "Gems/TxtGems");
             Btn(top, "Gems/BtnAdd", bar.BuyGems);
+            Btn(upgrade.gameObject, "BtnGems", bar.BuyGemsUpgrade); // the upgrade panel's gem count opens the gem shop
             bar.btnHeart = Kit.Add<Image>(top, "Heart");
             Btn(top, "Heart", bar.BuyHeart);
             bar.txtHeart = Kit.Add<Text>(top, "Heart/TxtHeart");
