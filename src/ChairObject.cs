@@ -25,13 +25,7 @@ public class ChairObject : MonoBehaviour
         else
         {
             gamePlay.IsSelectedCustomer = false;
-            foreach (GameObject wait in gamePlay.LstCustomerWait)
-            {
-                if (wait.GetComponent<CustomerObject>().isSelect)
-                {
-                    wait.GetComponent<CustomerObject>().CheckStateAnim();
-                }
-            }
+            ProductObject.CheckAnimAllCus();
         }
         isTableClick = false;
     }

@@ -57,7 +57,7 @@ public class ProductObject : MonoBehaviour
      });
     }
     
-    void CheckAnimAllCus()
+    public static void CheckAnimAllCus()
     {
         for (int i = 0; i < Singleton<GamePlay>.Instance.LstCustomerWait.Count; i++)
         {

@@ -89,8 +89,13 @@ namespace Example
             }
             st[5]._clock = fryer;
 
-            Pan(st[10], ClockManage.Station.BURGER);
-            Pan(st[15], ClockManage.Station.HOTDOG);
+            st[10]._controPan = Pan(st[10].gameObject, ClockManage.Station.BURGER);
+            st[15]._controPan = Pan(st[15].gameObject, ClockManage.Station.HOTDOG);
+            foreach (ProductObject pan in new[] { st[10], st[15] })
+            {
+                pan._clock = pan._controPan.LstClock[0];
+                pan.ObjSkeleton = Kit.Add<SkeletonGraphic>(pan.gameObject, "Lid");
+            }
             st[2].ObjSkeleton = Kit.Add<SkeletonGraphic>(st[2].gameObject, "Lid");
 
             // The station images LoadItem dresses by upgrade level, and the ones it bounces once
@@ -266,22 +271,20 @@ namespace Example
             return clock;
         }
 
-        /// <summary>A pan of two slots (the second used from upgrade level 2), each a clock and the food it cooks.</summary>
-        static void Pan(ProductObject pan, ClockManage.Station kind)
+        /// <summary>A pan's two slots (the second used from upgrade level 2), each a clock and the food it cooks.</summary>
+        internal static ControlPan Pan(GameObject pan, ClockManage.Station kind)
         {
-            pan._controPan = pan.gameObject.AddComponent<ControlPan>();
-            pan._controPan.LstClock = new ClockManage[2];
-            pan._controPan.LstProduct = new RectTransform[2];
+            ControlPan control = pan.AddComponent<ControlPan>();
+            control.LstClock = new ClockManage[2];
+            control.LstProduct = new RectTransform[2];
             for (int i = 0; i < 2; i++)
             {
-                Image food = Img(pan.gameObject, "Food" + (i + 1));
+                Image food = Img(pan, "Food" + (i + 1));
                 food.transform.localPosition = new Vector3(i * 40 - 20, 10, 0);
-                ClockManage clock = Clock(pan.gameObject, "Clock" + (i + 1), kind, food);
-                pan._controPan.LstClock[i] = clock;
-                pan._controPan.LstProduct[i] = food.rectTransform;
+                control.LstClock[i] = Clock(pan, "Clock" + (i + 1), kind, food);
+                control.LstProduct[i] = food.rectTransform;
             }
-            pan._clock = pan._controPan.LstClock[0];
-            pan.ObjSkeleton = Kit.Add<SkeletonGraphic>(pan.gameObject, "Lid");
+            return control;
         }
 
         internal static GameObject BonusLabel(string name)

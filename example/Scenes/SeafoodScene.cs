@@ -49,8 +49,10 @@ namespace Example
 
             // The pans (two slots each), the soup pot that fills the tray's bowls, and the soda
             // machine that fills its three cups (the cups share its clock).
-            Pan(lst[2], ClockManage.Station.FISH);
-            Pan(lst[6], ClockManage.Station.LOBSTER);
+            lst[2]._controPan = Pan(lst[2].gameObject, ClockManage.Station.FISH);
+            lst[6]._controPan = Pan(lst[6].gameObject, ClockManage.Station.LOBSTER);
+            lst[2]._clock = lst[2]._controPan.LstClock[0];
+            lst[6]._clock = lst[6]._controPan.LstClock[0];
             ClockManage soup = Clock(lst[9].gameObject, "Clock", ClockManage.Station.SOUP);
             soup.LstCoffee = new int[3];
             soup.FriedFood = new Image[3];
@@ -200,22 +202,6 @@ namespace Example
             manage.win = Kit.Create(room, "Win");
             foreach (GameObject hidden in new[] { manage.starWin, manage.you, manage.win })
                 hidden.SetActive(false);
-        }
-
-        /// <summary>A pan of two slots (the second used from upgrade level 2), each a clock and the food it cooks.</summary>
-        static void Pan(ItemClick pan, ClockManage.Station kind)
-        {
-            pan._controPan = pan.gameObject.AddComponent<ControlPan>();
-            pan._controPan.LstClock = new ClockManage[2];
-            pan._controPan.LstProduct = new RectTransform[2];
-            for (int i = 0; i < 2; i++)
-            {
-                Image food = Img(pan.gameObject, "Food" + (i + 1));
-                food.transform.localPosition = new Vector3(i * 40 - 20, 10, 0);
-                pan._controPan.LstClock[i] = Clock(pan.gameObject, "Clock" + (i + 1), kind, food);
-                pan._controPan.LstProduct[i] = food.rectTransform;
-            }
-            pan._clock = pan._controPan.LstClock[0];
         }
     }
 }
