@@ -71,37 +71,42 @@ public class UIUpgradeHandle : MonoBehaviour
     public void OnClickUpgrade(string name)
     {
         station = name;
-        int level = PlayerPrefs.GetInt(station, 1);
-        if (level < Common.MaxUpgrade && GameConstan.GetCoin() < Price)
+        if (PlayerPrefs.GetInt(station, 1) < Common.MaxUpgrade && GameConstan.GetCoin() < Price)
         {
             TopBarMap.instance.BuyCoinsUpgrade();
         }
-        else if (level < Common.MaxUpgrade)
+        else
         {
-            GameConstan.AddCoin(-Price);
-            PlayerPrefs.SetInt(station, level + 1);
-            Stations[station](level + 1); // the level popup may be open with the level loaded
-            TopBarMap.instance.updateCoinGem();
+            Upgrade();
         }
         OnSetDataUpgrade();
     }
 
     public void OnClickUpgradeTutorial()
     {
-        int level = PlayerPrefs.GetInt("Pan_Burger_Up", 1);
+        station = "Pan_Burger_Up";
+        Upgrade();
+        OnSetDataUpgrade();
+    }
+
+    /// <summary>
+    /// Raises the chosen station's level by one for Price coins, unless it is at the top or the
+    /// coins are too few.
+    /// </summary>
+    void Upgrade()
+    {
+        int level = PlayerPrefs.GetInt(station, 1);
         if (level >= Common.MaxUpgrade || GameConstan.GetCoin() < Price)
         {
             return;
         }
         GameConstan.AddCoin(-Price);
-        PlayerPrefs.SetInt("Pan_Burger_Up", level + 1);
-        GameSetting.Pan_Burger_Up = level + 1; // the level popup may be open with the level loaded
-        GameSetting.isUpgradePanburger = true;
+        PlayerPrefs.SetInt(station, level + 1);
+        Stations[station](level + 1); // the level popup may be open with the level loaded
         if (TopBarMap.instance != null)
         {
             TopBarMap.instance.updateCoinGem();
         }
-        OnSetDataUpgrade();
     }
 
     public void OnClickCloseButton()
