@@ -79,12 +79,12 @@ public partial class CharacterObject : MonoBehaviour
             case 3:
                 if (Singleton<GameManage>.Instance.ListId.Count > 0)
                 {
-                    TypeMovePos type = Singleton<GameManage>.Instance.ListTypePos[0];
                     Singleton<GameManage>.Instance.ListId.Remove(Singleton<GameManage>.Instance.ListId[0]);
-                    // Unlike restaurant 1, the type list is popped only if it is non-empty, so it
-                    // may be shorter than ListId without throwing here.
+                    // Unlike restaurant 1, the type list is read and popped only if it is non-empty,
+                    // so it may be shorter than ListId without throwing here.
                     if (Singleton<GameManage>.Instance.ListTypePos.Count > 0)
                     {
+                        TypeMovePos type = Singleton<GameManage>.Instance.ListTypePos[0];
                         Singleton<GameManage>.Instance.ListTypePos.Remove(Singleton<GameManage>.Instance.ListTypePos[0]);
                     }
 
@@ -432,15 +432,14 @@ public partial class CharacterObject : MonoBehaviour
     /// </summary>
     void CheckHideFoodBar(ItemClick _clickItem)
     {
-        // Children from index 1 upward are removed. Only the child count of _clickItem bounds the
-        // loop.
+        // Children of _clickItem from index 1 upward are removed.
         if (_clickItem.transform.childCount> 1)
         {
 
             // The loop starts at 1, so no child at index 0 is passed to Destroy.
             for (int i = 1; i < _clickItem.transform.childCount; i++)
             {
-                Destroy(_itemClick.transform.GetChild(i).gameObject);
+                Destroy(_clickItem.transform.GetChild(i).gameObject);
             }
         }
         

@@ -15,6 +15,7 @@ public partial class CharacterObject : MonoBehaviour
         {
             StopCoroutine(_croutineIdle);
         }
+        CancelInvoke("CharWaitSad");
         _handFood.HandLeft.SetActive(false);
         _handFood.HandRight.SetActive(false);
         int rand = Random.Range(0, 2);

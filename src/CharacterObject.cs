@@ -188,8 +188,8 @@ public partial class CharacterObject : MonoBehaviour
 				}
 				if (_chairObj.ObjCustomerCurrent.ProductID.Count > 0)
 				{
-					ServeCus(true, _chairObj1, _chairObj2);
 					_chairObj.ObjCustomerCurrent.CusHappy();
+					ServeCus(true, _chairObj1, _chairObj2);
 					break;
 				}
 				if (!_chairObj.ObjCustomerCurrent.isSad && !_chairObj.ObjCustomerCurrent.isAngry)
@@ -235,8 +235,8 @@ public partial class CharacterObject : MonoBehaviour
 				ResetHandRight();
 				if (_chairObj.ObjCustomerCurrent.ProductID.Count > 0)
 				{
-					ServeCus(true, _chairObj1, _chairObj2);
 					_chairObj.ObjCustomerCurrent.CusHappy();
+					ServeCus(true, _chairObj1, _chairObj2);
 					break;
 				}
 				if (!_chairObj.ObjCustomerCurrent.isSad && !_chairObj.ObjCustomerCurrent.isAngry)

@@ -22,6 +22,7 @@ public class ClickCoin : MonoBehaviour, IPointerDownHandler {
     bool isClick;
     void OnEnable()
     {
+        isClick = false;
         if(TopBar.instance != null)
         {
             _topbar = TopBar.instance.iconCoins.gameObject;
@@ -90,7 +91,7 @@ public class ClickCoin : MonoBehaviour, IPointerDownHandler {
     
     public void OnPointerDown(PointerEventData eventData)
     {
-        if (_typeCoins == TypeCoins.TIPS)
+        if (_typeCoins == TypeCoins.TIPS && !isClick)
             {
             DestroyCoins();
             }

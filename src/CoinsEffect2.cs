@@ -32,7 +32,14 @@ public class CoinsEffect2 : MonoBehaviour {
             {
                 GameObject item = Instantiate(_itemPrefab);
                 animation = item.GetComponent<CollectingAnimation>();
-                _itemList.Add(animation);
+                if (i < _itemList.Count)
+                {
+                    _itemList[i] = animation;
+                }
+                else
+                {
+                    _itemList.Add(animation);
+                }
             }
 
             animation.Initialize(_itemDisplayer, this.transform, Vector3.zero, Vector3.one);

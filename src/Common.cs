@@ -1348,7 +1348,7 @@ public class Common : MonoBehaviour {
           S_TypeCus0TakeAChair4
     };
 
-    public static int[] S_TypeCus1TakeAChair1 = new int[] {118, 119, 120, 121, 122, 123, 151 };
+    public static int[] S_TypeCus1TakeAChair1 = new int[] { 119, 120, 121, 122, 123, 151 };
     public static int[] S_TypeCus1TakeAChair2 = new int[] { 119, 120, 121, 122, 123, 124, 125, 126, 127, 155 };
     public static int[] S_TypeCus1TakeAChair3 = new int[] { 119, 120, 121, 122, 123, 124, 125, 126, 127, 128, 129, 157 };
     public static int[] S_TypeCus1TakeAChair4 = new int[] {119, 120, 121, 122, 123, 124, 125, 126, 127, 128, 129, 130, 131, 132, 133, 161 };

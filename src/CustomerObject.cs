@@ -837,7 +837,9 @@ public class CustomerObject : MonoBehaviour {
                         }
                         PointPaymentTemp = 12;
                     }
-                    GameSetting.LstPaymentTable.Add(this);
+                    if (!GameSetting.LstPaymentTable.Contains(this)) {
+                        GameSetting.LstPaymentTable.Add(this);
+                    }
                     break;
                 case Target.PAYMENTDONE:
 
@@ -885,7 +887,9 @@ public class CustomerObject : MonoBehaviour {
                         }
                         PointPaymentTemp = 12;
                     }
-                    GameSetting.LstPaymentTable.Add(this);
+                    if (!GameSetting.LstPaymentTable.Contains(this)) {
+                        GameSetting.LstPaymentTable.Add(this);
+                    }
                     break;
             }
         } else {
@@ -1169,7 +1173,9 @@ public class CustomerObject : MonoBehaviour {
                         }
                         PointPaymentTemp = 13;
                     }
-                    GameSetting.LstPaymentTable.Add(this);
+                    if (!GameSetting.LstPaymentTable.Contains(this)) {
+                        GameSetting.LstPaymentTable.Add(this);
+                    }
                     break;
                 case Target.PAYMENTDONE:
 
@@ -1234,7 +1240,9 @@ public class CustomerObject : MonoBehaviour {
                         }
                         PointPaymentTemp = 13;
                     }
-                    GameSetting.LstPaymentTable.Add(this);
+                    if (!GameSetting.LstPaymentTable.Contains(this)) {
+                        GameSetting.LstPaymentTable.Add(this);
+                    }
                     break;
             }
         }
@@ -1464,7 +1472,9 @@ public class CustomerObject : MonoBehaviour {
                         }
                         PointPaymentTemp = 12;
                     }
-                    GameSetting.LstPaymentTable.Add(this);
+                    if (!GameSetting.LstPaymentTable.Contains(this)) {
+                        GameSetting.LstPaymentTable.Add(this);
+                    }
                     break;
                 case Target.PAYMENTDONE:
 
@@ -1512,7 +1522,9 @@ public class CustomerObject : MonoBehaviour {
                         }
                         PointPaymentTemp = 12;
                     }
-                    GameSetting.LstPaymentTable.Add(this);
+                    if (!GameSetting.LstPaymentTable.Contains(this)) {
+                        GameSetting.LstPaymentTable.Add(this);
+                    }
                     break;
             }
         } else {
@@ -1733,7 +1745,9 @@ public class CustomerObject : MonoBehaviour {
                         }
                         PointPaymentTemp = 12;
                     }
-                    GameSetting.LstPaymentTable.Add(this);
+                    if (!GameSetting.LstPaymentTable.Contains(this)) {
+                        GameSetting.LstPaymentTable.Add(this);
+                    }
                     break;
                 case Target.PAYMENTDONE:
 
@@ -1781,7 +1795,9 @@ public class CustomerObject : MonoBehaviour {
                         }
                         PointPaymentTemp = 12;
                     }
-                    GameSetting.LstPaymentTable.Add(this);
+                    if (!GameSetting.LstPaymentTable.Contains(this)) {
+                        GameSetting.LstPaymentTable.Add(this);
+                    }
                     break;
             }
         }
@@ -2008,7 +2024,9 @@ public class CustomerObject : MonoBehaviour {
                         }
                         PointPaymentTemp = 12;
                     }
-                    GameSetting.LstPaymentTable.Add(this);
+                    if (!GameSetting.LstPaymentTable.Contains(this)) {
+                        GameSetting.LstPaymentTable.Add(this);
+                    }
                     break;
                 case Target.PAYMENTDONE:
 
@@ -2058,7 +2076,9 @@ public class CustomerObject : MonoBehaviour {
                         }
                         PointPaymentTemp = 12;
                     }
-                    GameSetting.LstPaymentTable.Add(this);
+                    if (!GameSetting.LstPaymentTable.Contains(this)) {
+                        GameSetting.LstPaymentTable.Add(this);
+                    }
                     break;
             }
         } else {
@@ -2272,7 +2292,9 @@ public class CustomerObject : MonoBehaviour {
                         }
                         PointPaymentTemp = 12;
                     }
-                    GameSetting.LstPaymentTable.Add(this);
+                    if (!GameSetting.LstPaymentTable.Contains(this)) {
+                        GameSetting.LstPaymentTable.Add(this);
+                    }
                     break;
                 case Target.PAYMENTDONE:
 
@@ -2320,7 +2342,9 @@ public class CustomerObject : MonoBehaviour {
                         }
                         PointPaymentTemp = 12;
                     }
-                    GameSetting.LstPaymentTable.Add(this);
+                    if (!GameSetting.LstPaymentTable.Contains(this)) {
+                        GameSetting.LstPaymentTable.Add(this);
+                    }
                     break;
             }
         }

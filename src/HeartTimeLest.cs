@@ -134,6 +134,7 @@ public class HeartTimeLest : MonoBehaviour
             _CusScript.isPlusHeart = false;
         }
 
+        CancelInvoke(nameof(StopBosst30s));
         Invoke(nameof(StopBosst30s), GameSetting.TimeWait);
     }
     

@@ -157,7 +157,7 @@ public class VVClickEffect : MonoBehaviour
 
 	public bool IsConfigOK()
 	{
-		return (clickEffectPrefab != null && clickEffectPrefab.GetComponent<ParticleSystem> () != null && GetComponent<VVClickEffectHide> () != null);
+		return (clickEffectPrefab != null && clickEffectPrefab.GetComponent<ParticleSystem> () != null && clickEffectPrefab.GetComponent<VVClickEffectHide> () != null);
 	}
 
 	void DestroyAllExisting()

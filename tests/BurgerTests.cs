@@ -208,6 +208,50 @@ public class BurgerTests : EngineTest
     }
 
     [Fact]
+    public void Job4_AServedTableCustomerWithMoreToComeIsTheOneThatLooksHappy()
+    {
+        Open(19);
+        CustomerObject second = SeatFirstTwo();
+        Until(() => Waiting(4), 25);
+        CustomerObject fourth = Customer(4);
+        Select(4);
+        Tap("Table1");
+        Until(() => fourth.MoveTarget == Target.TAKEACHAIR && fourth.StatusPopup.activeInHierarchy, 5);
+        Burger("Lettuce", "Cupcake");
+        Tap("Table1");
+        Until(() => second.ProductID.Count == 1, 3);
+        Assert.Equal("happy", second.ObjSkeleton.AnimationName);
+        Assert.NotEqual("happy", fourth.ObjSkeleton.AnimationName);
+    }
+
+    [Fact]
+    public void Job5_ATableCustomerMovedUpToTheDeskIsListedOnceForPayment()
+    {
+        Open(17);
+        Until(() => Waiting(2), 15);
+        CustomerObject second = Customer(2);
+        Select(2);
+        Tap("Table1");
+        Until(() => Waiting(4), 25);
+        CustomerObject fourth = Customer(4);
+        Select(4);
+        Tap("Table2");
+        Until(() => fourth.MoveTarget == Target.TAKEACHAIR && fourth.StatusPopup.activeInHierarchy, 5);
+        Burger("Tomato");
+        Tap("Table1");
+        Burger("Lettuce");
+        Tap("Table2");
+        Until(() => second.BubblePayment.activeSelf, 20);
+        Until(() => fourth.MoveTarget == Target.PAYMENT, 20);
+        Tap("Cashier");
+        Until(() => fourth.BubblePayment.activeSelf, 10);
+        Assert.Single(GameSetting.LstPaymentTable, c => c == fourth);
+        Tap("Cashier");
+        Until(() => fourth == null, 15);
+        Assert.Empty(GameSetting.LstPaymentTable);
+    }
+
+    [Fact]
     public void Job3_FoodLeftOnThePanBurnsAndCannotBeTaken()
     {
         Open(1);

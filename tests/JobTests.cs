@@ -37,6 +37,8 @@ public class JobTests : EngineTest
     public void Job16_EffectPlaysWhileTheGameIsPaused()
     {
         Scenes.Load("Effects");
+        VVClickEffect spawner = Kit.Find("ClickEffect").GetComponent<VVClickEffect>();
+        Assert.True(spawner.IsConfigOK());
         Time.timeScale = 0;
         Program.Tap("Canvas/Shop/BuyButton");
         GameObject effect = Kit.Find("ClickEffect/ClickParticles(Clone)");
@@ -44,5 +46,7 @@ public class JobTests : EngineTest
         Assert.InRange(effect.GetComponent<ParticleSystem>().time, 0.4f, 0.6f);
         EngineLoop.Run(EffectsScene.EffectSeconds);
         Assert.False(effect);
+        spawner.clickEffectPrefab = Kit.Prefab("Unhidden", typeof(ParticleSystem));
+        Assert.False(spawner.IsConfigOK());
     }
 }
