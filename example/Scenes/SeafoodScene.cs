@@ -1,5 +1,5 @@
 // Restaurant 2 (seafood) of scene "GamePlay": the GameManage manager with its stations, seats and
-// holding bars in LstItemClick in the order CharacterObject.4.cs reads them, the station images
+// holding bars in LstItemClick in the order CharacterObject.SeafoodStations.cs reads them, the station images
 // LoadItem dresses (LstItem), two tables, the chef, the customer prefabs, the door, the walk grid,
 // the cash desk's coins and the no-fire boost's LoadItemSeafood. A station's button queues the chef
 // with the row of Common's seafood route tables that ends at its spot (0 node 41: soup, drinks,
@@ -17,7 +17,7 @@ namespace Example
     {
         public const int Customers = 6;
 
-        /// <summary>LstItemClick in CharacterObject.4.cs's order: name, station, route row.</summary>
+        /// <summary>LstItemClick in CharacterObject.SeafoodStations.cs's order: name, station, route row.</summary>
         static readonly (string name, TypeMovePos type, int row)[] items =
         {
             ("Cashier", TypeMovePos.PAYMENT, 3), ("Fish", TypeMovePos.POINT1, 1), ("FishPan", TypeMovePos.POINT2, 1),

@@ -1,5 +1,5 @@
 // Restaurant 3 (steakhouse) of scene "GamePlay": the GameManage manager with its stations, seats and
-// holding bar in LstItemClick in the order CharacterObject.6.cs reads them, the station images
+// holding bar in LstItemClick in the order CharacterObject.SteakhouseStations.cs reads them, the station images
 // LoadItem dresses (LstItem), two tables, the chef, the customers, the door, the walk grid and the
 // no-fire boost's ManageItem (the rest as in the seafood restaurant). A station's button queues the
 // chef with the row of Common's steakhouse route tables that ends at its spot (phone: 0 node 66 bar
