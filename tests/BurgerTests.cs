@@ -4,7 +4,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
-/// <summary>Restaurant 1 (scene GamePlay), jobs 1-6, through the example's scene and taps.</summary>
+/// <summary>Restaurant 1 (scene GamePlay): customers, seats, stations, serving, paying and patience, through the example's scene and taps.</summary>
 public class BurgerTests : EngineTest
 {
     const string Room = "Canvas/GamePlay/";
@@ -74,7 +74,7 @@ public class BurgerTests : EngineTest
     }
 
     [Fact]
-    public void Job1_CustomersWalkInThroughTheDoorAndQueueWithBubbleAndPatience()
+    public void CustomersWalkInThroughTheDoorAndQueueWithBubbleAndPatience()
     {
         Open(19);
         EngineLoop.Run(4.7f);
@@ -91,7 +91,7 @@ public class BurgerTests : EngineTest
     [Theory]
     [InlineData(false)]
     [InlineData(true)]
-    public void Job2_SeatedCustomersShowTheirOrderFromTheDatabase(bool tablet)
+    public void SeatedCustomersShowTheirOrderFromTheDatabase(bool tablet)
     {
         Open(19, tablet);
         CustomerObject second = SeatFirstTwo();
@@ -107,7 +107,7 @@ public class BurgerTests : EngineTest
     }
 
     [Fact]
-    public void Job2_ASeatTappedWithoutSelectionOrTakenMovesNoOne()
+    public void ASeatTappedWithoutSelectionOrTakenMovesNoOne()
     {
         Open(19);
         SeatFirstTwo();
@@ -125,7 +125,7 @@ public class BurgerTests : EngineTest
     }
 
     [Fact]
-    public void Job2_ASeatThatRefusesTheChosenCustomerLowersItsHand()
+    public void ASeatThatRefusesTheChosenCustomerLowersItsHand()
     {
         Open(19);
         Until(() => Waiting(1), 8);
@@ -136,7 +136,7 @@ public class BurgerTests : EngineTest
     }
 
     [Fact]
-    public void Job6_AnUnservedCustomerLosesPatienceLeavesHungryAndTheQueueMovesUp()
+    public void AnUnservedCustomerLosesPatienceLeavesHungryAndTheQueueMovesUp()
     {
         Open(1);
         Until(() => Waiting(1), 8);
@@ -152,7 +152,7 @@ public class BurgerTests : EngineTest
     }
 
     [Fact]
-    public void Job3_EachStationStepsTheBurgerInTheChefsHand()
+    public void EachStationStepsTheBurgerInTheChefsHand()
     {
         Open(1);
         Tap("Meat");
@@ -173,7 +173,7 @@ public class BurgerTests : EngineTest
     }
 
     [Fact]
-    public void Job4_5_ABarCustomerServedPaysDishAndTipAtOnce()
+    public void ABarCustomerServedPaysDishAndTipAtOnce()
     {
         Open(19);
         SeatFirstTwo();
@@ -192,7 +192,7 @@ public class BurgerTests : EngineTest
     [Theory]
     [InlineData(false)]
     [InlineData(true)]
-    public void Job4_5_ATableCustomerEatsThenPaysAtTheDesk(bool tablet)
+    public void ATableCustomerEatsThenPaysAtTheDesk(bool tablet)
     {
         Open(19, tablet);
         CustomerObject second = SeatFirstTwo();
@@ -208,7 +208,7 @@ public class BurgerTests : EngineTest
     }
 
     [Fact]
-    public void Job4_AServedTableCustomerWithMoreToComeIsTheOneThatLooksHappy()
+    public void AServedTableCustomerWithMoreToComeIsTheOneThatLooksHappy()
     {
         Open(19);
         CustomerObject second = SeatFirstTwo();
@@ -225,7 +225,7 @@ public class BurgerTests : EngineTest
     }
 
     [Fact]
-    public void Job5_ATableCustomerMovedUpToTheDeskIsListedOnceForPayment()
+    public void ATableCustomerMovedUpToTheDeskIsListedOnceForPayment()
     {
         Open(17);
         Until(() => Waiting(2), 15);
@@ -252,7 +252,7 @@ public class BurgerTests : EngineTest
     }
 
     [Fact]
-    public void Job3_FoodLeftOnThePanBurnsAndCannotBeTaken()
+    public void FoodLeftOnThePanBurnsAndCannotBeTaken()
     {
         Open(1);
         Tap("Meat");
@@ -269,7 +269,7 @@ public class BurgerTests : EngineTest
     }
 
     [Fact]
-    public void Job3_FullHandsShowTheSignAndTheBinThrowsHeldFoodForThreeCoins()
+    public void FullHandsShowTheSignAndTheBinThrowsHeldFoodForThreeCoins()
     {
         Open(1);
         Tap("Snack");
@@ -287,7 +287,7 @@ public class BurgerTests : EngineTest
     }
 
     [Fact]
-    public void Job3_ADoubleTapThrowsFinishedFoodOffThePan()
+    public void ADoubleTapThrowsFinishedFoodOffThePan()
     {
         Open(1);
         Tap("Meat");

@@ -3,7 +3,7 @@ using Example;
 using UnityEngine;
 using Xunit;
 
-/// <summary>Jobs 7 and 8: level rules and level end, upgrades in the level, through the example's scenes and taps.</summary>
+/// <summary>Level rules and level end, upgrades in the level, through the example's scenes and taps.</summary>
 public class LevelRulesTests : EngineTest
 {
     static string Room { get { return GameSetting.IDRestaurant == 1 ? "Canvas/GamePlay/" : "Canvas/GameManage/"; } }
@@ -67,7 +67,7 @@ public class LevelRulesTests : EngineTest
     }
 
     [Fact]
-    public void Job7_ReachingStar3WinsWithTheChefHappyStarsAndCoins()
+    public void ReachingStar3WinsWithTheChefHappyStarsAndCoins()
     {
         Open(1);
         for (int n = 1; n <= 3; n++) Serve(n, n != 2);
@@ -86,7 +86,7 @@ public class LevelRulesTests : EngineTest
     }
 
     [Fact]
-    public void Job7_EndingBetweenStar1AndStar3OffersTheStarsEarnedOrMoreCustomersForGems()
+    public void EndingBetweenStar1AndStar3OffersTheStarsEarnedOrMoreCustomersForGems()
     {
         Open(1);
         Serve(1);
@@ -104,7 +104,7 @@ public class LevelRulesTests : EngineTest
     }
 
     [Fact]
-    public void Job7_EndingBelowStar1OffersMoreCustomersForGemsOrLosing()
+    public void EndingBelowStar1OffersMoreCustomersForGemsOrLosing()
     {
         PlayerPrefs.SetInt("PlayerGems1", 7);
         Open(1);
@@ -128,7 +128,7 @@ public class LevelRulesTests : EngineTest
     [Theory]
     [InlineData(20, "Sausage", "Fryer", 0)]
     [InlineData(42, "Fish", "Lobster", 0.6f)]
-    public void Job7_MoreTimeForGemsRestartsTheChefAndCustomersFrozenWhenTheTimeRanOut(int level, string from, string to, float late)
+    public void MoreTimeForGemsRestartsTheChefAndCustomersFrozenWhenTheTimeRanOut(int level, string from, string to, float late)
     {
         PlayerPrefs.SetInt("PlayerGems1", 5);
         Open(level);
@@ -160,7 +160,7 @@ public class LevelRulesTests : EngineTest
     [InlineData(9, "Snack Bin", "Snack Bin")]
     [InlineData(5, "", "")]
     [InlineData(44, "Fish", "Lobster")]
-    public void Job7_ABrokenRuleOffersOneChanceThenTheLevelIsLost(int level, string first, string then)
+    public void ABrokenRuleOffersOneChanceThenTheLevelIsLost(int level, string first, string then)
     {
         Open(level);
         foreach (string station in first.Split(' ', StringSplitOptions.RemoveEmptyEntries)) Tap(station);
@@ -196,7 +196,7 @@ public class LevelRulesTests : EngineTest
     }
 
     [Fact]
-    public void Job8_AnUpgradeShowsTheStationsNewSpriteAndPlaysItsEffectOnce()
+    public void AnUpgradeShowsTheStationsNewSpriteAndPlaysItsEffectOnce()
     {
         Scenes.Load("Map");
         Tap("Canvas/Map/Level1");
@@ -216,7 +216,7 @@ public class LevelRulesTests : EngineTest
     }
 
     [Fact]
-    public void Job8_ASeafoodUpgradeFromThePanelPlaysItsEffectOnItsOwnStation()
+    public void ASeafoodUpgradeFromThePanelPlaysItsEffectOnItsOwnStation()
     {
         Scenes.Load("Map");
         Tap("Canvas/Map/Level41");
@@ -231,7 +231,7 @@ public class LevelRulesTests : EngineTest
     }
 
     [Fact]
-    public void Job8_AStationAtMaxLevelStaysAndTooFewCoinsOpenTheCoinShop()
+    public void AStationAtMaxLevelStaysAndTooFewCoinsOpenTheCoinShop()
     {
         PlayerPrefs.SetInt("PlayerCoins", 49);
         PlayerPrefs.SetInt("Bap_Up", Common.MaxUpgrade);

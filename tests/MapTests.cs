@@ -36,7 +36,7 @@ public abstract class MapTest : EngineTest
 public class MapTests : MapTest
 {
     [Fact]
-    public void Job10_TopBarShowsPurseAndRegainsASpentLifeWithCountdown()
+    public void TopBarShowsPurseAndRegainsASpentLifeWithCountdown()
     {
         Open();
         Assert.Equal("50", Text("Canvas/TopBarMap/Coins/TxtCoins"));
@@ -131,7 +131,7 @@ public class MapTests : MapTest
     }
 
     [Fact]
-    public void Job10_ShopButtonsOpenTheirTab_SettingsHideTheBar()
+    public void ShopButtonsOpenTheirTab_SettingsHideTheBar()
     {
         Open();
         Program.Tap("Canvas/TopBarMap/Coins/BtnAdd");
@@ -152,7 +152,7 @@ public class MapTests : MapTest
     }
 
     [Fact]
-    public void Job11_VideoAdOnlineRewardsAndLocks_OfflineNoInternet()
+    public void VideoAdOnlineRewardsAndLocks_OfflineNoInternet()
     {
         Open();
         Program.SetOnline(false);
@@ -187,7 +187,7 @@ public class MapTests : MapTest
     }
 
     [Fact]
-    public void Job12_UpgradeWalkThroughOpensUpgradesAndCloses()
+    public void UpgradeWalkThroughOpensUpgradesAndCloses()
     {
         Open();
         for (int i = 0; i < 7; i++)
@@ -209,7 +209,7 @@ public class MapTests : MapTest
     }
 
     [Fact]
-    public void Job12_AfterTheUpgradeTheAvatarAndCupcakeSteps()
+    public void AfterTheUpgradeTheAvatarAndCupcakeSteps()
     {
         PlayerPrefs.SetInt("Pan_Burger_Up", 2);
         Open();

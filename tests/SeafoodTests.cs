@@ -63,7 +63,7 @@ public class SeafoodTests : EngineTest
     [Theory]
     [InlineData(false)]
     [InlineData(true)]
-    public void Job1_2_CustomersQueueWithOrderBubbleAndAreSeatedAtBarAndTable(bool tablet)
+    public void CustomersQueueWithOrderBubbleAndAreSeatedAtBarAndTable(bool tablet)
     {
         GameManage manage = Play(42, tablet);
         EngineLoop.Run(10);
@@ -86,7 +86,7 @@ public class SeafoodTests : EngineTest
     }
 
     [Fact]
-    public void Job2_ABarSeatOrAStationThatRefusesTheChosenCustomerLowersItsHand()
+    public void ABarSeatOrAStationThatRefusesTheChosenCustomerLowersItsHand()
     {
         Play(43);
         Until(() => GameSetting.LstCustomerCreate.Count == 2 && Customer(1).isWait, 15);
@@ -100,7 +100,7 @@ public class SeafoodTests : EngineTest
     }
 
     [Fact]
-    public void Job3_FishCooksOnThePanAndVegetablesThenSauceFinishIt()
+    public void FishCooksOnThePanAndVegetablesThenSauceFinishIt()
     {
         PlayerPrefs.SetInt("Fish_Up", 2);
         PlayerPrefs.SetInt("Fish_Vegie_Up", 3);
@@ -120,7 +120,7 @@ public class SeafoodTests : EngineTest
     }
 
     [Fact]
-    public void Job3_LobsterCooksAndLemonThenSaladFinishItOnTheTablet()
+    public void LobsterCooksAndLemonThenSaladFinishItOnTheTablet()
     {
         Play(41, true);
         Visit("Lobster");
@@ -134,7 +134,7 @@ public class SeafoodTests : EngineTest
     }
 
     [Fact]
-    public void Job3_SoupFromThePotsTrayAndADrinkFromTheMachine()
+    public void SoupFromThePotsTrayAndADrinkFromTheMachine()
     {
         Play(41);
         Visit("SoupPot");
@@ -147,7 +147,7 @@ public class SeafoodTests : EngineTest
     }
 
     [Fact]
-    public void Job3_AHoldingBarKeepsAPlateWhileTheChefFetchesASnack()
+    public void AHoldingBarKeepsAPlateWhileTheChefFetchesASnack()
     {
         Play(41);
         Visit("Fish");
@@ -162,7 +162,7 @@ public class SeafoodTests : EngineTest
     }
 
     [Fact]
-    public void Job3_BinThrowsTheLeftDishAwayForThreeCoinsAndTheRightOneMovesLeft()
+    public void BinThrowsTheLeftDishAwayForThreeCoinsAndTheRightOneMovesLeft()
     {
         Play(41);
         EngineLoop.Run(Common.TimeCookCoca);
@@ -175,7 +175,7 @@ public class SeafoodTests : EngineTest
     }
 
     [Fact]
-    public void Job3_BurntFishIsThrownOffThePanByADoubleTapForThreeCoinsAndThePanCooksAgain()
+    public void BurntFishIsThrownOffThePanByADoubleTapForThreeCoinsAndThePanCooksAgain()
     {
         GameManage manage = Play(41);
         Visit("Fish");
@@ -196,7 +196,7 @@ public class SeafoodTests : EngineTest
     [Theory]
     [InlineData(false)]
     [InlineData(true)]
-    public void Job4_5_ServedBarCustomerPaysAtItsSeatTableCustomerAtTheDesk(bool tablet)
+    public void ServedBarCustomerPaysAtItsSeatTableCustomerAtTheDesk(bool tablet)
     {
         Play(43, tablet);
         Until(() => GameSetting.LstCustomerCreate.Count == 2 && Customer(1).isWait, 15);
@@ -229,7 +229,7 @@ public class SeafoodTests : EngineTest
     }
 
     [Fact]
-    public void Job4_ATableTapServesTheLeastPatientChairFirstAndTheOtherChairWhatIsLeft()
+    public void ATableTapServesTheLeastPatientChairFirstAndTheOtherChairWhatIsLeft()
     {
         Play(42);
         Until(() => GameSetting.LstCustomerCreate.Count == 2 && Customer(1).isWait, 15);
@@ -249,7 +249,7 @@ public class SeafoodTests : EngineTest
     }
 
     [Fact]
-    public void Job4_ATableCustomerOrdersAnExtraDishAfterEating()
+    public void ATableCustomerOrdersAnExtraDishAfterEating()
     {
         Play(45);
         Until(() => GameSetting.LstCustomerCreate.Count == 2 && Customer(1).isWait, 15);
@@ -263,7 +263,7 @@ public class SeafoodTests : EngineTest
     }
 
     [Fact]
-    public void Job6_PatienceRunsOutTheCustomerLeavesHungryAndTheLineMovesUp()
+    public void PatienceRunsOutTheCustomerLeavesHungryAndTheLineMovesUp()
     {
         Play(41);
         EngineLoop.Run(6);
@@ -280,7 +280,7 @@ public class SeafoodTests : EngineTest
     }
 
     [Fact]
-    public void Job7_ThreeHappyBarCustomersReachTheThirdStarAndWinTheLevel()
+    public void ThreeHappyBarCustomersReachTheThirdStarAndWinTheLevel()
     {
         GameManage manage = Play(41);
         foreach (string seat in new[] { "Bar1", "Bar2", "Bar1" })

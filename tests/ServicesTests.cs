@@ -9,7 +9,7 @@ using Xunit;
 public class ServicesTests : MapTest
 {
     [Fact]
-    public void Job13_MapReportsFirstInteractionOnceScreenVisitsAndStoreActions()
+    public void MapReportsFirstInteractionOnceScreenVisitsAndStoreActions()
     {
         Open();
         Open();
@@ -23,7 +23,7 @@ public class ServicesTests : MapTest
     }
 
     [Fact]
-    public void Job14_PushNotificationBodyIsLogged()
+    public void PushNotificationBodyIsLogged()
     {
         Open();
         var output = new StringWriter();
@@ -35,7 +35,7 @@ public class ServicesTests : MapTest
     }
 
     [Fact]
-    public void Job17_PopupGrowsShrinksOnTapAndCloseButtonHidesAtOnce()
+    public void PopupGrowsShrinksOnTapAndCloseButtonHidesAtOnce()
     {
         Lives(3, 100);
         Open();
@@ -56,7 +56,7 @@ public class ServicesTests : MapTest
         Assert.False(Shown("Canvas/PopupHeart"));
     }
     [Fact]
-    public void Job13_APaidPackIsGivenAndReportedBought()
+    public void APaidPackIsGivenAndReportedBought()
     {
         Open();
         Program.Tap("Canvas/TopBarMap/Gems/BtnAdd");

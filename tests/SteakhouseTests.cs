@@ -17,7 +17,7 @@ public class SteakhouseTests : EngineTest
     [Theory]
     [InlineData(false)]
     [InlineData(true)]
-    public void Job1_2_CustomersQueueWithOrderBubbleAndAreSeatedAtBarAndTable(bool tablet)
+    public void CustomersQueueWithOrderBubbleAndAreSeatedAtBarAndTable(bool tablet)
     {
         GameManage manage = Play(86, tablet);
         Until(() => GameSetting.LstCustomerCreate.Count == 2 && Customer(1).isWait, 15);
@@ -38,7 +38,7 @@ public class SteakhouseTests : EngineTest
     }
 
     [Fact]
-    public void Job3_SteakCooksAndAsparagusCornAndSauceArePlatedOnceEach()
+    public void SteakCooksAndAsparagusCornAndSauceArePlatedOnceEach()
     {
         GameManage manage = Play(86);
         Visit("Meat");
@@ -56,7 +56,7 @@ public class SteakhouseTests : EngineTest
     }
 
     [Fact]
-    public void Job3_ChickenCooksAndKetchupPotatoAndLettuceArePlatedOnTheTablet()
+    public void ChickenCooksAndKetchupPotatoAndLettuceArePlatedOnTheTablet()
     {
         Play(86, true);
         Visit("Chicken");
@@ -70,7 +70,7 @@ public class SteakhouseTests : EngineTest
     }
 
     [Fact]
-    public void Job3_ACakeADrinkFromTheMachineAndSoupFromThePotsTray()
+    public void ACakeADrinkFromTheMachineAndSoupFromThePotsTray()
     {
         Play(86);
         Visit("Cake", "SoupPot");
@@ -89,7 +89,7 @@ public class SteakhouseTests : EngineTest
     }
 
     [Fact]
-    public void Job3_AHoldingBarKeepsAPlainSteakWhileTheChefFetchesADrinkThenAPlate()
+    public void AHoldingBarKeepsAPlainSteakWhileTheChefFetchesADrinkThenAPlate()
     {
         Play(86);
         Visit("Meat");
@@ -108,7 +108,7 @@ public class SteakhouseTests : EngineTest
     }
 
     [Fact]
-    public void Job3_ACakeTakenAfterParkingAChickenLeavesTheChickensPlatingStepsToIt()
+    public void ACakeTakenAfterParkingAChickenLeavesTheChickensPlatingStepsToIt()
     {
         Play(86);
         Visit("Chicken");
@@ -121,7 +121,7 @@ public class SteakhouseTests : EngineTest
     [Theory]
     [InlineData(false)]
     [InlineData(true)]
-    public void Job4_5_ServedBarCustomerPaysAtItsSeatTableCustomerAtTheDesk(bool tablet)
+    public void ServedBarCustomerPaysAtItsSeatTableCustomerAtTheDesk(bool tablet)
     {
         Play(85, tablet);
         Until(() => GameSetting.LstCustomerCreate.Count == 2 && Customer(1).isWait, 15);
@@ -149,7 +149,7 @@ public class SteakhouseTests : EngineTest
     }
 
     [Fact]
-    public void Job3_BinThrowsTheLeftDishAwayForThreeCoinsAndThePlainChickenMovesLeftAtItsSize()
+    public void BinThrowsTheLeftDishAwayForThreeCoinsAndThePlainChickenMovesLeftAtItsSize()
     {
         Play(86);
         Visit("Chicken");
@@ -166,7 +166,7 @@ public class SteakhouseTests : EngineTest
     }
 
     [Fact]
-    public void Job6_PatienceRunsOutTheCustomerLeavesHungryAndTheLineMovesUp()
+    public void PatienceRunsOutTheCustomerLeavesHungryAndTheLineMovesUp()
     {
         Play(86);
         Until(() => GameSetting.LstCustomerCreate.Count == 2 && Customer(1).isWait, 15);

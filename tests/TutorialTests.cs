@@ -3,7 +3,7 @@ using Example;
 using UnityEngine;
 using Xunit;
 
-/// <summary>Job 9, the in-level tutorial (TutorialHC) of the three restaurants, through the example's scenes and taps.</summary>
+/// <summary>The in-level tutorial (TutorialHC) of the three restaurants, through the example's scenes and taps.</summary>
 public class TutorialTests : EngineTest
 {
     static string Room { get { return GameSetting.IDRestaurant == 1 ? "Canvas/GamePlay/" : "Canvas/GameManage/"; } }
@@ -58,7 +58,7 @@ public class TutorialTests : EngineTest
     [Theory]
     [InlineData(false)]
     [InlineData(true)]
-    public void Job9_Level1WalksThroughSeatingCookingServingAndCoinsThenSavesItsKey(bool tablet)
+    public void Level1WalksThroughSeatingCookingServingAndCoinsThenSavesItsKey(bool tablet)
     {
         if (tablet)
         {
@@ -115,7 +115,7 @@ public class TutorialTests : EngineTest
     [InlineData(82, "9 Chicken 10 ChickenPan1 12 Potato 8", 11, true)]
     [InlineData(84, "9 Chicken 10 ChickenPan1 12 Potato 13 Lettuce 8", 13, false)]
     [InlineData(88, "9 Chicken 10 ChickenPan1 12 Potato 13 Lettuce 14 Ketchup 8", 15, true)]
-    public void Job9_SeafoodAndSteakhouseTutorialsSeatCookAndEndAtTheServeThenSaveTheirKey(int level, string steps, int coins, bool tablet)
+    public void SeafoodAndSteakhouseTutorialsSeatCookAndEndAtTheServeThenSaveTheirKey(int level, string steps, int coins, bool tablet)
     {
         if (tablet)
         {

@@ -1,4 +1,4 @@
-// Scene "Effects": the IAP wait spinner (job 15) and the click effect (job 16).
+// Scene "Effects": the IAP wait spinner and the click effect.
 using UnityEngine;
 using UnityEngine.UI;
 

@@ -1,4 +1,4 @@
-// Scene "Map": the world map (jobs 10-12) and the services (13, 14, 17): the top bar with the lives
+// Scene "Map": the world map and its services (analytics, push, popups): the top bar with the lives
 // popup, shop, settings and no-internet popup; the level buttons and level popup; the station
 // upgrade panel; the map tutorial; the ads, push and sound objects.
 using System.Linq;

@@ -3,10 +3,10 @@ using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
-public class JobTests : EngineTest
+public class EffectsTests : EngineTest
 {
     [Fact]
-    public void Job15_SpinnerFillLoopsEvery2sAndHidesAfter7s()
+    public void SpinnerFillLoopsEvery2sAndHidesAfter7s()
     {
         Scenes.Load("Effects");
         GameObject spinner = Kit.Find("Canvas/LoadingIAP");
@@ -22,7 +22,7 @@ public class JobTests : EngineTest
     }
 
     [Fact]
-    public void Job16_TapSpawnsEffectAtTapPointThatGoesWhenFinished()
+    public void TapSpawnsEffectAtTapPointThatGoesWhenFinished()
     {
         Scenes.Load("Effects");
         Program.Tap("Canvas/Shop/BuyButton");
@@ -34,7 +34,7 @@ public class JobTests : EngineTest
     }
 
     [Fact]
-    public void Job16_EffectPlaysWhileTheGameIsPaused()
+    public void EffectPlaysWhileTheGameIsPaused()
     {
         Scenes.Load("Effects");
         VVClickEffect spawner = Kit.Find("ClickEffect").GetComponent<VVClickEffect>();
