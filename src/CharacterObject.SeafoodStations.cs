@@ -22,12 +22,11 @@ public partial class CharacterObject : MonoBehaviour
 	/// </summary>
 	private void CheckTargetActionSeafood()
 	{
-		Target moveTarget = MoveTarget;
-		if (moveTarget == Target.PAYMENT)
+		if (MoveTarget == Target.PAYMENT)
 		{
 			// The last entry of LstPositionMove is the waypoint where the cook stopped, so a path
 			// must be set first. An empty array would throw IndexOutOfRangeException here.
-			int num = LstPositionMove[LstPositionMove.Length - 1];
+			int targetMove = LstPositionMove[LstPositionMove.Length - 1];
 			// Only the first entry of ListTypePos is read. The waypoint picks a group of stations,
 			// and this value picks one station inside that group.
 			TypeMovePos typeMovePos = Singleton<GameManage>.Instance.ListTypePos[0];
@@ -36,7 +35,7 @@ public partial class CharacterObject : MonoBehaviour
 			// to 6.
 			if (GameSetting.isSceneIPAD)
 			{
-				switch (num)
+				switch (targetMove)
 				{
 				// Waypoint 39 covers the two bar seats, the fish pan and the two fish finishing
 				// points, and sets IndexPos 1.
@@ -978,7 +977,7 @@ public partial class CharacterObject : MonoBehaviour
 			{
 				// Without isSceneIPAD, the same station handling runs, with 38 in place of 39, 45
 				// in place of 44, and 131 in place of 130.
-				switch (num)
+				switch (targetMove)
 				{
 				// Waypoint 38 has the bar seats, the fish pan and the fish finishing points, as
 				// waypoint 39 does in the other layout, and sets IndexPos 1.
@@ -1233,7 +1232,7 @@ public partial class CharacterObject : MonoBehaviour
 						_itemClick = LstItemClick[11];
 						_itemClick.CheckClick.SetActive(false);
 						LstItemClick[12].CheckClick.SetActive(false);
-						// The drink machines LstItemClick[11], [12], [19] and [24] each give out
+						// The drink machines LstItemClick[11], [12], [25] and [24] each give out
 						// one soda (id 1) per visit and show their clock again.
 						for (int k = 0; k < GameSetting.Machine_Soda_Up; k++)
 						{

@@ -118,7 +118,7 @@ public partial class CharacterObject : MonoBehaviour
     /// <summary>
     /// The price of a finished dish, from its parts' prices in Common.
     /// </summary>
-    int SetPrice(int idFood)
+    int GetPrice(int idFood)
     {
         switch (GameSetting.IDRestaurant)
         {
@@ -246,7 +246,7 @@ public partial class CharacterObject : MonoBehaviour
             TopBar.instance.updateProgressGem();
             cus.ServeProductDone(id);
             cus.StatusObj.TimeLest.AddTimes(15);
-            cus.PriceFood += SetPrice(id);
+            cus.PriceFood += GetPrice(id);
             cus.ProductID.RemoveAt(i);
             cus.PlaySound(false, cus._audioClip[2]);
             if (isLeft && isHandRight)

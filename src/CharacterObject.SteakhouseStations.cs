@@ -32,14 +32,14 @@ public partial class CharacterObject : MonoBehaviour
         {
             // The destination waypoint is the final entry of the path array. Each switch below
             // compares it against fixed waypoint numbers for the current scene layout.
-            int key = LstPositionMove[LstPositionMove.Length - 1];
+            int targetMove = LstPositionMove[LstPositionMove.Length - 1];
             // The type of station the player queued decides which action runs at this waypoint.
             // Several station types share one waypoint, so both values are needed: the waypoint
             // picks the case, and the type picks the branch within it.
             TypeMovePos typeMovePos = Singleton<GameManage>.Instance.ListTypePos[0];
             // The two layouts number their waypoints differently and group stations differently.
             // Examples: payment is 73 on iPad and 74 otherwise, and drinks, the bin and the wait
-            // bar share waypoint 41 with the pans on iPad but sit on 69 otherwise. A key that
+            // bar share waypoint 41 with the pans on iPad but sit on 69 otherwise. A waypoint that
             // matches no case runs no action, leaves IndexPos unchanged and plays no idle
             // animation.
             if (GameSetting.isSceneIPAD)
@@ -47,7 +47,7 @@ public partial class CharacterObject : MonoBehaviour
                 // In the iPad table, waypoint 39 serves the two bar seats and the four meat
                 // plating points. Waypoint 41 gathers the pans, drinks, bin, wait bar, cake and
                 // soup.
-                switch (key)
+                switch (targetMove)
                 {
                     // IndexPos is set before any station logic and whatever the station type is.
                     // So it records the waypoint group reached even when the branch below does
@@ -774,9 +774,9 @@ public partial class CharacterObject : MonoBehaviour
                                         {
                                             idfoodL = idfoodR;
                                             _handFood.TypeLeft = (TypeFoodLeft)_handFood.TypeRight;
-                                            // Unlike the bin path, this copy keeps the right
-                                            // sprite's own localScale rather than a fixed 0.9, so
-                                            // drinks and plates keep their size.
+                                            // As on the bin path, this copy keeps the right
+                                            // sprite's own localScale, so drinks and plates keep
+                                            // their size.
                                             _handFood.ChangeHandLeft(_handFood.FoodRight.sprite, _handFood.FoodRight.transform.localScale, _handFood.FoodRight.transform.localPosition, true);
                                             _handFood.RemoveFoodRight();
                                             ResetHandRight();
@@ -1385,7 +1385,7 @@ public partial class CharacterObject : MonoBehaviour
             }
             else
             {
-                switch (key)
+                switch (targetMove)
                 {
                     // Waypoint 66 holds both bar seats and records IndexPos 1, whereas on iPad the
                     // bars share IndexPos 2 with the meat points.

@@ -1,7 +1,7 @@
 /*
- * Moves restaurant customers along fixed node routes and hands the queue on to the next customer.
- * When a customer finishes, StateCharDone drops the head of the waiting lists and sends the new
- * head toward payment through MoveCharacter. StartActionMoveCharacter then tweens the character
+ * Walks the chef along fixed node routes through the queue of tapped stations. When the chef is
+ * done at a station, StateCharDone drops the head of the queue and walks the chef to the new head
+ * through MoveCharacter (route family PAYMENT). StartActionMoveCharacter then tweens the character
  * toward WalkData, with a completion callback chosen per restaurant. NextPos and
  * GenerateListPosition, and their Seafood variants, read the same Common route tables, picked by
  * the tablet-or-phone flag, MoveTarget, IndexPos and CurrentIndexTouch, so one yields a whole
@@ -44,8 +44,8 @@ public partial class CharacterObject : MonoBehaviour
     private static float deltaSpeed;
 
     /// <summary>
-    /// Pops the head of the waiting queue and, if anyone is left, starts that customer toward
-    /// payment. Restaurant 1 keeps its queue in GameSetting, while restaurants 2 and 3 keep it in
+    /// Pops the head of the queue of tapped stations and, if any is left, walks the chef to it.
+    /// Restaurant 1 keeps its queue in GameSetting, while restaurants 2 and 3 keep it in
     /// the GameManage singleton. Any other IDRestaurant changes nothing.
     /// </summary>
     void StateCharDone()
@@ -53,7 +53,7 @@ public partial class CharacterObject : MonoBehaviour
         switch (GameSetting.IDRestaurant)
         {
             case 1:
-                // An empty queue is skipped, so finishing with no one waiting does nothing.
+                // An empty queue is skipped, so finishing with no tap waiting does nothing.
                 if (GameSetting.ListId.Count > 0)
                 {
                     // Remove(list[0]) deletes the first element equal to the head, and that is
@@ -61,9 +61,9 @@ public partial class CharacterObject : MonoBehaviour
                     // lists stay aligned by index.
                     GameSetting.ListId.Remove(GameSetting.ListId[0]);
                     GameSetting.ListTypePos.Remove(GameSetting.ListTypePos[0]);
-                    // Example: ListId [4, 7] becomes [7], so CurrentIndexTouch becomes 7 and that
-                    // customer's payment route is used. If ListId was [4], it is now empty and no
-                    // one moves.
+                    // Example: ListId [4, 7] becomes [7], so CurrentIndexTouch becomes 7 and the
+                    // chef's route to station 7 is used. If ListId was [4], it is now empty and the
+                    // chef stays.
                     if (GameSetting.ListId.Count > 0)
                     {
                         CurrentIndexTouch = GameSetting.ListId[0];
@@ -80,16 +80,15 @@ public partial class CharacterObject : MonoBehaviour
                 if (Singleton<GameManage>.Instance.ListId.Count > 0)
                 {
                     Singleton<GameManage>.Instance.ListId.Remove(Singleton<GameManage>.Instance.ListId[0]);
-                    // Unlike restaurant 1, the type list is read and popped only if it is non-empty,
-                    // so it may be shorter than ListId without throwing here.
+                    // Unlike restaurant 1, the type list is popped only if it is non-empty, so it
+                    // may be shorter than ListId without throwing here.
                     if (Singleton<GameManage>.Instance.ListTypePos.Count > 0)
                     {
-                        TypeMovePos type = Singleton<GameManage>.Instance.ListTypePos[0];
                         Singleton<GameManage>.Instance.ListTypePos.Remove(Singleton<GameManage>.Instance.ListTypePos[0]);
                     }
 
                     // The same hand-off as restaurant 1: the new head becomes CurrentIndexTouch
-                    // and starts toward payment.
+                    // and the chef walks to it.
                     if (Singleton<GameManage>.Instance.ListId.Count > 0)
                     {
                         CurrentIndexTouch = Singleton<GameManage>.Instance.ListId[0];

@@ -32,7 +32,7 @@ public partial class CharacterObject : MonoBehaviour
 					TopBar.instance.updateProgressGem();
 					_productObj.ObjCustomerCurrent.ServeProductDone(idfoodL);
 					_productObj.ObjCustomerCurrent.StatusObj.TimeLest.AddTimes(15);
-					_productObj.ObjCustomerCurrent.PriceFood += SetPrice(idfoodL);
+					_productObj.ObjCustomerCurrent.PriceFood += GetPrice(idfoodL);
 					_productObj.ObjCustomerCurrent.ProductID.Remove(_productObj.ObjCustomerCurrent.ProductID[i]);
 					_productObj.ObjCustomerCurrent.PlaySound(false, _productObj.ObjCustomerCurrent._audioClip[UnityEngine.Random.Range(2, 3)]);
 					if (isHandRight)
@@ -80,8 +80,7 @@ public partial class CharacterObject : MonoBehaviour
 					}
 					else
 					{
-						CustomerObject objCustomerCurrent = _productObj.ObjCustomerCurrent;
-						objCustomerCurrent._coinsTIP = objCustomerCurrent._coinsTIP;
+						_productObj.ObjCustomerCurrent._coinsTIP += 0;
 					}
 					_productObj.ObjCustomerCurrent.CusHappyDone();
 				}
@@ -97,7 +96,7 @@ public partial class CharacterObject : MonoBehaviour
 					TopBar.instance.updateProgressGem();
 					_productObj.ObjCustomerCurrent.ServeProductDone(idfoodR);
 					_productObj.ObjCustomerCurrent.StatusObj.TimeLest.AddTimes(15);
-					_productObj.ObjCustomerCurrent.PriceFood += SetPrice(idfoodR);
+					_productObj.ObjCustomerCurrent.PriceFood += GetPrice(idfoodR);
 					_productObj.ObjCustomerCurrent.ProductID.Remove(_productObj.ObjCustomerCurrent.ProductID[i]);
 					_productObj.ObjCustomerCurrent.PlaySound(false, _productObj.ObjCustomerCurrent._audioClip[UnityEngine.Random.Range(2, 3)]);
 					idfoodR = -1;
@@ -129,8 +128,7 @@ public partial class CharacterObject : MonoBehaviour
 					}
 					else
 					{
-						CustomerObject objCustomerCurrent2 = _productObj.ObjCustomerCurrent;
-						objCustomerCurrent2._coinsTIP = objCustomerCurrent2._coinsTIP;
+						_productObj.ObjCustomerCurrent._coinsTIP += 0;
 					}
 					_productObj.ObjCustomerCurrent.CusHappyDone();
 				}
@@ -161,7 +159,7 @@ public partial class CharacterObject : MonoBehaviour
 				TopBar.instance.updateProgressGem();
 				_chairObj.ObjCustomerCurrent.ServeProductDone(idfoodL);
 				_chairObj.ObjCustomerCurrent.StatusObj.TimeLest.AddTimes(15);
-				_chairObj.ObjCustomerCurrent.PriceFood += SetPrice(idfoodL);
+				_chairObj.ObjCustomerCurrent.PriceFood += GetPrice(idfoodL);
 				_chairObj.ObjCustomerCurrent.ProductID.Remove(_chairObj.ObjCustomerCurrent.ProductID[j]);
 				_chairObj.ObjCustomerCurrent.PlaySound(false, _chairObj.ObjCustomerCurrent._audioClip[UnityEngine.Random.Range(2, 3)]);
 				if (isHandRight)
@@ -224,7 +222,7 @@ public partial class CharacterObject : MonoBehaviour
 				TopBar.instance.updateProgressGem();
 				_chairObj.ObjCustomerCurrent.ServeProductDone(idfoodR);
 				_chairObj.ObjCustomerCurrent.StatusObj.TimeLest.AddTimes(15);
-				_chairObj.ObjCustomerCurrent.PriceFood += SetPrice(idfoodR);
+				_chairObj.ObjCustomerCurrent.PriceFood += GetPrice(idfoodR);
 				_chairObj.ObjCustomerCurrent.ProductID.Remove(_chairObj.ObjCustomerCurrent.ProductID[j]);
 				_chairObj.ObjCustomerCurrent.PlaySound(false, _chairObj.ObjCustomerCurrent._audioClip[UnityEngine.Random.Range(2, 3)]);
 				isHandRight = false;
@@ -354,10 +352,10 @@ public partial class CharacterObject : MonoBehaviour
 		}
 		if (!isHandLeft && !isHandRight)
 		{
-			int num = UnityEngine.Random.Range(1, 3);
+			int rand = UnityEngine.Random.Range(1, 3);
 			_handFood.HandLeft.SetActive(false);
 			_handFood.HandRight.SetActive(false);
-			switch (num)
+			switch (rand)
 			{
 			case 1:
 				AnimationPlay(LstSkeletonAsset[0], "idle", true, 1f, false);
@@ -483,7 +481,6 @@ public partial class CharacterObject : MonoBehaviour
 		}
 		else if (_handFood.TypeRight == TypeFoodRight.RECYCLE)
 		{
-			Sprite sprite = _handFood.FoodRight.sprite;
 			_handFood.TypeLeft = TypeFoodLeft.RECYCLE;
 			_handFood.TypeRight = TypeFoodRight.NONE;
 		}
