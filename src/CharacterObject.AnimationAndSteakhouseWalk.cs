@@ -86,7 +86,7 @@ public partial class CharacterObject : MonoBehaviour
             nextPos = LstPositionMove[indexPos];
             if (nextPos > currentPos)
             {
-                if (nextPos - 28 >= currentPos)
+                if (nextPos - Common.sizeMapX >= currentPos)
                 {
                     if (!isUp)
                     {
@@ -139,7 +139,7 @@ public partial class CharacterObject : MonoBehaviour
                     }
                 }
             }
-            else if (nextPos + 28 <= currentPos)
+            else if (nextPos + Common.sizeMapX <= currentPos)
             {
                 if (!isDown)
                 {
@@ -303,7 +303,7 @@ public partial class CharacterObject : MonoBehaviour
             nextPos = LstPositionMove[indexPos];
             if (nextPos > currentPos)
             {
-                if (nextPos - 28 >= currentPos)
+                if (nextPos - Common.sizeMapX >= currentPos)
                 {
                     if (!isUp)
                     {
@@ -382,7 +382,7 @@ public partial class CharacterObject : MonoBehaviour
                     }
                 }
             }
-            else if (nextPos + 28 <= currentPos)
+            else if (nextPos + Common.sizeMapX <= currentPos)
             {
                 if (!isDown)
                 {

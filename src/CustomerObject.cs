@@ -72,7 +72,7 @@ public class CustomerObject : MonoBehaviour {
     /// The game database, opened: PATH_DATABASE's file if saved, else game.db at the platform's path.
     /// </summary>
     public static SqliteConnection OpenDB() {
-        SqliteConnection _conn = null;
+        SqliteConnection conn = null;
         try {
             if (Application.platform != RuntimePlatform.Android) {
                 path = Application.dataPath + "/" + GameConstan.dataName;
@@ -88,21 +88,20 @@ public class CustomerObject : MonoBehaviour {
             }
 
             if (PlayerPrefs.HasKey("PATH_DATABASE") && System.IO.File.Exists(PlayerPrefs.GetString("PATH_DATABASE"))) {
-                _conn = new SqliteConnection("URI=file:" + PlayerPrefs.GetString("PATH_DATABASE"));
+                conn = new SqliteConnection("URI=file:" + PlayerPrefs.GetString("PATH_DATABASE"));
             } else {
-                _conn = new SqliteConnection("URI=file:" + path);
+                conn = new SqliteConnection("URI=file:" + path);
             }
-            _conn.Open();
+            conn.Open();
         } catch (System.Exception e) {
             Debug.Log(e.ToString());
         }
-        return _conn;
+        return conn;
     }
 
     public void LoadInfoOrder(int idLevels, int idCus) {
         ConnectDB();
-        string query = string.Empty;
-        query = "select * from Cus_Order" + GameSetting.IDRestaurant + " where ID_Level=@idLevel and ID_Cus=@idCus";
+        string query = "select * from Cus_Order" + GameSetting.IDRestaurant + " where ID_Level=@idLevel and ID_Cus=@idCus";
 
         _cmd = new SqliteCommand(query, _conn);
         _cmd.Parameters.AddWithValue("@idLevel", idLevels);
@@ -186,21 +185,20 @@ public class CustomerObject : MonoBehaviour {
         RtfCustomer.anchoredPosition = new Vector3(PosOrigin.x - Common.sizeWidth, PosOrigin.y);
     }
     void InitOrderState(int idLevels, int idCus) {
-        int check = 0;
+        int place = 0;
         ConnectDB();
-        string query = string.Empty;
-        query = "select * from Cus_Order" + GameSetting.IDRestaurant + " where ID_Level=@idLevel and ID_Cus=@idCus";
+        string query = "select * from Cus_Order" + GameSetting.IDRestaurant + " where ID_Level=@idLevel and ID_Cus=@idCus";
         _cmd = new SqliteCommand(query, _conn);
         _cmd.Parameters.AddWithValue("@idLevel", idLevels);
         _cmd.Parameters.AddWithValue("@idCus", idCus);
         _reader = _cmd.ExecuteReader();
         while (_reader.Read()) {
-            check = _reader.GetInt32(6);
+            place = _reader.GetInt32(6);
         }
         _reader.Close();
         _conn.Close();
 
-        if (check == 0) {
+        if (place == 0) {
             TypeOrder = OrderType.ORDERONTABLE;
         } else {
             TypeOrder = OrderType.ORDERONBAR;
@@ -491,14 +489,14 @@ public class CustomerObject : MonoBehaviour {
                 }
             }
             if (nextPos > currentPos) {
-                if (nextPos - 28 >= currentPos && !isUp) {
+                if (nextPos - Common.sizeMapX >= currentPos && !isUp) {
                     ObjBG.eulerAngles = new Vector3(0, 0, 0);
                     AnimationPlay(LstSkeletonAsset[1], "walk-back", true, 1, true);
                     isUp = true;
                     isLeft = false;
                     isRight = false;
                     isDown = false;
-                } else if (nextPos - 28 < currentPos && !isRight) {
+                } else if (nextPos - Common.sizeMapX < currentPos && !isRight) {
                     ObjBG.eulerAngles = new Vector3(0, 0, 0);
                     AnimationPlay(LstSkeletonAsset[2], "walk-left", true, 1, true);
                     isUp = false;
@@ -507,14 +505,14 @@ public class CustomerObject : MonoBehaviour {
                     isDown = false;
                 }
             } else {
-                if (nextPos + 28 <= currentPos && !isDown) {
+                if (nextPos + Common.sizeMapX <= currentPos && !isDown) {
                     ObjBG.eulerAngles = new Vector3(0, 0, 0);
                     AnimationPlay(LstSkeletonAsset[0], "walk-front", true, 1, true);
                     isUp = false;
                     isLeft = false;
                     isRight = false;
                     isDown = true;
-                } else if (nextPos + 28 > currentPos && !isLeft) {
+                } else if (nextPos + Common.sizeMapX > currentPos && !isLeft) {
                     ObjBG.eulerAngles = new Vector3(0, -180, 0);
                     AnimationPlay(LstSkeletonAsset[2], "walk-left", true, 1, true);
                     isUp = false;
@@ -723,7 +721,7 @@ public class CustomerObject : MonoBehaviour {
                             }
 
                             _productObj = ChairIndex.GetComponent<ProductObject>();
-                            _productObj.ObjCustomerCurrent = gameObject.GetComponent<CustomerObject>();
+                            _productObj.ObjCustomerCurrent = this;
                         }
 
                         _productObj = ChairIndex.GetComponent<ProductObject>();
@@ -742,7 +740,7 @@ public class CustomerObject : MonoBehaviour {
                             } else {
                                 TutorialHC.Instance.SetStep(9);
                             }
-                            ChairIndex.GetComponent<ProductObject>().ObjCustomerCurrent = gameObject.GetComponent<CustomerObject>();
+                            ChairIndex.GetComponent<ProductObject>().ObjCustomerCurrent = this;
                         }
 
                         _productObj = ChairIndex.GetComponent<ProductObject>();
@@ -770,8 +768,7 @@ public class CustomerObject : MonoBehaviour {
                     ObjMeshRenderer.sortingOrder = 1;
                     break;
                 case Target.DONTSERVE:
-                    int vitritmp = LstPositionMove[LstPositionMove.Length - 1];
-                    if (vitritmp == 202 || vitritmp == 80) {
+                    if (vitri == 202 || vitri == 80) {
                         if (isHungry) {
                             GameSetting.isHungry = true;
                         }
@@ -1043,7 +1040,7 @@ public class CustomerObject : MonoBehaviour {
                             }
 
                             _productObj = ChairIndex.GetComponent<ProductObject>();
-                            _productObj.ObjCustomerCurrent = gameObject.GetComponent<CustomerObject>();
+                            _productObj.ObjCustomerCurrent = this;
                         }
 
                         _productObj = ChairIndex.GetComponent<ProductObject>();
@@ -1062,7 +1059,7 @@ public class CustomerObject : MonoBehaviour {
                             } else {
                                 TutorialHC.Instance.SetStep(9);
                             }
-                            ChairIndex.GetComponent<ProductObject>().ObjCustomerCurrent = gameObject.GetComponent<CustomerObject>();
+                            ChairIndex.GetComponent<ProductObject>().ObjCustomerCurrent = this;
                         }
 
                         _productObj = ChairIndex.GetComponent<ProductObject>();
@@ -1090,8 +1087,7 @@ public class CustomerObject : MonoBehaviour {
                     ObjMeshRenderer.sortingOrder = 1;
                     break;
                 case Target.DONTSERVE:
-                    int vitritmp = LstPositionMove[LstPositionMove.Length - 1];
-                    if (vitritmp == 202 || vitritmp == 111) {
+                    if (vitri == 202 || vitri == 111) {
                         if (isHungry) {
                             GameSetting.isHungry = true;
                         }
@@ -1377,7 +1373,7 @@ public class CustomerObject : MonoBehaviour {
                             } else if (GameSetting.Num_Levels == 82 || GameSetting.Num_Levels == 84 || GameSetting.Num_Levels == 88) {
                                 TutorialHC.Instance.SetStep(9);
                             }
-                            ChairIndex.GetComponent<ItemClick>().ObjCustomerCurrent = gameObject.GetComponent<CustomerObject>();
+                            ChairIndex.GetComponent<ItemClick>().ObjCustomerCurrent = this;
                         }
                         idClick = 1;
 
@@ -1407,8 +1403,7 @@ public class CustomerObject : MonoBehaviour {
                     ObjMeshRenderer.sortingOrder = 1;
                     break;
                 case Target.DONTSERVE:
-                    int vitritmp = LstPositionMove[LstPositionMove.Length - 1];
-                    if (vitritmp == 193 || vitritmp == 81) {
+                    if (vitri == 193 || vitri == 81) {
                         if (isHungry) {
                             GameSetting.isHungry = true;
                         }
@@ -1650,7 +1645,7 @@ public class CustomerObject : MonoBehaviour {
                             } else if (GameSetting.Num_Levels == 82 || GameSetting.Num_Levels == 84 || GameSetting.Num_Levels == 88) {
                                 TutorialHC.Instance.SetStep(9);
                             }
-                            ChairIndex.GetComponent<ItemClick>().ObjCustomerCurrent = gameObject.GetComponent<CustomerObject>();
+                            ChairIndex.GetComponent<ItemClick>().ObjCustomerCurrent = this;
                         }
                         idClick = 0;
 
@@ -1680,8 +1675,7 @@ public class CustomerObject : MonoBehaviour {
                     ObjMeshRenderer.sortingOrder = 1;
                     break;
                 case Target.DONTSERVE:
-                    int vitritmp = LstPositionMove[LstPositionMove.Length - 1];
-                    if (vitritmp == 193 || vitritmp == 109) {
+                    if (vitri == 193 || vitri == 109) {
                         if (isHungry) {
                             GameSetting.isHungry = true;
                         }
@@ -1935,7 +1929,7 @@ public class CustomerObject : MonoBehaviour {
                             } else if (GameSetting.Num_Levels == 42 || GameSetting.Num_Levels == 44 || GameSetting.Num_Levels == 48) {
                                 TutorialHC.Instance.SetStep(8);
                             }
-                            ChairIndex.GetComponent<ItemClick>().ObjCustomerCurrent = gameObject.GetComponent<CustomerObject>();
+                            ChairIndex.GetComponent<ItemClick>().ObjCustomerCurrent = this;
                         }
                         idClick = 1;
 
@@ -1966,8 +1960,7 @@ public class CustomerObject : MonoBehaviour {
                     ObjMeshRenderer.sortingOrder = 1;
                     break;
                 case Target.DONTSERVE:
-                    int vitritmp = LstPositionMove[LstPositionMove.Length - 1];
-                    if (vitritmp == 198 || vitritmp == 109) {
+                    if (vitri == 198 || vitri == 109) {
                         if (isHungry) {
                             GameSetting.isHungry = true;
                         }
@@ -2204,7 +2197,7 @@ public class CustomerObject : MonoBehaviour {
                             } else if (GameSetting.Num_Levels == 42 || GameSetting.Num_Levels == 44 || GameSetting.Num_Levels == 48) {
                                 TutorialHC.Instance.SetStep(8);
                             }
-                            ChairIndex.GetComponent<ItemClick>().ObjCustomerCurrent = gameObject.GetComponent<CustomerObject>();
+                            ChairIndex.GetComponent<ItemClick>().ObjCustomerCurrent = this;
                         }
                         idClick = 1;
 
@@ -2235,8 +2228,7 @@ public class CustomerObject : MonoBehaviour {
                     ObjMeshRenderer.sortingOrder = 1;
                     break;
                 case Target.DONTSERVE:
-                    int vitritmp = LstPositionMove[LstPositionMove.Length - 1];
-                    if (vitritmp == 198 || vitritmp == 109) {
+                    if (vitri == 198 || vitri == 109) {
                         if (isHungry) {
                             GameSetting.isHungry = true;
                         }
@@ -2758,60 +2750,60 @@ public class CustomerObject : MonoBehaviour {
             case 13:
             case 15:
             case 3:
-                GameObject _dishEffect = Instantiate(Resources.Load("Prefab/Like") as GameObject, GameObject.Find("Canvas").transform);
-                LikeEffect _like = _dishEffect.GetComponent<LikeEffect>();
+                GameObject _likeEffect = Instantiate(Resources.Load("Prefab/Like") as GameObject, GameObject.Find("Canvas").transform);
+                LikeEffect _like = _likeEffect.GetComponent<LikeEffect>();
                 if (GameSetting.IDRestaurant == 1) {
                     if (IndexLine == 0) {
-                        _dishEffect.transform.localPosition = new Vector3(-421f, 90f, 0);
+                        _likeEffect.transform.localPosition = new Vector3(-421f, 90f, 0);
                         _like.path = "Line1";
                         _like._time = 1f;
                     } else if (IndexLine == 1) {
-                        _dishEffect.transform.localPosition = new Vector3(-266f, 90f, 0);
+                        _likeEffect.transform.localPosition = new Vector3(-266f, 90f, 0);
                         _like.path = "Line2";
                         _like._time = 1f;
                     } else if (IndexLine == 2) {
-                        _dishEffect.transform.localPosition = new Vector3(-141f, 233f, 0);
+                        _likeEffect.transform.localPosition = new Vector3(-141f, 233f, 0);
                         _like.path = "Line3";
                         _like._time = 0.5f;
                     } else if (IndexLine == 3) {
-                        _dishEffect.transform.localPosition = new Vector3(89f, 233f, 0);
+                        _likeEffect.transform.localPosition = new Vector3(89f, 233f, 0);
                         _like.path = "Line4";
                         _like._time = 0.5f;
                     } else if (IndexLine == 4) {
-                        _dishEffect.transform.localPosition = new Vector3(280f, 233f, 0);
+                        _likeEffect.transform.localPosition = new Vector3(280f, 233f, 0);
                         _like.path = "Line5";
                         _like._time = 0.5f;
                     } else if (IndexLine == 5) {
-                        _dishEffect.transform.localPosition = new Vector3(513f, 233f, 0);
+                        _likeEffect.transform.localPosition = new Vector3(513f, 233f, 0);
                         _like.path = "Line6";
                         _like._time = 0.5f;
                     }
                 } else if (GameSetting.IDRestaurant == 2) {
                     if (MoveTarget == Target.GOTOBAR) {
                         if (IndexLine == 0) {
-                            _dishEffect.transform.localPosition = new Vector3(-505f, 50f, 0);
+                            _likeEffect.transform.localPosition = new Vector3(-505f, 50f, 0);
                             _like.path = "Line1";
                             _like._time = 1f;
                         } else if (IndexLine == 1) {
-                            _dishEffect.transform.localPosition = new Vector3(-388f, 50f, 0);
+                            _likeEffect.transform.localPosition = new Vector3(-388f, 50f, 0);
                             _like.path = "Line2";
                             _like._time = 1f;
                         }
                     } else {
                         if (IndexLine == 0) {
-                            _dishEffect.transform.localPosition = new Vector3(-160f, 250f, 0);
+                            _likeEffect.transform.localPosition = new Vector3(-160f, 250f, 0);
                             _like.path = "Line3";
                             _like._time = 1f;
                         } else if (IndexLine == 1) {
-                            _dishEffect.transform.localPosition = new Vector3(143f, 250f, 0);
+                            _likeEffect.transform.localPosition = new Vector3(143f, 250f, 0);
                             _like.path = "Line4";
                             _like._time = 0.5f;
                         } else if (IndexLine == 2) {
-                            _dishEffect.transform.localPosition = new Vector3(253f, 250f, 0);
+                            _likeEffect.transform.localPosition = new Vector3(253f, 250f, 0);
                             _like.path = "Line5";
                             _like._time = 0.5f;
                         } else if (IndexLine == 3) {
-                            _dishEffect.transform.localPosition = new Vector3(546f, 250f, 0);
+                            _likeEffect.transform.localPosition = new Vector3(546f, 250f, 0);
                             _like.path = "Line6";
                             _like._time = 1f;
                         }
@@ -2819,35 +2811,35 @@ public class CustomerObject : MonoBehaviour {
                 } else if (GameSetting.IDRestaurant == 3) {
                     if (MoveTarget == Target.GOTOBAR) {
                         if (IndexLine == 0) {
-                            _dishEffect.transform.localPosition = new Vector3(-498f, 45f, 0);
+                            _likeEffect.transform.localPosition = new Vector3(-498f, 45f, 0);
                             _like.path = "Line1";
                             _like._time = 1f;
                         } else if (IndexLine == 1) {
-                            _dishEffect.transform.localPosition = new Vector3(-369f, 45f, 0);
+                            _likeEffect.transform.localPosition = new Vector3(-369f, 45f, 0);
                             _like.path = "Line2";
                             _like._time = 1f;
                         }
                     } else {
                         if (IndexLine == 0) {
-                            _dishEffect.transform.localPosition = new Vector3(-531f, 197f, 0);
+                            _likeEffect.transform.localPosition = new Vector3(-531f, 197f, 0);
                             _like.path = "Line3";
                             _like._time = 1f;
                         } else if (IndexLine == 1) {
-                            _dishEffect.transform.localPosition = new Vector3(-260f, 197f, 0);
+                            _likeEffect.transform.localPosition = new Vector3(-260f, 197f, 0);
                             _like.path = "Line4";
                             _like._time = 0.5f;
                         } else if (IndexLine == 2) {
-                            _dishEffect.transform.localPosition = new Vector3(256f, 197f, 0);
+                            _likeEffect.transform.localPosition = new Vector3(256f, 197f, 0);
                             _like.path = "Line5";
                             _like._time = 0.5f;
                         } else if (IndexLine == 3) {
-                            _dishEffect.transform.localPosition = new Vector3(529f, 197f, 0);
+                            _likeEffect.transform.localPosition = new Vector3(529f, 197f, 0);
                             _like.path = "Line6";
                             _like._time = 1f;
                         }
                     }
                 }
-                _dishEffect.transform.localScale = Vector3.one;
+                _likeEffect.transform.localScale = Vector3.one;
                 break;
         }
 
