@@ -301,7 +301,7 @@ public class GameManage : Singleton<GameManage>
 
     public void PaymentDone()
     {
-        int next = 0;
+        int moved = 0;
         isServer = false;
         if (GameSetting.LstPaymentTable.Count == 0)
             return;
@@ -320,11 +320,11 @@ public class GameManage : Singleton<GameManage>
         {
             if (i < 3)
             {
-                next++;
+                moved++;
                 GameSetting.LstPaymentWait[i].InitPayment(i);
             }
         }
-        GameSetting.LstPaymentWait.RemoveRange(0, next);
+        GameSetting.LstPaymentWait.RemoveRange(0, moved);
         if (isServer)
         {
             _clickCoins.NumCoinsTIP = 0;
@@ -912,7 +912,7 @@ public class GameManage : Singleton<GameManage>
     }
     private bool onCheckStar()
     {
-        float count = 0;
+        float star = 0;
         switch (GameSetting.Type_Level)
         {
             case 1:
@@ -925,13 +925,13 @@ public class GameManage : Singleton<GameManage>
             case 11:
                 if (GameSetting.Current_Coins < GameSetting.STAR2)
                 {
-                    count = 1;
+                    star = 1;
                 }
                 else if (GameSetting.Current_Coins >= GameSetting.STAR3)
                 {
-                    count = 3;
+                    star = 3;
                 }
-                else count = 2;
+                else star = 2;
                 break;
             case 3:
             case 10:
@@ -940,13 +940,13 @@ public class GameManage : Singleton<GameManage>
             case 15:
                 if (GameSetting.Current_Heart < GameSetting.STAR2)
                 {
-                    count = 1;
+                    star = 1;
                 }
                 else if (GameSetting.Current_Heart >= GameSetting.STAR3)
                 {
-                    count = 3;
+                    star = 3;
                 }
-                else count = 2;
+                else star = 2;
                 break;
             case 4:
             case 14:
@@ -955,16 +955,16 @@ public class GameManage : Singleton<GameManage>
             case 18:
                 if (GameSetting.Current_Gems < GameSetting.STAR2)
                 {
-                    count = 1;
+                    star = 1;
                 }
                 else if (GameSetting.Current_Gems >= GameSetting.STAR3)
                 {
-                    count = 3;
+                    star = 3;
                 }
-                else count = 2;
+                else star = 2;
                 break;
         }
-        if (count < 3) return true;
+        if (star < 3) return true;
         return false;
     }
 }

@@ -1,5 +1,6 @@
 using System.Collections;
 using System.Collections.Generic;
+using DG.Tweening;
 using UnityEngine;
 using UnityEngine.UI;
 public class GamePlay : Singleton<GamePlay>
@@ -204,7 +205,7 @@ public class GamePlay : Singleton<GamePlay>
     bool isClickPayment = false;
     public void PaymentDone()
     {
-        int Count = 0;
+        int moved = 0;
         isServer = false;
         if (GameSetting.LstPaymentTable.Count == 0)
             return;
@@ -226,7 +227,7 @@ public class GamePlay : Singleton<GamePlay>
             {
                 if (i < 3)
                 {
-                    Count++;
+                    moved++;
                     GameSetting.LstPaymentWait[i].InitPayment(i);
                 }
             }
@@ -234,13 +235,13 @@ public class GamePlay : Singleton<GamePlay>
             {
                 if (i < 4)
                 {
-                    Count++;
+                    moved++;
                     GameSetting.LstPaymentWait[i].InitPayment(i);
                 }
             }
         }
 
-        GameSetting.LstPaymentWait.RemoveRange(0, Count);
+        GameSetting.LstPaymentWait.RemoveRange(0, moved);
         if (isServer)
         {
             _clickCoins.NumCoins = 0;
@@ -644,7 +645,7 @@ public class GamePlay : Singleton<GamePlay>
     IEnumerator OnShowChancePopup(GameSupport.LEVEL_TYPE levelType)
     {
         yield return new WaitForSecondsRealtime(1.5f);
-        DG.Tweening.TweenExtensions.Kill(TopBar.instance.tween, true);
+        TopBar.instance.tween.Kill(true);
         UIGamePlayHandle.Instance.OnShowChancePopup(levelType);
     }
 

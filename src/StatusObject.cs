@@ -531,14 +531,12 @@ public class StatusObject : MonoBehaviour {
 		ImgProduct.gameObject.SetActive (false);
 		_disk1.transform.localPosition = new Vector3 (0f, 12f, 0f);
 		_disk2.gameObject.SetActive (false);
-		int _id = 0;
 		if(TutorialHC.Instance!=null && GameSetting.IDRestaurant == 1)
 		{
 			if (Singleton<GamePlay>.Instance.CountCusTus == 1) 
 			{
 				switch (GameSetting.Num_Levels) {
 				case 1:
-					_id = 0;
 					LstImgProduct2 [0].sprite = Resources.Load <Sprite> ("Burger/Up1/hbg2");
 					LstImgProduct2 [0].SetNativeSize ();
 					LstImgProduct2 [0].transform.localScale = new Vector3(0.4f, 0.4f, 0.4f);
@@ -546,7 +544,6 @@ public class StatusObject : MonoBehaviour {
 					_disk1.transform.localPosition = new Vector3 (0f, 12f, 0f);
 					break;
 				case 3:
-					_id = 0;
 					LstImgProduct2 [0].sprite = Resources.Load <Sprite> ("Burger/Up1/hd2");
 					LstImgProduct2 [0].SetNativeSize ();
 					LstImgProduct2 [0].transform.localScale = new Vector3(1, 1, 1);
@@ -554,7 +551,6 @@ public class StatusObject : MonoBehaviour {
 					_disk1.transform.localPosition = new Vector3 (0f, 12f, 0f);
 					break;
 				case 5:
-					_id = 0;
 					LstImgProduct2 [0].sprite = Resources.Load <Sprite> ("Burger/Up1/hd2");
 					LstImgProduct2 [0].SetNativeSize ();
 					LstImgProduct2 [0].transform.localScale = new Vector3(1, 1, 1);
@@ -562,7 +558,6 @@ public class StatusObject : MonoBehaviour {
 					_disk1.transform.localPosition = new Vector3 (0f, 12f, 0f);
 					break;	
 				case 12:
-					_id = 0;
 					LstImgProduct2 [0].sprite = Resources.Load <Sprite> ("Burger/Up1/hd3");
 					LstImgProduct2 [0].SetNativeSize ();
 					LstImgProduct2 [0].transform.localScale = new Vector3(1, 1, 1);
@@ -570,7 +565,6 @@ public class StatusObject : MonoBehaviour {
 					_disk1.transform.localPosition = new Vector3 (0f, 12f, 0f);
 					break;
 				case 18:
-					_id = 0;
 					LstImgProduct2 [0].sprite = Resources.Load <Sprite> ("Burger/Up1/hbg4");
 					LstImgProduct2 [0].SetNativeSize ();
 					LstImgProduct2 [0].transform.localScale = new Vector3(0.4f, 0.4f, 0.4f);
@@ -578,7 +572,6 @@ public class StatusObject : MonoBehaviour {
 					_disk1.transform.localPosition = new Vector3 (0f, 12f, 0f);
 					break;
 				case 25:
-					_id = 0;
 					LstImgProduct2 [0].sprite = Resources.Load <Sprite> ("Burger/Up1/hbg5");
 					LstImgProduct2 [0].SetNativeSize ();
 					LstImgProduct2 [0].transform.localScale = new Vector3(0.4f, 0.4f, 0.4f);
@@ -588,7 +581,6 @@ public class StatusObject : MonoBehaviour {
 				}
 			} else if (Singleton<GamePlay>.Instance.CountCusTus == 2 && GameSetting.Num_Levels == 1) 
 			{
-				_id = 1;
 				LstImgProduct2 [0].sprite =  Resources.Load<Sprite>("Burger/Up1/cup1");
 				LstImgProduct2 [0].SetNativeSize ();
 				LstImgProduct2 [0].transform.localScale = new Vector3(2, 2, 2);
@@ -973,9 +965,9 @@ public class StatusObject : MonoBehaviour {
 		}
 	}
 
-	void SetScaleItem(int ID, bool isLeft, int TypeOrder)
+	void SetScaleItem(int ID, bool isLeft, int dishCount)
 	{
-        if (TypeOrder == 2)
+        if (dishCount == 2)
         {
             #region state load from data
             if (!isLeft)
@@ -1152,7 +1144,7 @@ public class StatusObject : MonoBehaviour {
             }
             #endregion
         }
-        else if(TypeOrder == 1)
+        else if(dishCount == 1)
         {
             _disk2.gameObject.SetActive(false);
             switch (ID)
