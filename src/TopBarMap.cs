@@ -391,22 +391,22 @@ public class TopBarMap : MonoBehaviour
         }
         else
         {
-            DateTime tomorrow;
-            tomorrow = new DateTime(DateTime.Now.Year, DateTime.Now.Month, DateTime.Now.Day, 23, 59, 00);
-            var timeRemain2 = tomorrow - DateTime.Now;
-            if (timeRemain2.Hours >= 10)
-                songio = timeRemain2.Hours.ToString();
+            DateTime endOfDay;
+            endOfDay = new DateTime(DateTime.Now.Year, DateTime.Now.Month, DateTime.Now.Day, 23, 59, 00);
+            var timeToEndOfDay = endOfDay - DateTime.Now;
+            if (timeToEndOfDay.Hours >= 10)
+                songio = timeToEndOfDay.Hours.ToString();
             else
-                songio = "0" + timeRemain2.Hours;
-            if (timeRemain2.Minutes >= 10)
-                phut = timeRemain2.Minutes.ToString();
+                songio = "0" + timeToEndOfDay.Hours;
+            if (timeToEndOfDay.Minutes >= 10)
+                phut = timeToEndOfDay.Minutes.ToString();
             else
-                phut = "0" + timeRemain2.Minutes;
-            if (timeRemain2.Seconds >= 10)
-                giay = timeRemain2.Seconds.ToString();
+                phut = "0" + timeToEndOfDay.Minutes;
+            if (timeToEndOfDay.Seconds >= 10)
+                giay = timeToEndOfDay.Seconds.ToString();
             else
-                giay = "0" + timeRemain2.Seconds;
-            if (timeRemain2.Hours > 0)
+                giay = "0" + timeToEndOfDay.Seconds;
+            if (timeToEndOfDay.Hours > 0)
             {
                 txtTimeVideo.text = songio + ":" + phut + ":" + giay;
             }
@@ -415,7 +415,7 @@ public class TopBarMap : MonoBehaviour
                 txtTimeVideo.text = phut + ":" + giay;
             }
 
-            if (timeRemain2.Hours == 0 && timeRemain2.Minutes == 0 && timeRemain2.Seconds == 0)
+            if (timeToEndOfDay.Hours == 0 && timeToEndOfDay.Minutes == 0 && timeToEndOfDay.Seconds == 0)
             {
                 PlayerPrefs.DeleteKey("WatchAds");
 
@@ -460,9 +460,9 @@ public class TopBarMap : MonoBehaviour
 
     public void PlusHeart()
     {
-        int _hearTem = GameConstan.GetHeart();
-        txtHeart.text = _hearTem.ToString();
-        if (_hearTem >= GameConstan.maxHeart)
+        int _heart = GameConstan.GetHeart();
+        txtHeart.text = _heart.ToString();
+        if (_heart >= GameConstan.maxHeart)
         {
             PlayerPrefs.DeleteKey("TimeHeartBar");
             PlayerPrefs.DeleteKey("heartTem");
@@ -478,7 +478,7 @@ public class TopBarMap : MonoBehaviour
     /// </summary>
     public void updateHeart()
     {
-        float addHeart = 30 * 60;
+        float secondsPerHeart = 30 * 60;
         int _heart = GameConstan.GetHeart();
         txtHeart.text = _heart.ToString();
         if (_heart == GameConstan.maxHeart)
@@ -494,21 +494,20 @@ public class TopBarMap : MonoBehaviour
             btnHeart.raycastTarget = true;
             _timeLog = DateTime.Parse(PlayerPrefs.GetString("TimeHeartBar"));
             var newDate = DateTime.Now;
-            var timeRemain = newDate - _timeLog;
-            int newHeart = ((timeRemain.Days * 86400) + timeRemain.Hours * 3600 + timeRemain.Minutes * 60 + timeRemain.Seconds) - PlayerPrefs.GetInt("heartTem", 0) * (30 * 60);
-            if (newHeart > (GameConstan.maxHeart - GameConstan.GetHeart()) * (30 * 60))
+            var timePassed = newDate - _timeLog;
+            int secondsSinceLastHeart = ((timePassed.Days * 86400) + timePassed.Hours * 3600 + timePassed.Minutes * 60 + timePassed.Seconds) - PlayerPrefs.GetInt("heartTem", 0) * (30 * 60);
+            if (secondsSinceLastHeart > (GameConstan.maxHeart - GameConstan.GetHeart()) * (30 * 60))
             {
-                var heartRemain = _timeLog.AddSeconds((30 * 60) * (GameConstan.maxHeart - GameConstan.GetHeart()));
-                PlayerPrefs.SetString("TimeHeartBar", heartRemain.ToString());
+                PlayerPrefs.SetString("TimeHeartBar", _timeLog.AddSeconds((30 * 60) * (GameConstan.maxHeart - GameConstan.GetHeart())).ToString());
                 GameConstan.AddHeart((GameConstan.maxHeart - GameConstan.GetHeart()));
                 updateHeart();
                 return;
             }
             else
             {
-                if (newHeart < addHeart)
+                if (secondsSinceLastHeart < secondsPerHeart)
                 {
-                    countTime = (int)addHeart - newHeart;
+                    countTime = (int)secondsPerHeart - secondsSinceLastHeart;
                     if (!IsInvoking("CountDownTime"))
                         InvokeRepeating("CountDownTime", 0f, 1f);
                     return;
@@ -516,7 +515,7 @@ public class TopBarMap : MonoBehaviour
                 else
                 {
                     {
-                        heartTem = newHeart / (int)addHeart;
+                        heartTem = secondsSinceLastHeart / (int)secondsPerHeart;
                         PlayerPrefs.SetInt("heartTem", PlayerPrefs.GetInt("heartTem", 0) + heartTem);
                         GameConstan.AddHeart(heartTem);
                         updateHeart();
@@ -536,12 +535,12 @@ public class TopBarMap : MonoBehaviour
             { countTime = countTime - 1; }
             else
             {
-                float addHeart = 30 * 60;
-                var heartRemain = _timeLog = _timeLog.AddSeconds((30 * 60));
-                PlayerPrefs.SetString("TimeHeartBar", heartRemain.ToString());
+                float secondsPerHeart = 30 * 60;
+                _timeLog = _timeLog.AddSeconds((30 * 60));
+                PlayerPrefs.SetString("TimeHeartBar", _timeLog.ToString());
                 GameConstan.AddHeart(1);
                 txtHeart.text = GameConstan.GetHeart().ToString();
-                countTime = (int)addHeart;
+                countTime = (int)secondsPerHeart;
                 countTime = countTime - 1;
             }
 
