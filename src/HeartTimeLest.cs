@@ -18,7 +18,7 @@ public class HeartTimeLest : MonoBehaviour
     public Sprite SprBubble1, SprBubble2;
     public CustomerObject _CusScript;
     public bool isSad, isAngry, isAddTime, isAddTimeBoost;
-    Coroutine _timeWait;
+    Coroutine _checkStateAnim;
     [SerializeField] private RectTransform RftTimeBar, ObjTime;
     public float deltaWaitTime;
     private float timeWait;
@@ -77,7 +77,7 @@ public class HeartTimeLest : MonoBehaviour
                 TimeBar.sprite = Green;
                 isSad = false;
                 isAngry = false;
-                _timeWait = StartCoroutine(CheckStateAnim(1));
+                _checkStateAnim = StartCoroutine(CheckStateAnim((int)AnimState.ANIMNORMAL));
             }
         }
         else if (_fillAmount < 0.5f && !isSad && _fillAmount >= 0.25f)
@@ -87,13 +87,13 @@ public class HeartTimeLest : MonoBehaviour
             isAngry = false;
             _CusScript.isSad = true;
             _CusScript.isAngry = false;
-            _timeWait = StartCoroutine(CheckStateAnim(2));
+            _checkStateAnim = StartCoroutine(CheckStateAnim((int)AnimState.ANIMSAD));
             _CusScript.isPlusHeart = true;
             _heart.gameObject.SetActive(false);
         }
         else if (_fillAmount < 0.25f && !isAngry)
         {
-            _timeWait = StartCoroutine(CheckStateAnim(3));
+            _checkStateAnim = StartCoroutine(CheckStateAnim((int)AnimState.ANIMANGRY));
             TimeBar.sprite = Red;
             _CusScript.isSad = false;
             _CusScript.isAngry = true;
@@ -152,14 +152,14 @@ public class HeartTimeLest : MonoBehaviour
 
     void OnEnable()
     {
-        if (_CusScript.MoveTarget == Target.SWEEPFORWARD || (int) _CusScript.MoveTarget == (int) Target.GOTOBED)
+        if (_CusScript.MoveTarget == Target.SWEEPFORWARD || _CusScript.MoveTarget == Target.GOTOBED)
         {
             SetTypeBubble((int)Type_TimeBar.NORMAL);
             _fillAmount = timeTemp / times;
             TimeBar.fillAmount = _fillAmount;
         }
 
-        if (_CusScript.MoveTarget != Target.SWEEPFORWARD && (int) _CusScript.MoveTarget != (int) Target.GOTOBED)
+        if (_CusScript.MoveTarget != Target.SWEEPFORWARD && _CusScript.MoveTarget != Target.GOTOBED)
         {
             SetTypeBubble((int)Type_TimeBar.CHAIR);
             _CusScript.isSad = _CusScript.isAngry = false;
@@ -205,7 +205,7 @@ public class HeartTimeLest : MonoBehaviour
 
     void OnDisable()
     {
-        if (_timeWait !=null) StopCoroutine(_timeWait);
+        if (_checkStateAnim !=null) StopCoroutine(_checkStateAnim);
     }
 
     public IEnumerator CheckStateAnim(int id)
@@ -223,7 +223,7 @@ public class HeartTimeLest : MonoBehaviour
         {
             case (int) AnimState.ANIMNORMAL:
             {
-                if ((int) _CusScript.MoveTarget == (int) Target.GOTOBED 
+                if (_CusScript.MoveTarget == Target.GOTOBED 
                     || _CusScript.MoveTarget == Target.GOTOBAR 
                     || _CusScript.MoveTarget == Target.SWEEPFORWARD)
                 {
@@ -238,7 +238,7 @@ public class HeartTimeLest : MonoBehaviour
             }
             case (int) AnimState.ANIMSAD:
             {
-                if ((int) _CusScript.MoveTarget == (int) Target.GOTOBED 
+                if (_CusScript.MoveTarget == Target.GOTOBED 
                     || _CusScript.MoveTarget == Target.GOTOBAR 
                     || _CusScript.MoveTarget == Target.SWEEPFORWARD)
                 {
@@ -253,7 +253,7 @@ public class HeartTimeLest : MonoBehaviour
             }
             case (int) AnimState.ANIMANGRY:
             {
-                if ((int)_CusScript.MoveTarget == (int)Target.GOTOBED 
+                if (_CusScript.MoveTarget == Target.GOTOBED 
                     || _CusScript.MoveTarget == Target.GOTOBAR 
                     || _CusScript.MoveTarget == Target.SWEEPFORWARD)
                 {
@@ -289,7 +289,7 @@ public class HeartTimeLest : MonoBehaviour
                 TimeBar.sprite = Green;
                 isSad = false;
                 isAngry = false;
-                _timeWait = StartCoroutine(CheckStateAnim(1));
+                _checkStateAnim = StartCoroutine(CheckStateAnim((int)AnimState.ANIMNORMAL));
             }
         }
         else if (_fillAmount < 0.5f && !isSad && _fillAmount >= 0.25f)
@@ -299,13 +299,13 @@ public class HeartTimeLest : MonoBehaviour
             isAngry = false;
             _CusScript.isSad = true;
             _CusScript.isAngry = false;
-            _timeWait = StartCoroutine(CheckStateAnim(2));
+            _checkStateAnim = StartCoroutine(CheckStateAnim((int)AnimState.ANIMSAD));
             _CusScript.isPlusHeart = true;
             _heart.gameObject.SetActive(false);
         }
         else if (_fillAmount < 0.25f && !isAngry)
         {
-            _timeWait = StartCoroutine(CheckStateAnim(3));
+            _checkStateAnim = StartCoroutine(CheckStateAnim((int)AnimState.ANIMANGRY));
             TimeBar.sprite = Red;
             _CusScript.isSad = false;
             _CusScript.isAngry = true;

@@ -8,13 +8,11 @@ public class PushNotiCtl : MonoBehaviour
 {
     void Start()
     {
-        OneSignal.StartInit("ONESIGNAL_APP_ID", "GOOGLE_PROJECT_NUMBER").HandleNotificationReceived(CallBack).EndInit();
+        OneSignal.StartInit("ONESIGNAL_APP_ID", "GOOGLE_PROJECT_NUMBER").HandleNotificationReceived(OnNotificationReceived).EndInit();
         OneSignal.inFocusDisplayType = OneSignal.OSInFocusDisplayOption.Notification;
     }
-    void CallBack(OSNotification noti)
+    void OnNotificationReceived(OSNotification noti)
     {
-        OSNotificationPayload payload = noti.payload;
-        string message = payload.body;
-        Debug.Log("PUSH MESS = " + message);
+        Debug.Log("PUSH MESS = " + noti.payload.body);
     }
 }

@@ -96,11 +96,11 @@ public class TutorialMap : MonoBehaviour
 
     void CallNextstep()
     {
-        OnSettingButton();
+        SetUpgradeButtonListener();
         ActiveTutorial(7);
     }
 
-    void OnSettingButton()
+    void SetUpgradeButtonListener()
     {
         btnUpgrade.onClick.RemoveAllListeners();
         btnUpgrade.onClick.AddListener(() => {
@@ -130,7 +130,7 @@ public class TutorialMap : MonoBehaviour
     public void UpgradeClick()
     {
         UIMapHandle.Instance.onShowUpgradeBurger();
-        LeanTween.delayedCall(0.2f, new System.Action(UIUpgradeHandle.Instance.OnSetDataUpgrade));
+        LeanTween.delayedCall(0.2f, UIUpgradeHandle.Instance.OnSetDataUpgrade);
         Invoke("CallNextstep", 0.5f);
     }
     #endregion

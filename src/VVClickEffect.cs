@@ -79,14 +79,14 @@ public class VVClickEffect : MonoBehaviour
 			} 
 			else {
 				// A new copy is made only when the pool is empty.
-				effectGO = Instantiate (clickEffectPrefab) as GameObject;
+				effectGO = Instantiate (clickEffectPrefab);
 			}
 
-			Vector3 effectScreenPosition = effectCamera.ScreenToWorldPoint (Input.mousePosition);
+			Vector3 effectWorldPosition = effectCamera.ScreenToWorldPoint (Input.mousePosition);
 
 			// Parenting under this object lets DestroyAllExisting find every spawned effect.
 			effectGO.transform.parent = transform;
-			effectGO.transform.position = new Vector3(effectScreenPosition.x, effectScreenPosition.y, effectScreenPosition.z);
+			effectGO.transform.position = effectWorldPosition;
 			effectGO.GetComponent<ParticleSystem>().Play();
 
 			if (ignorePause) {
