@@ -16,9 +16,9 @@ public class CoinsEffect3 : MonoBehaviour {
         _instance = this;
     }
 
-    public void CollectItem(int quantity,GameObject obj, int _coins)
+    public void CollectItem(int quantity,GameObject target, int coinsTip)
     {
-        StartCoroutine(PopItems(quantity,obj,_coins));
+        StartCoroutine(PopItems(quantity,target,coinsTip));
     }
 
     IEnumerator PopItems(int quantity, GameObject target,int coinsTip)

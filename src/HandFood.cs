@@ -108,19 +108,19 @@ public class HandFood : MonoBehaviour
     /// <summary>
     /// Puts steakhouse dish id (1-17) in the left hand, replacing what it showed.
     /// </summary>
-    public void InitFoodLeftSH(int id, bool isShow)
+    public void InitFoodLeftSH(int id, bool nativeSize)
     {
         Destroy(DishLeft);
-        DishLeft = ShowSteakhouse(id, FoodLeft, isShow);
+        DishLeft = ShowSteakhouse(id, FoodLeft, nativeSize);
         PlaceSteakhouse(id, FoodLeft);
         HandLeft.SetActive(true);
         HandLeft.GetComponent<HandEffect>().OnPlayEffect();
     }
 
-    public void InitFoodRightSH(int id, bool isShow)
+    public void InitFoodRightSH(int id, bool nativeSize)
     {
         Destroy(DishRight);
-        DishRight = ShowSteakhouse(id, FoodRight, isShow);
+        DishRight = ShowSteakhouse(id, FoodRight, nativeSize);
         PlaceSteakhouse(id, FoodRight);
         HandRight.SetActive(true);
         HandRight.GetComponent<HandEffect>().OnPlayEffect();

@@ -148,10 +148,10 @@ public class ItemClick : MonoBehaviour
 
     public void EffectMinusCoin()
     {
-        GameObject clickFX = Instantiate(CoinsMinus);
-        clickFX.transform.SetParent(GameObject.Find("Canvas").transform);
-        clickFX.transform.localPosition = new Vector3(-11, -176f, 0);
-        clickFX.transform.localScale = Vector3.one;
-        clickFX.GetComponent<BonusController>().textCoin.text = "-3";
+        GameObject minusCoins = Instantiate(CoinsMinus);
+        minusCoins.transform.SetParent(GameObject.Find("Canvas").transform);
+        minusCoins.transform.localPosition = new Vector3(-11, -176f, 0);
+        minusCoins.transform.localScale = Vector3.one;
+        minusCoins.GetComponent<BonusController>().textCoin.text = "-3";
     }
 }

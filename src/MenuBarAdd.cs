@@ -56,10 +56,10 @@ public class MenuBarAdd : MonoBehaviour
 
     public void EffectMinusCoin()
     {
-        GameObject clickFX = Instantiate(CoinsMinus);
-        clickFX.transform.SetParent(transform, false);
-        clickFX.transform.localPosition = Vector3.zero;
-        clickFX.transform.localScale = Vector3.one;
-        clickFX.GetComponent<BonusController>().textCoin.text = "-3";
+        GameObject minusCoins = Instantiate(CoinsMinus);
+        minusCoins.transform.SetParent(transform, false);
+        minusCoins.transform.localPosition = Vector3.zero;
+        minusCoins.transform.localScale = Vector3.one;
+        minusCoins.GetComponent<BonusController>().textCoin.text = "-3";
     }
 }

@@ -40,10 +40,10 @@ public class ProductObject : MonoBehaviour
     IEnumerator HideRound(string name)
     {
       yield return new WaitForSeconds(0.6f);
-      GameObject g = GameObject.Find(name);
-      if (g)
+      GameObject round = GameObject.Find(name);
+      if (round)
       {
-        g.SetActive(false);
+        round.SetActive(false);
       }
     }
     
@@ -204,19 +204,19 @@ public class ProductObject : MonoBehaviour
 
     public void InitException()
     {
-        GameObject clickFX = Instantiate(ObjException);
-        clickFX.transform.SetParent(transform, false);
-        clickFX.transform.localPosition = new Vector3(0, 120, 0);
-        clickFX.transform.localScale = Vector3.one;
+        GameObject exception = Instantiate(ObjException);
+        exception.transform.SetParent(transform, false);
+        exception.transform.localPosition = new Vector3(0, 120, 0);
+        exception.transform.localScale = Vector3.one;
     }
 
     public void EffectMinusCoin()
     {
-        GameObject clickFX = Instantiate(CoinsMinus);
-        clickFX.transform.SetParent(GameObject.Find("Canvas").transform);
-        clickFX.transform.localPosition = new Vector3(-11, -176f, 0);
-        clickFX.transform.localScale = Vector3.one;
-        clickFX.GetComponent<BonusController>().textCoin.text = "-3";
+        GameObject minusCoins = Instantiate(CoinsMinus);
+        minusCoins.transform.SetParent(GameObject.Find("Canvas").transform);
+        minusCoins.transform.localPosition = new Vector3(-11, -176f, 0);
+        minusCoins.transform.localScale = Vector3.one;
+        minusCoins.GetComponent<BonusController>().textCoin.text = "-3";
     }
     
 }

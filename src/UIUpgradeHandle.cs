@@ -68,9 +68,9 @@ public class UIUpgradeHandle : MonoBehaviour
         txtLevel.text = "Level " + PlayerPrefs.GetInt(station, 1) + "/" + Common.MaxUpgrade;
     }
 
-    public void OnClickUpgrade(string name)
+    public void OnClickUpgrade(string station)
     {
-        station = name;
+        this.station = station;
         if (PlayerPrefs.GetInt(station, 1) < Common.MaxUpgrade && GameConstan.GetCoin() < Price)
         {
             TopBarMap.instance.BuyCoinsUpgrade();
