@@ -122,11 +122,11 @@ namespace UnityEngine.Analytics
         }
 
         public static AnalyticsResult ItemAcquired(AcquisitionType currencyType, string transactionContext, float amount,
-            string itemId, string balance, string itemType, string level, IDictionary<string, object> eventData)
+            string itemId, string itemType, string level, string transactionId, IDictionary<string, object> eventData)
         {
             return AnalyticsLog.Record("item_acquired", eventData,
                 "currency_type", currencyType, "transaction_context", transactionContext, "amount", amount,
-                "item_id", itemId, "balance", balance, "item_type", itemType, "level", level);
+                "item_id", itemId, "item_type", itemType, "level", level, "transaction_id", transactionId);
         }
     }
 }

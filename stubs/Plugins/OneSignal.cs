@@ -25,12 +25,12 @@ public class OneSignal
     static NotificationReceived receivedHandler;
 
     /// <summary>Collects the settings; EndInit applies them.</summary>
-    public class Builder
+    public class UnityBuilder
     {
         internal string appId;
         internal NotificationReceived received;
 
-        public Builder HandleNotificationReceived(NotificationReceived handler)
+        public UnityBuilder HandleNotificationReceived(NotificationReceived handler)
         {
             received = handler;
             return this;
@@ -43,9 +43,9 @@ public class OneSignal
         }
     }
 
-    public static Builder StartInit(string appId, string googleProjectNumber = null)
+    public static UnityBuilder StartInit(string appId, string googleProjectNumber = null)
     {
-        return new Builder { appId = appId };
+        return new UnityBuilder { appId = appId };
     }
 
     /// <summary>
