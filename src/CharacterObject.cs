@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Runtime.CompilerServices;
 using DG.Tweening;
 using Spine;
 using Spine.Unity;

@@ -86,10 +86,10 @@ namespace Example
             {
                 ItemClick item = lst[dressed[i]];
                 manage.LstItem[i] = item.GetComponent<Image>();
-                int e = i < 8 ? i : 17 - i;
-                glow[e] = item.gameObject.AddComponent<UIEffectItem>();
-                burst[e] = Kit.Add<SelfDestroy>(item.gameObject, "UpgradeEffect");
-                burst[e].gameObject.SetActive(false);
+                int effect = i < 8 ? i : 17 - i;
+                glow[effect] = item.gameObject.AddComponent<UIEffectItem>();
+                burst[effect] = Kit.Add<SelfDestroy>(item.gameObject, "UpgradeEffect");
+                burst[effect].gameObject.SetActive(false);
             }
             manage.Set("LstEffectItem", glow).Set("LstUpgradeEffect", burst);
 
