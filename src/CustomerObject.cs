@@ -568,6 +568,15 @@ public class CustomerObject : MonoBehaviour {
         }
     }
 
+    /// <summary>
+    /// Lists this table customer for payment at the desk, once however often it arrives there.
+    /// </summary>
+    void ListForTablePayment() {
+        if (!GameSetting.LstPaymentTable.Contains(this)) {
+            GameSetting.LstPaymentTable.Add(this);
+        }
+    }
+
     void CheckTargetAction() {
         int vitri = LstPositionMove[LstPositionMove.Length - 1];
         if (GameSetting.isSceneIPAD) {
@@ -834,9 +843,7 @@ public class CustomerObject : MonoBehaviour {
                         }
                         PointPaymentTemp = 12;
                     }
-                    if (!GameSetting.LstPaymentTable.Contains(this)) {
-                        GameSetting.LstPaymentTable.Add(this);
-                    }
+                    ListForTablePayment();
                     break;
                 case Target.PAYMENTDONE:
 
@@ -884,9 +891,7 @@ public class CustomerObject : MonoBehaviour {
                         }
                         PointPaymentTemp = 12;
                     }
-                    if (!GameSetting.LstPaymentTable.Contains(this)) {
-                        GameSetting.LstPaymentTable.Add(this);
-                    }
+                    ListForTablePayment();
                     break;
             }
         } else {
@@ -1169,9 +1174,7 @@ public class CustomerObject : MonoBehaviour {
                         }
                         PointPaymentTemp = 13;
                     }
-                    if (!GameSetting.LstPaymentTable.Contains(this)) {
-                        GameSetting.LstPaymentTable.Add(this);
-                    }
+                    ListForTablePayment();
                     break;
                 case Target.PAYMENTDONE:
 
@@ -1236,9 +1239,7 @@ public class CustomerObject : MonoBehaviour {
                         }
                         PointPaymentTemp = 13;
                     }
-                    if (!GameSetting.LstPaymentTable.Contains(this)) {
-                        GameSetting.LstPaymentTable.Add(this);
-                    }
+                    ListForTablePayment();
                     break;
             }
         }
@@ -1467,9 +1468,7 @@ public class CustomerObject : MonoBehaviour {
                         }
                         PointPaymentTemp = 12;
                     }
-                    if (!GameSetting.LstPaymentTable.Contains(this)) {
-                        GameSetting.LstPaymentTable.Add(this);
-                    }
+                    ListForTablePayment();
                     break;
                 case Target.PAYMENTDONE:
 
@@ -1517,9 +1516,7 @@ public class CustomerObject : MonoBehaviour {
                         }
                         PointPaymentTemp = 12;
                     }
-                    if (!GameSetting.LstPaymentTable.Contains(this)) {
-                        GameSetting.LstPaymentTable.Add(this);
-                    }
+                    ListForTablePayment();
                     break;
             }
         } else {
@@ -1739,9 +1736,7 @@ public class CustomerObject : MonoBehaviour {
                         }
                         PointPaymentTemp = 12;
                     }
-                    if (!GameSetting.LstPaymentTable.Contains(this)) {
-                        GameSetting.LstPaymentTable.Add(this);
-                    }
+                    ListForTablePayment();
                     break;
                 case Target.PAYMENTDONE:
 
@@ -1789,9 +1784,7 @@ public class CustomerObject : MonoBehaviour {
                         }
                         PointPaymentTemp = 12;
                     }
-                    if (!GameSetting.LstPaymentTable.Contains(this)) {
-                        GameSetting.LstPaymentTable.Add(this);
-                    }
+                    ListForTablePayment();
                     break;
             }
         }
@@ -2017,9 +2010,7 @@ public class CustomerObject : MonoBehaviour {
                         }
                         PointPaymentTemp = 12;
                     }
-                    if (!GameSetting.LstPaymentTable.Contains(this)) {
-                        GameSetting.LstPaymentTable.Add(this);
-                    }
+                    ListForTablePayment();
                     break;
                 case Target.PAYMENTDONE:
 
@@ -2069,9 +2060,7 @@ public class CustomerObject : MonoBehaviour {
                         }
                         PointPaymentTemp = 12;
                     }
-                    if (!GameSetting.LstPaymentTable.Contains(this)) {
-                        GameSetting.LstPaymentTable.Add(this);
-                    }
+                    ListForTablePayment();
                     break;
             }
         } else {
@@ -2284,9 +2273,7 @@ public class CustomerObject : MonoBehaviour {
                         }
                         PointPaymentTemp = 12;
                     }
-                    if (!GameSetting.LstPaymentTable.Contains(this)) {
-                        GameSetting.LstPaymentTable.Add(this);
-                    }
+                    ListForTablePayment();
                     break;
                 case Target.PAYMENTDONE:
 
@@ -2334,9 +2321,7 @@ public class CustomerObject : MonoBehaviour {
                         }
                         PointPaymentTemp = 12;
                     }
-                    if (!GameSetting.LstPaymentTable.Contains(this)) {
-                        GameSetting.LstPaymentTable.Add(this);
-                    }
+                    ListForTablePayment();
                     break;
             }
         }
